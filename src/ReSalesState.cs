@@ -1,0 +1,16 @@
+namespace QuariDex.Services
+{
+    /// <summary>
+    /// 整体审核状态
+    /// </summary>
+    public enum ReSalesState
+    {
+        /// <summary>
+        /// Values run 0 to 3 in declared order.
+        /// </summary>
+        待审,
+        审核中,
+        已审,
+        作废
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+using QuariDex.Data;
+using QuariDex.Entities;
+using QuariDex.Data.Common;
+
+namespace QuariDex.Services
+{
+    /// <summary>
+    /// The Service implementation of <see cref="SaBuildingExtra"/> objects.
+    /// </summary>
+    [CLSCompliant(true)]
+    public class SaBuildingExtraService : SaBuildingExtraServiceBase
+    {
+        #region Constructors
+        /// <summary>
+        /// Creates the SaBuildingExtraService instance.
+        /// </summary>  
+        public SaBuildingExtraService() { }
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+using System.Data.SqlClient;
+
+using QuariDex.Data;
+using QuariDex.Entities;
+using QuariDex.Data.Common;
+
+namespace QuariDex.Services{
+	/// <summary>
+	/// The Service implementation of <see cref="SaClientAnswerDtl"/> objects.
+	/// </summary>
+	[CLSCompliant(true)]
+	public class SaClientAnswerDtlService : SaClientAnswerDtlServiceBase{
+		#region Constructors
+		/// <summary>
+		/// Creates the SaClientAnswerDtlService instance.
+		/// </summary>
+		public SaClientAnswerDtlService(){}
+		#endregion Constructors
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+
+using System.Data.SqlClient;
+
+using QuariDex.Data;
+using QuariDex.Entities;
+using QuariDex.Data.Common;
+
+namespace QuariDex.Services{
+	/// <summary>
+	/// The Service implementation of <see cref="SaPaymentDtl"/> objects.
+	/// </summary>
+	[CLSCompliant(true)]
+	public class SaPaymentDtlService : SaPaymentDtlServiceBase{
+		#region Constructors
+		/// <summary>
+		/// Creates the SaPaymentDtlService instance.
+		/// </summary>
+		public SaPaymentDtlService(){}
+        #endregion Constructors
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+using System.Data.SqlClient;
+
+using QuariDex.Data;
+using QuariDex.Entities;
+using QuariDex.Data.Common;
+
+namespace QuariDex.Services{
+	/// <summary>
+	/// The Service implementation of <see cref="SaRoomElement"/> objects.
+	/// </summary>
+	[CLSCompliant(true)]
+	public class SaRoomElementService : SaRoomElementServiceBase{
+		#region Constructors
+		/// <summary>
+		/// Creates the SaRoomElementService instance.
+		/// </summary>
+		public SaRoomElementService(){}
+		#endregion Constructors
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using QuariDex.Data;
+using UFIDA.FdcUser.Common;
+using UFIDA.FdcUser.Framework;
+using UFIDA.FdcUser.Enum;
+#pragma warning disable 1591
+
+namespace QuariDex.Services
+{
+	/// <summary>
+	/// All data handling comes from SaSalePromptDtServiceBase; this class adds no members.
+	/// </summary>
+	[System.CLSCompliant(true)]
+	public class SaSalePromptDtService:SaSalePromptDtServiceBase
+    {
+		public SaSalePromptDtService()
+		{			
+		}
+    }
+}
