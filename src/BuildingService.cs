@@ -6,8 +6,6 @@ using System.Data.SqlTypes;
 using System.Security.Permissions;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using QuariDex.Entities;
 using QuariDex.Data;
 

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 #endregion
 
 namespace QuariDex.Services

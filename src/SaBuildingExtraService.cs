@@ -2,8 +2,6 @@ using System;
 
 using QuariDex.Data;
 using QuariDex.Entities;
-using QuariDex.Data.Common;
-
 namespace QuariDex.Services
 {
     /// <summary>

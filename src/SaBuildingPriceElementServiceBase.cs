@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-
 using QuariDex.Entities;
 using QuariDex.Services;
 using QuariDex.Data;

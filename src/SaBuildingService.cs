@@ -4,7 +4,6 @@ namespace QuariDex.Services
 	using System;
 	using System.Data;
 	using System.Data.SqlClient;
-	using Microsoft.Practices.EnterpriseLibrary.Data;
 	using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 	using ObleDexBase = QuariDex.Data;

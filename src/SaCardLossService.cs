@@ -3,9 +3,6 @@ using System;
 using Entities=QuariDex.Entities;
 using Data=QuariDex.Data;
 using System.Transactions;
-using QuariDex.Client;
-
-
 namespace QuariDex.Services
 {
 	/// <summary>

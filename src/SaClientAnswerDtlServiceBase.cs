@@ -9,8 +9,6 @@ using QuariDex.Data;
 using QuariDex.Data.Bases;
 using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 namespace QuariDex.Services
 {
 	/// <summary>

@@ -4,9 +4,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Security.Principal;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using QuariDex.Data;
 using QuariDex.Entities;
 #endregion

@@ -3,7 +3,6 @@ namespace QuariDex.Services
 	#region Using Directives
 	using System;
 	using System.Data.SqlClient;
-	using Microsoft.Practices.EnterpriseLibrary.Data;
 	using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 	using ObleDexBase = QuariDex.Data;

@@ -5,13 +5,10 @@ using System.Data;
 using System.Data.Common;
 using System.ComponentModel;
 using System.Transactions;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 using QuariDex.Entities;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
-using QuariDex.Properties;
-
 #endregion
 
 namespace QuariDex.Services

@@ -3,10 +3,6 @@ using System;
 using Entities=QuariDex.Entities;
 using Data=QuariDex.Data;
 using System.Transactions;
-using QuariDex.Client;
-using UFIDA.AGI.BS;
-using UFIDA.AGI.BS.Query;
-
 namespace QuariDex.Services
 {
 	/// <summary>

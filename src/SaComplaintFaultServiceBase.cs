@@ -3,7 +3,6 @@ using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;
 using System.Xml.Serialization;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using System.ComponentModel;
 namespace QuariDex.Services
 {

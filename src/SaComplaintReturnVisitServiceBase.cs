@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using UFIDA.FdcUser;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 #region using

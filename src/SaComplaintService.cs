@@ -1,14 +1,8 @@
 using System;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using QuariDex.Data;
-using QuariDex.Entities.Query;
 using QuariDex.Entities;
-
-using QuariDex.Services.SecurityAccess;
-
 namespace QuariDex.Services
 {	
 	///<summary>

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using QuariDex.Data;
 using QuariDex.Entities;
 using QuariDex.Data.Bases;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 namespace QuariDex.Services
 {
 	/// <summary>

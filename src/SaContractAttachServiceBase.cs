@@ -7,8 +7,6 @@ using System.ComponentModel;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;
-using QuariDex.Entities.Validators;
-
 #endregion
 
 namespace QuariDex.Services

@@ -1,6 +1,5 @@
 using QuariDex.Data;
 using QuariDex.Entities;
-using QuariDex.Data.Common;
 using System.Collections.Generic;
 
 namespace QuariDex.Services

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 using QuariDex.Data;
 using QuariDex.Entities;
 using QuariDex.Data.Bases;

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.ComponentModel;
 using System.Collections.Generic;
-
-using Microsoft.Practices.EnterpriseLibrary;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 
 
 using System.ComponentModel;
-
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using QuariDex.Data;
 using QuariDex.Entities;
 using QuariDex.Services;

@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 
 // Enterprise Library References
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 #region QuariDex Namespaces

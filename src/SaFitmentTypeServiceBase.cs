@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;

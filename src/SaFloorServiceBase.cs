@@ -3,10 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-
 using QuariDex.Services;
 using QuariDex.Entities;
 using QuariDex.Data;

@@ -8,9 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using QuariDex.Entities;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
-
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 #endregion
 
 namespace QuariDex.Services

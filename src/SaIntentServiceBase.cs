@@ -9,10 +9,6 @@ using QuariDex.Data.Bases;
 using QuariDex.Entities;
 
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using QuariDex.Security;
-
 using System.Data.SqlTypes;
 
 

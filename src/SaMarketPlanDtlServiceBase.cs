@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 using QuariDex.Entities;
 using QuariDex.Data;
 using QuariDex.Data.Bases;

@@ -3,8 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Data;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 #endregion Third Party Library
 
 #region UFIDA Library

@@ -9,9 +9,6 @@ using System.Data;
 using QuariDex.Data;
 using QuariDex.Entities;
 using QuariDex.Data.Bases;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-
 #endregion
 namespace QuariDex.Services
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 using QuariDex.Entities;
 using QuariDex.Data;
 using QuariDex.Data.Bases;

@@ -18,10 +18,6 @@ using QuariDex.Data.Bases;
 #endregion
 
 #region Exception Handling
-
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-
 #endregion
 
 #endregion

@@ -180,7 +180,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
 				
-				_entity = currentProvider.SaPeriodProvider.GetByPId(tm, _pId, start, pageLength, ref totalCount);
+				_entity = currentProvider.SaPeriodProvider.GetByPId(tm, _pId, start, pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -251,7 +251,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
 				
-				tmpList = currentProvider.SaPeriodProvider.GetAll(tm, start, pageLength, ref totalCount);
+				tmpList = currentProvider.SaPeriodProvider.GetAll(tm, start, pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -318,7 +318,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
 				
-				tmpList = currentProvider.SaPeriodProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, ref totalCount);
+				tmpList = currentProvider.SaPeriodProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -411,7 +411,7 @@ namespace QuariDex.Services
 				currentProvider = ConnectionScope.Current.DataProvider;
 				
 				
-				tmpList = currentProvider.SaPeriodProvider.Find(tm, whereClause, start, pageLength, ref totalCount);
+				tmpList = currentProvider.SaPeriodProvider.Find(tm, whereClause, start, pageLength, out totalCount);
 				
 
 			}
@@ -523,7 +523,7 @@ namespace QuariDex.Services
 				currentProvider = ConnectionScope.Current.DataProvider;
 				
 				
-				tmpList = currentProvider.SaPeriodProvider.Find(tm, parameters, orderBy, start, pageLength, ref count);
+				tmpList = currentProvider.SaPeriodProvider.Find(tm, parameters, orderBy, start, pageLength, out count);
 
 			}
 			catch(Exception ex)

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using ExceptionPub = Microsoft.Practices.EnterpriseLibrary.ExceptionHandling.ExceptionPolicy;
 
 namespace QuariDex.Services

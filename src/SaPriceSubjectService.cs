@@ -7,8 +7,6 @@ using System.Security.Permissions;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using QuariDex.Entities;
 using QuariDex.Data;
 

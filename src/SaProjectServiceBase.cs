@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using System.Web.UI;
-
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 using QuariDex.Entities;
 using QuariDex.Services;
 using QuariDex.Data.Bases;

@@ -10,9 +10,6 @@ using System.Xml.Serialization;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;
-
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 #endregion
 

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 
 using QuariDex.Data;
 using QuariDex.Entities;
-using QuariDex.Data.Common;
-
 namespace QuariDex.Services{
 	/// <summary>
 	/// The Service implementation of <see cref="SaRoomElement"/> objects.

@@ -6,8 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.Runtime;
-
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using QuariDex.Data;

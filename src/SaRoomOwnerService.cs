@@ -1,5 +1,4 @@
 using System;
-using QuariDex.Services.Base;
 using QuariDex.Entities;
 using QuariDex.Data;
 

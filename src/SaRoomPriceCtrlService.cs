@@ -1,7 +1,6 @@
 using System;
 
 using System.Security;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using System.Xml.Serialization;
 
 

@@ -3,9 +3,6 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using QuariDex.Data;
 using QuariDex.Entities;
-using QuariDex.Data.Common;
-using ServiceBase.Service;
-
 namespace QuariDex.Services
 {
     /// <summary>

@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.ComponentModel;
 using System.Xml.XPath;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-
 #region Namespaces
 using QuariDex.Entities;
 using QuariDex.Data;

@@ -1,8 +1,5 @@
 using System;
 using QuariDex.Data;
-using UFIDA.FdcUser.Common;
-using UFIDA.FdcUser.Framework;
-using UFIDA.FdcUser.Enum;
 #pragma warning disable 1591
 
 namespace QuariDex.Services

@@ -8,9 +8,6 @@ using System.ComponentModel;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;
-
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-
 #endregion
 
 namespace QuariDex.Services

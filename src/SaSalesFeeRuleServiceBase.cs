@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using Microsoft.Practices.EnterpriseLibrary.Security;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;

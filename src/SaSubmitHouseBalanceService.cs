@@ -1,6 +1,4 @@
 using System;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-
 namespace QuariDex.Services {
     /// <summary>
     /// Adds no members; all settlement submission behaviour comes from

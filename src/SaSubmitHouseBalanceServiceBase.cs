@@ -3,10 +3,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;

@@ -5,10 +5,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Reflection;
 using System.Xml.Serialization;
-
-
-using Microsoft.Practices.EnterpriseLibrary.Security;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
 
 using QuariDex.Data;

@@ -5,10 +5,7 @@ using System.Data.SqlClient;
 using QuariDex.Data;
 using QuariDex.Data.Bases;
 using QuariDex.Entities;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
 using Microsoft.Practices.EnterpriseLibrary.ExceptionHandling;
-using Microsoft.Practices.EnterpriseLibrary.Security;
-
 namespace QuariDex.Services
 {
 	///<summary>
