@@ -331,7 +331,7 @@ namespace QuariDex.Data.Bases
 		{
 			List<string> names = new List<string>();
 			foreach (PropertyInfo key in keys) names.Add(key.Name);
-			return string.Join(", ", names.ToArray());
+			return names.Count == 0 ? "(select null)" : string.Join(", ", names.ToArray());
 		}
 
 		private static string KeyWhere(Entity entity, List<object> values)

@@ -115,6 +115,8 @@ namespace QuariDex.Entities
 	[Serializable]
 	public class VList<T> : TList<T>
 	{
+		public VList() { }
+		public VList(IList items) : base(items) { }
 	}
 
 	/// <summary>
