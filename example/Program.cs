@@ -17,8 +17,9 @@ namespace QuariDex.Example
 		public static void Main()
 		{
 			string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database");
-			SqlServerStandInDatabase.Create(ConfigurationManager.ConnectionStrings["QuariDex"].ConnectionString,
-				Directory.GetFiles(database, "*.sql"));
+			string[] schemaFiles = Directory.GetFiles(database, "*.sql");
+			Array.Sort(schemaFiles); // Platform.sql (the UFIDA dictionary) before QuariDex.sql
+			SqlServerStandInDatabase.Create(ConfigurationManager.ConnectionStrings["QuariDex"].ConnectionString, schemaFiles);
 			Console.WriteLine("Database prepared from " + database);
 
 			SaClient client = SaClientServiceBase.CreateSaClient(0, "admin", DateTime.Now);

@@ -20,8 +20,9 @@ namespace QuariDex.Tests
 		{
 			if (created) return;
 			string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database");
-			SqlServerStandInDatabase.Create(ConfigurationManager.ConnectionStrings["QuariDex"].ConnectionString,
-				Directory.GetFiles(database, "*.sql"));
+			string[] schemaFiles = Directory.GetFiles(database, "*.sql");
+			Array.Sort(schemaFiles); // Platform.sql (the UFIDA dictionary) before QuariDex.sql
+			SqlServerStandInDatabase.Create(ConfigurationManager.ConnectionStrings["QuariDex"].ConnectionString, schemaFiles);
 			created = true;
 		}
 	}
