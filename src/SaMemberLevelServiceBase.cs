@@ -103,7 +103,7 @@ namespace QuariDex.Services
 				dataRepository = ConnectionScope.Current.DataProvider;
 
 				// totalCount is passed by ref so the provider can overwrite the -1 set above.
-				returnEntity = dataRepository.SaMemberLevelProvider.GetByMlId(transactionManager, _mlId, start, pageLength, ref totalCount);
+				returnEntity = dataRepository.SaMemberLevelProvider.GetByMlId(transactionManager, _mlId, start, pageLength, out totalCount);
 			}
 			catch (System.Exception ex)
 			{
@@ -185,7 +185,7 @@ namespace QuariDex.Services
 				// get an instance of the repository
 				dataRepository = ConnectionScope.Current.DataProvider;
 
-				list = dataRepository.SaMemberLevelProvider.GetAll(transactionManager, start, pageLength, ref totalCount);
+				list = dataRepository.SaMemberLevelProvider.GetAll(transactionManager, start, pageLength, out totalCount);
 			}
 			catch (System.Exception ex)
 			{
@@ -255,7 +255,7 @@ namespace QuariDex.Services
 
 				// whereClause and orderBy are passed through to the provider unchanged. No
 				// checking or escaping happens in this layer.
-				list = dataRepository.SaMemberLevelProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, ref totalCount);
+				list = dataRepository.SaMemberLevelProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, out totalCount);
 			}
 			catch (System.Exception ex)
 			{
@@ -350,7 +350,7 @@ namespace QuariDex.Services
 				// get an instance of the repository
 				dataRepository = ConnectionScope.Current.DataProvider;
 
-				list = dataRepository.SaMemberLevelProvider.Find(transactionManager, whereClause, start, pageLength, ref totalCount);
+				list = dataRepository.SaMemberLevelProvider.Find(transactionManager, whereClause, start, pageLength, out totalCount);
 			}
 			catch (System.Exception ex)
 			{
@@ -477,7 +477,7 @@ namespace QuariDex.Services
 				// get an instance of the repository
 				dataRepository = ConnectionScope.Current.DataProvider;
 
-				list = dataRepository.SaMemberLevelProvider.Find(transactionManager, parameters, orderBy, start, pageLength, ref count);
+				list = dataRepository.SaMemberLevelProvider.Find(transactionManager, parameters, orderBy, start, pageLength, out count);
 			}
 			catch (System.Exception ex)
 			{

@@ -150,7 +150,7 @@ namespace QuariDex.Services
 				dataProvider = ConnectionScope.Current.DataProvider;
 				// The count comes back through ref; totalCount may be larger than the single
 				// entity returned.
-				entity = dataProvider.SaMemberRoomPointOptionProvider.GetByMrpoId(tm, _mrpoId, start , pageLength, ref totalCount);
+				entity = dataProvider.SaMemberRoomPointOptionProvider.GetByMrpoId(tm, _mrpoId, start , pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -215,7 +215,7 @@ namespace QuariDex.Services
 			{
 				tm = ConnectionScope.ValidateOrCreateTransaction( noTranByDefault );
 				dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.SaMemberRoomPointOptionProvider.GetAll(tm, start, pageLength, ref totalCount);
+				entity = dataProvider.SaMemberRoomPointOptionProvider.GetAll(tm, start, pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -278,7 +278,7 @@ namespace QuariDex.Services
 				dataProvider = ConnectionScope.Current.DataProvider;
 				// whereClause and orderBy are passed on as SQL fragments without their keywords;
 				// they must not begin with WHERE or ORDER BY.
-				entity = dataProvider.SaMemberRoomPointOptionProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, ref totalCount);
+				entity = dataProvider.SaMemberRoomPointOptionProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -386,7 +386,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction( noTranByDefault );
 				dataProvider = ConnectionScope.Current.DataProvider;
 				
-				entity = dataProvider.SaMemberRoomPointOptionProvider.Find(tm, whereClause, start , pageLength, ref totalCount);
+				entity = dataProvider.SaMemberRoomPointOptionProvider.Find(tm, whereClause, start , pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -545,7 +545,7 @@ namespace QuariDex.Services
 			{
 				tm = ConnectionScope.ValidateOrCreateTransaction( noTranByDefault );
 				dataProvider = ConnectionScope.Current.DataProvider;
-				entity = dataProvider.SaMemberRoomPointOptionProvider.Find(tm, parameters, orderBy, start, pageLength, ref count);
+				entity = dataProvider.SaMemberRoomPointOptionProvider.Find(tm, parameters, orderBy, start, pageLength, out count);
 			}
 			catch(Exception ex)
 			{

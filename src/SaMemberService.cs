@@ -18,7 +18,7 @@ namespace QuariDex.Services
             SaMemberService svr = new SaMemberService();
 
             SaMemberQuery query = new SaMemberQuery();
-            query.AppendEquals(QuariDex.Entities.SaMemberColumn.MemberCard, card);
+            query.AppendEquals(QuariDex.Entities.SaMemberColumn.MCard, card);
             TList<SaMember> lstR = svr.Find(query);
             if (lstR.Count > 0)
                 return "会员卡号重复";
@@ -33,7 +33,7 @@ namespace QuariDex.Services
             SaMemberService svr = new SaMemberService();
 
             SaMemberQuery query = new SaMemberQuery();
-            query.AppendEquals(QuariDex.Entities.SaMemberColumn.MemberFileno, fileNo);
+            query.AppendEquals(QuariDex.Entities.SaMemberColumn.MFileNo, fileNo);
             TList<SaMember> lstR = svr.Find(query);
             if (lstR.Count > 0)
                 return "档案号重复";

@@ -79,3 +79,105 @@ create table SaPhone (
 	PName nvarchar(500) null
 )
 go
+
+create table SaMember (
+	ClientId int primary key,
+	MemberLevelId int null,
+	MFileNo nvarchar(500) null,
+	MCard nvarchar(500) null,
+	MWay nvarchar(500) null,
+	State int null,
+	MAuditUser nvarchar(500) null,
+	MAuditDate datetime null,
+	MAuditReason nvarchar(500) null,
+	MRegistUser nvarchar(500) null,
+	MRegistDate datetime null,
+	MReturnDate datetime null,
+	MReturnUser nvarchar(500) null,
+	MReturnReason nvarchar(500) null
+)
+go
+
+create table SaMemberAct (
+	MaId int identity(1,1) primary key,
+	MaName nvarchar(500) null,
+	MaExecuteUser nvarchar(500) null,
+	MaPoint int null,
+	MaStartDate datetime null,
+	MaEndDate datetime null,
+	MaRemark nvarchar(500) null,
+	MaRegistUser nvarchar(500) null,
+	BillDate datetime null,
+	State int null,
+	AuditDate datetime null,
+	MaAuditUser nvarchar(500) null
+)
+go
+
+create table SaMemberLevel (
+	MlId int identity(1,1) primary key,
+	MlName nvarchar(500) null,
+	MlPoint int null,
+	MlRoomNum int null,
+	MlIndex int null
+)
+go
+
+create table SaMemberLevelUp (
+	MluId int identity(1,1) primary key,
+	ClientId int null,
+	MluOldLevelId int null,
+	MluNewLevelId int null,
+	BillDate datetime null,
+	MlulUser nvarchar(500) null,
+	MluOldCard nvarchar(500) null,
+	MluNewCard nvarchar(500) null,
+	AuditDate datetime null,
+	AuditUser nvarchar(500) null,
+	State int null,
+	MlRemark nvarchar(500) null
+)
+go
+
+create table SaMemberPoint (
+	MpId int identity(1,1) primary key,
+	ClientId int null,
+	MpType nvarchar(500) null,
+	MpPoint int null,
+	MpReason nvarchar(500) null,
+	MpRegistUser nvarchar(500) null,
+	BillDate datetime null,
+	State int null,
+	AuditDate datetime null,
+	AuditUser nvarchar(500) null,
+	MemberActId int null,
+	RoomId int null
+)
+go
+
+create table SaMemberPointCash (
+	MpcId int identity(1,1) primary key,
+	ClientId int null,
+	MpcPoint int null,
+	MpcReason nvarchar(500) null,
+	MpcRegistUser nvarchar(500) null,
+	BillDate datetime null,
+	State int null,
+	AuditDate datetime null,
+	AuditUser nvarchar(500) null
+)
+go
+
+create table SaMemberPointOption (
+	MpoId int identity(1,1) primary key,
+	MpoName nvarchar(500) null,
+	MpoPoint int null
+)
+go
+
+create table SaMemberRoomPointOption (
+	MrpoId int identity(1,1) primary key,
+	MrpoNumPoint int null,
+	MrpoMillionPoint int null
+)
+go
