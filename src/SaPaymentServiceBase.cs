@@ -1272,7 +1272,7 @@ namespace QuariDex.Services
 		{
 			// Excludes with no child types means nothing is excluded, so every child type is
 			// loaded, one level only because deep is false.
-			DeepLoad(entity, false, DeepLoadType.Excludes);
+			DeepLoad(entity, false, DeepLoadType.ExcludeChildren);
 		}
 		
 		/// <summary>
@@ -1284,7 +1284,7 @@ namespace QuariDex.Services
 		{
 			// Excludes with an empty type list loads all child types. The deep flag decides
 			// whether children's own children are loaded as well.
-			DeepLoad(entity, deep, DeepLoadType.Excludes);
+			DeepLoad(entity, deep, DeepLoadType.ExcludeChildren);
 		}
 	
 		/// <summary>
@@ -1334,7 +1334,7 @@ namespace QuariDex.Services
 		public virtual void DeepLoad(TList<SaPayment> entityCollection)
 		{
 			// Collection form of the default: all child types, one level deep.
-			DeepLoad(entityCollection, false, DeepLoadType.Excludes);
+			DeepLoad(entityCollection, false, DeepLoadType.ExcludeChildren);
 		}
 		
 		/// <summary>
@@ -1345,7 +1345,7 @@ namespace QuariDex.Services
 		public virtual void DeepLoad(TList<SaPayment> entityCollection, bool deep)
 		{
 			// Collection form: all child types, with recursion controlled by deep.
-			DeepLoad(entityCollection, deep, DeepLoadType.Excludes);
+			DeepLoad(entityCollection, deep, DeepLoadType.ExcludeChildren);
 		}
 	
 		/// <summary>
@@ -1397,7 +1397,7 @@ namespace QuariDex.Services
 		{
 			// Includes with no child types is passed through. Which children that saves is decided
 			// by the provider's DeepSave.
-			return DeepSave(entity, DeepSaveType.Includes);
+			return DeepSave(entity, DeepSaveType.IncludeChildren);
 		}
 		
 		/// <summary>
@@ -1465,7 +1465,7 @@ namespace QuariDex.Services
 		public virtual bool DeepSave(TList<SaPayment> entityCollection)
 		{				
 			// Collection form of the default, passing Includes with an empty child type list.
-			return DeepSave(entityCollection, DeepSaveType.Includes);
+			return DeepSave(entityCollection, DeepSaveType.IncludeChildren);
 		}
 		
 		/// <summary>

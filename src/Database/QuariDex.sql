@@ -181,3 +181,170 @@ create table SaMemberRoomPointOption (
 	MrpoMillionPoint int null
 )
 go
+
+create table SaModel (
+	MId int identity(1,1) primary key,
+	ProjectId int null,
+	MName nvarchar(500) null,
+	MRoomStructure nvarchar(500) null,
+	MBuildingArea decimal(18,4) null,
+	MInnerArea decimal(18,4) null,
+	MOtherArea decimal(18,4) null,
+	MSaleType int null,
+	MComments nvarchar(500) null,
+	MHouseType int null
+)
+go
+
+create table SaOrders (
+	OId int identity(1,1) primary key,
+	ClientId int null,
+	RoomId int null,
+	ProjectId int null,
+	OCode nvarchar(500) null,
+	OOrderDate datetime null,
+	OPlanContractDate datetime null,
+	OEarnest decimal(18,4) null,
+	OPayEarnest decimal(18,4) null,
+	OUnitPrice decimal(18,4) null,
+	OFactPrice decimal(18,4) null,
+	OSaleArea decimal(18,4) null,
+	OSaleType int null,
+	State int null,
+	OBuildingArea decimal(18,4) null,
+	OInnerArea decimal(18,4) null,
+	OListPrice decimal(18,4) null,
+	OListTotalPrice decimal(18,4) null,
+	OBasePrice decimal(18,4) null,
+	OBaseTotalPrice decimal(18,4) null,
+	ORemark nvarchar(500) null,
+	OSaleUser nvarchar(500) null,
+	BillDate datetime null,
+	AuditDate datetime null,
+	CancelDate datetime null,
+	CancelAuditDate datetime null,
+	TransferDate datetime null,
+	TransferType int null,
+	TransferToId int null,
+	OReturnDate datetime null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaPayMode (
+	PmId int identity(1,1) primary key,
+	ProjectId int null,
+	PmName nvarchar(500) null
+)
+go
+
+create table SaPayModeDtl (
+	PmdId int identity(1,1) primary key,
+	PayModeId int null,
+	PmdName nvarchar(500) null,
+	PmdType int null,
+	PmdPeriod int null,
+	PmdPayType int null,
+	PmdPayCount decimal(18,4) null
+)
+go
+
+create table SaPayPlan (
+	PpId int identity(1,1) primary key,
+	ContractId int null,
+	OrdersId int null,
+	PpPayMode nvarchar(500) null,
+	PpItemName nvarchar(500) null,
+	PpItemMarker int null,
+	PpPrompt datetime null,
+	HelpPayTypeId int null,
+	PpPrice decimal(18,4) null,
+	PpDcType int null,
+	State int null,
+	PpPayedAmount decimal(18,4) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaPayment (
+	PId int identity(1,1) primary key,
+	ProjectId int null,
+	PDate datetime null,
+	PPaymentType int null,
+	ClientId int null,
+	PMoneyType nvarchar(500) null,
+	PExchangeRate decimal(18,4) null,
+	PCash decimal(18,4) null,
+	PAmount decimal(18,4) null,
+	POperatorId int null,
+	BillDate datetime null,
+	State int null,
+	PAuditmanId int null,
+	AuditDate datetime null,
+	CancelAuditDate datetime null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaPaymentDtl (
+	PdId int identity(1,1) primary key,
+	PaymentId int null,
+	PdDcType int null,
+	ClientId int null,
+	PdMoneyType nvarchar(500) null,
+	PdExchangeRate decimal(18,4) null,
+	PdCash decimal(18,4) null,
+	PdAmount decimal(18,4) null,
+	PdBalanceMode nvarchar(500) null,
+	PdClientBank nvarchar(500) null,
+	PdClientBankNo nvarchar(500) null,
+	PdBank nvarchar(500) null,
+	PdBankNo nvarchar(500) null,
+	PdCheckNo nvarchar(500) null,
+	PdItemType int null,
+	PayPlanId int null,
+	RoomId int null,
+	ContractId int null,
+	OrdersId int null,
+	HelpPayTypeId int null,
+	PdZhuanPaymentDtlId int null,
+	PdBillNo nvarchar(500) null,
+	PdPayType nvarchar(500) null,
+	PdBalanceModeName nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaPriceSubject (
+	PsId int identity(1,1) primary key,
+	PsPriceType int null,
+	HelpPayTypeId int null,
+	SystemId int null,
+	ProjectId int null,
+	PsSubjectCode nvarchar(500) null,
+	PsSubjectName nvarchar(500) null
+)
+go
+
+create table SaPrintTemplate (
+	PtId int identity(1,1) primary key,
+	ProjectId int null,
+	PtName nvarchar(500) null,
+	PtType int null,
+	PtQueryTxt nvarchar(max) null,
+	PtHtml nvarchar(max) null,
+	PtRemark nvarchar(500) null
+)
+go
+
+create table SaPrivileges (
+	PId int identity(1,1) primary key,
+	ClientId int null,
+	PContent nvarchar(500) null,
+	State int null,
+	PPowerMan nvarchar(500) null,
+	POperator int null,
+	PDate datetime null,
+	TimeStamp timestamp null
+)
+go

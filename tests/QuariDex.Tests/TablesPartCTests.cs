@@ -7,10 +7,18 @@ namespace QuariDex.Tests
 	{
 		[Theory]
 		[InlineData("SaMember"), InlineData("SaMemberAct"), InlineData("SaMemberLevel"), InlineData("SaMemberLevelUp"), InlineData("SaMemberPoint")]
-		[InlineData("SaMemberPointCash"), InlineData("SaMemberPointOption"), InlineData("SaMemberRoomPointOption")]
+		[InlineData("SaMemberPointCash"), InlineData("SaMemberPointOption"), InlineData("SaMemberRoomPointOption"), InlineData("SaModel"), InlineData("SaOrders")]
+		[InlineData("SaPayMode"), InlineData("SaPayModeDtl"), InlineData("SaPayPlan"), InlineData("SaPayment"), InlineData("SaPaymentDtl")]
+		[InlineData("SaPriceSubject"), InlineData("SaPrintTemplate"), InlineData("SaPrivileges")]
 		public void TableIsMaintainedThroughItsService(string table)
 		{
 			TableMaintenance.Check(table);
+		}
+
+		[Fact]
+		public void PayModeIsSavedAndLoadedWithItsDetails()
+		{
+			TableMaintenance.CheckChildren("SaPayMode", "SaPayModeDtlCollection");
 		}
 	}
 }
