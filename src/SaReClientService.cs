@@ -26,7 +26,7 @@ namespace QuariDex.Services
             SaReClientQuery query = new SaReClientQuery();
             SaReClientService service = new SaReClientService();
 
-            query.AppendEquals(SaReClientColumn.BusId, orderId.ToString());
+            query.AppendEquals(SaReClientColumn.OrderId, orderId.ToString());
             QuariDex.Entities.TList<SaReClient> lists = service.Find(query);
             return lists;
         }
@@ -42,7 +42,7 @@ namespace QuariDex.Services
             SaReClientQuery query = new SaReClientQuery();
             SaReClientService service = new SaReClientService();
 
-            query.AppendEquals(SaReClientColumn.OType, contractId.ToString());
+            query.AppendEquals(SaReClientColumn.ContractId, contractId.ToString());
             QuariDex.Entities.TList<SaReClient> lists = service.Find(query);
             return lists;
         }

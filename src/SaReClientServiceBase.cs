@@ -149,7 +149,7 @@ namespace QuariDex.Services
 				currentProvider = ConnectionScope.Current.DataProvider;
 				// The provider's rows are copied into a fresh TList rather than returned as they
 				// are.
-				results = new TList<SaReClient>(currentProvider.SaReClientProvider.GetByProjectId(transactionManager, _projectId, start, pageLength, ref totalCount));
+				results = new TList<SaReClient>(currentProvider.SaReClientProvider.GetByProjectId(transactionManager, _projectId, start, pageLength, out totalCount));
 			}
 			catch(Exception exc)
 			{
@@ -237,7 +237,7 @@ namespace QuariDex.Services
 				currentProvider = ConnectionScope.Current.DataProvider;
 				// A paged lookup by primary key still returns a single entity, not a list; start
 				// and pageLength are handed on unchanged.
-				results = currentProvider.SaReClientProvider.GetByRcId(transactionManager, _rcId, start, pageLength, ref totalCount);
+				results = currentProvider.SaReClientProvider.GetByRcId(transactionManager, _rcId, start, pageLength, out totalCount);
 			}
 			catch(Exception exc)
 			{
@@ -303,7 +303,7 @@ namespace QuariDex.Services
 			{
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(SaReClientServiceBase.noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
-				results = currentProvider.SaReClientProvider.GetAll(transactionManager, start, pageLength, ref totalCount);
+				results = currentProvider.SaReClientProvider.GetAll(transactionManager, start, pageLength, out totalCount);
 			}
 			catch(Exception exc)
 			{
@@ -369,7 +369,7 @@ namespace QuariDex.Services
 				currentProvider = ConnectionScope.Current.DataProvider;
 				// whereClause and orderBy are passed on as raw text; whatever they contain reaches
 				// the provider unchanged.
-				results = currentProvider.SaReClientProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, ref totalCount);
+				results = currentProvider.SaReClientProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, out totalCount);
 			}
 			catch(Exception exc)
 			{
@@ -451,7 +451,7 @@ namespace QuariDex.Services
 			{
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(SaReClientServiceBase.noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
-				results = currentProvider.SaReClientProvider.Find(transactionManager, whereClause, start, pageLength, ref totalCount);
+				results = currentProvider.SaReClientProvider.Find(transactionManager, whereClause, start, pageLength, out totalCount);
 			}
 			catch(Exception exc)
 			{
@@ -559,7 +559,7 @@ namespace QuariDex.Services
 			{
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(SaReClientServiceBase.noTranByDefault);
 				currentProvider = ConnectionScope.Current.DataProvider;
-				results = currentProvider.SaReClientProvider.Find(transactionManager, parameters, orderBy, start, pageLength, ref count);
+				results = currentProvider.SaReClientProvider.Find(transactionManager, parameters, orderBy, start, pageLength, out count);
 			}
 			catch(Exception exc)
 			{

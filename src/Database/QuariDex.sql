@@ -348,3 +348,92 @@ create table SaPrivileges (
 	TimeStamp timestamp null
 )
 go
+
+create table SaProject (
+	PId int primary key,
+	PName nvarchar(500) null,
+	PRemark nvarchar(500) null,
+	PCode nvarchar(500) null,
+	AccountId int null
+)
+go
+
+create table SaQuestion (
+	QId int identity(1,1) primary key,
+	QName nvarchar(500) null,
+	QItemType int null,
+	QHasOtherItem int null,
+	QExtend int null,
+	QIsExtendedItem int null,
+	ProjectId int null,
+	QRemark nvarchar(500) null,
+	QDimension int null
+)
+go
+
+create table SaQuestionItems (
+	QiId int identity(1,1) primary key,
+	QuestionId int null,
+	QiName nvarchar(500) null,
+	QiSortId int null,
+	QiIsExtendedItem int null,
+	ProjectId int null,
+	QDimensionNum int null
+)
+go
+
+create table SaReClient (
+	RcId int identity(1,1) primary key,
+	ProjectId int null,
+	OrderId int null,
+	ContractId int null,
+	RcCode nvarchar(500) null,
+	State int null,
+	RcOldClientId int null,
+	RcNewClientId int null,
+	RcDate datetime null,
+	RcCause nvarchar(500) null,
+	RcPassDate datetime null,
+	RcPassCause nvarchar(500) null,
+	RcCancelDate datetime null,
+	RcCancelCause nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaReSales (
+	RsId int identity(1,1) primary key,
+	ProjectId int null,
+	OrderId int null,
+	ContractId int null,
+	RsCode nvarchar(500) null,
+	State int null,
+	RsOldSalesId int null,
+	RsNewSalesId int null,
+	RsDate datetime null,
+	RsCause nvarchar(500) null,
+	RsPassDate datetime null,
+	RsPassCause nvarchar(500) null,
+	RsCancelDate datetime null,
+	RsCancelCause nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaRegion (
+	RId int identity(1,1) primary key,
+	RParentId int null,
+	ProjectId int null,
+	RName nvarchar(500) null,
+	RRemark nvarchar(500) null,
+	RFullId nvarchar(500) null,
+	RDeep int null
+)
+go
+
+create table SaRegionExtra (
+	RegionId int primary key,
+	RCoordinatex int null,
+	RCoordinatey int null
+)
+go

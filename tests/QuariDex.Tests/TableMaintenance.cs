@@ -128,7 +128,8 @@ namespace QuariDex.Tests
 			foreach (PropertyInfo property in Columns(entity.GetType()))
 			{
 				if (property.Name == "TimeStamp" || (identity && property.Name == keys[0].Name)) continue;
-				property.SetValue(entity, Value(property.PropertyType), null);
+				// A caller makes a new record in its first state (0): the services refuse to change or delete others.
+				property.SetValue(entity, property.Name == "State" ? EntityValues.To(property.PropertyType, 0) : Value(property.PropertyType), null);
 			}
 		}
 
