@@ -79,3 +79,361 @@ create table SaPhone (
 	PName nvarchar(500) null
 )
 go
+
+create table SaMember (
+	ClientId int primary key,
+	MemberLevelId int null,
+	MFileNo nvarchar(500) null,
+	MCard nvarchar(500) null,
+	MWay nvarchar(500) null,
+	State int null,
+	MAuditUser nvarchar(500) null,
+	MAuditDate datetime null,
+	MAuditReason nvarchar(500) null,
+	MRegistUser nvarchar(500) null,
+	MRegistDate datetime null,
+	MReturnDate datetime null,
+	MReturnUser nvarchar(500) null,
+	MReturnReason nvarchar(500) null
+)
+go
+
+create table SaMemberAct (
+	MaId int identity(1,1) primary key,
+	MaName nvarchar(500) null,
+	MaExecuteUser nvarchar(500) null,
+	MaPoint int null,
+	MaStartDate datetime null,
+	MaEndDate datetime null,
+	MaRemark nvarchar(500) null,
+	MaRegistUser nvarchar(500) null,
+	BillDate datetime null,
+	State int null,
+	AuditDate datetime null,
+	MaAuditUser nvarchar(500) null
+)
+go
+
+create table SaMemberLevel (
+	MlId int identity(1,1) primary key,
+	MlName nvarchar(500) null,
+	MlPoint int null,
+	MlRoomNum int null,
+	MlIndex int null
+)
+go
+
+create table SaMemberLevelUp (
+	MluId int identity(1,1) primary key,
+	ClientId int null,
+	MluOldLevelId int null,
+	MluNewLevelId int null,
+	BillDate datetime null,
+	MlulUser nvarchar(500) null,
+	MluOldCard nvarchar(500) null,
+	MluNewCard nvarchar(500) null,
+	AuditDate datetime null,
+	AuditUser nvarchar(500) null,
+	State int null,
+	MlRemark nvarchar(500) null
+)
+go
+
+create table SaMemberPoint (
+	MpId int identity(1,1) primary key,
+	ClientId int null,
+	MpType nvarchar(500) null,
+	MpPoint int null,
+	MpReason nvarchar(500) null,
+	MpRegistUser nvarchar(500) null,
+	BillDate datetime null,
+	State int null,
+	AuditDate datetime null,
+	AuditUser nvarchar(500) null,
+	MemberActId int null,
+	RoomId int null
+)
+go
+
+create table SaMemberPointCash (
+	MpcId int identity(1,1) primary key,
+	ClientId int null,
+	MpcPoint int null,
+	MpcReason nvarchar(500) null,
+	MpcRegistUser nvarchar(500) null,
+	BillDate datetime null,
+	State int null,
+	AuditDate datetime null,
+	AuditUser nvarchar(500) null
+)
+go
+
+create table SaMemberPointOption (
+	MpoId int identity(1,1) primary key,
+	MpoName nvarchar(500) null,
+	MpoPoint int null
+)
+go
+
+create table SaMemberRoomPointOption (
+	MrpoId int identity(1,1) primary key,
+	MrpoNumPoint int null,
+	MrpoMillionPoint int null
+)
+go
+
+create table SaModel (
+	MId int identity(1,1) primary key,
+	ProjectId int null,
+	MName nvarchar(500) null,
+	MRoomStructure nvarchar(500) null,
+	MBuildingArea decimal(18,4) null,
+	MInnerArea decimal(18,4) null,
+	MOtherArea decimal(18,4) null,
+	MSaleType int null,
+	MComments nvarchar(500) null,
+	MHouseType int null
+)
+go
+
+create table SaOrders (
+	OId int identity(1,1) primary key,
+	ClientId int null,
+	RoomId int null,
+	ProjectId int null,
+	OCode nvarchar(500) null,
+	OOrderDate datetime null,
+	OPlanContractDate datetime null,
+	OEarnest decimal(18,4) null,
+	OPayEarnest decimal(18,4) null,
+	OUnitPrice decimal(18,4) null,
+	OFactPrice decimal(18,4) null,
+	OSaleArea decimal(18,4) null,
+	OSaleType int null,
+	State int null,
+	OBuildingArea decimal(18,4) null,
+	OInnerArea decimal(18,4) null,
+	OListPrice decimal(18,4) null,
+	OListTotalPrice decimal(18,4) null,
+	OBasePrice decimal(18,4) null,
+	OBaseTotalPrice decimal(18,4) null,
+	ORemark nvarchar(500) null,
+	OSaleUser nvarchar(500) null,
+	BillDate datetime null,
+	AuditDate datetime null,
+	CancelDate datetime null,
+	CancelAuditDate datetime null,
+	TransferDate datetime null,
+	TransferType int null,
+	TransferToId int null,
+	OReturnDate datetime null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaPayMode (
+	PmId int identity(1,1) primary key,
+	ProjectId int null,
+	PmName nvarchar(500) null
+)
+go
+
+create table SaPayModeDtl (
+	PmdId int identity(1,1) primary key,
+	PayModeId int null,
+	PmdName nvarchar(500) null,
+	PmdType int null,
+	PmdPeriod int null,
+	PmdPayType int null,
+	PmdPayCount decimal(18,4) null
+)
+go
+
+create table SaPayPlan (
+	PpId int identity(1,1) primary key,
+	ContractId int null,
+	OrdersId int null,
+	PpPayMode nvarchar(500) null,
+	PpItemName nvarchar(500) null,
+	PpItemMarker int null,
+	PpPrompt datetime null,
+	HelpPayTypeId int null,
+	PpPrice decimal(18,4) null,
+	PpDcType int null,
+	State int null,
+	PpPayedAmount decimal(18,4) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaPayment (
+	PId int identity(1,1) primary key,
+	ProjectId int null,
+	PDate datetime null,
+	PPaymentType int null,
+	ClientId int null,
+	PMoneyType nvarchar(500) null,
+	PExchangeRate decimal(18,4) null,
+	PCash decimal(18,4) null,
+	PAmount decimal(18,4) null,
+	POperatorId int null,
+	BillDate datetime null,
+	State int null,
+	PAuditmanId int null,
+	AuditDate datetime null,
+	CancelAuditDate datetime null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaPaymentDtl (
+	PdId int identity(1,1) primary key,
+	PaymentId int null,
+	PdDcType int null,
+	ClientId int null,
+	PdMoneyType nvarchar(500) null,
+	PdExchangeRate decimal(18,4) null,
+	PdCash decimal(18,4) null,
+	PdAmount decimal(18,4) null,
+	PdBalanceMode nvarchar(500) null,
+	PdClientBank nvarchar(500) null,
+	PdClientBankNo nvarchar(500) null,
+	PdBank nvarchar(500) null,
+	PdBankNo nvarchar(500) null,
+	PdCheckNo nvarchar(500) null,
+	PdItemType int null,
+	PayPlanId int null,
+	RoomId int null,
+	ContractId int null,
+	OrdersId int null,
+	HelpPayTypeId int null,
+	PdZhuanPaymentDtlId int null,
+	PdBillNo nvarchar(500) null,
+	PdPayType nvarchar(500) null,
+	PdBalanceModeName nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaPriceSubject (
+	PsId int identity(1,1) primary key,
+	PsPriceType int null,
+	HelpPayTypeId int null,
+	SystemId int null,
+	ProjectId int null,
+	PsSubjectCode nvarchar(500) null,
+	PsSubjectName nvarchar(500) null
+)
+go
+
+create table SaPrintTemplate (
+	PtId int identity(1,1) primary key,
+	ProjectId int null,
+	PtName nvarchar(500) null,
+	PtType int null,
+	PtQueryTxt nvarchar(max) null,
+	PtHtml nvarchar(max) null,
+	PtRemark nvarchar(500) null
+)
+go
+
+create table SaPrivileges (
+	PId int identity(1,1) primary key,
+	ClientId int null,
+	PContent nvarchar(500) null,
+	State int null,
+	PPowerMan nvarchar(500) null,
+	POperator int null,
+	PDate datetime null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaProject (
+	PId int primary key,
+	PName nvarchar(500) null,
+	PRemark nvarchar(500) null,
+	PCode nvarchar(500) null,
+	AccountId int null
+)
+go
+
+create table SaQuestion (
+	QId int identity(1,1) primary key,
+	QName nvarchar(500) null,
+	QItemType int null,
+	QHasOtherItem int null,
+	QExtend int null,
+	QIsExtendedItem int null,
+	ProjectId int null,
+	QRemark nvarchar(500) null,
+	QDimension int null
+)
+go
+
+create table SaQuestionItems (
+	QiId int identity(1,1) primary key,
+	QuestionId int null,
+	QiName nvarchar(500) null,
+	QiSortId int null,
+	QiIsExtendedItem int null,
+	ProjectId int null,
+	QDimensionNum int null
+)
+go
+
+create table SaReClient (
+	RcId int identity(1,1) primary key,
+	ProjectId int null,
+	OrderId int null,
+	ContractId int null,
+	RcCode nvarchar(500) null,
+	State int null,
+	RcOldClientId int null,
+	RcNewClientId int null,
+	RcDate datetime null,
+	RcCause nvarchar(500) null,
+	RcPassDate datetime null,
+	RcPassCause nvarchar(500) null,
+	RcCancelDate datetime null,
+	RcCancelCause nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaReSales (
+	RsId int identity(1,1) primary key,
+	ProjectId int null,
+	OrderId int null,
+	ContractId int null,
+	RsCode nvarchar(500) null,
+	State int null,
+	RsOldSalesId int null,
+	RsNewSalesId int null,
+	RsDate datetime null,
+	RsCause nvarchar(500) null,
+	RsPassDate datetime null,
+	RsPassCause nvarchar(500) null,
+	RsCancelDate datetime null,
+	RsCancelCause nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaRegion (
+	RId int identity(1,1) primary key,
+	RParentId int null,
+	ProjectId int null,
+	RName nvarchar(500) null,
+	RRemark nvarchar(500) null,
+	RFullId nvarchar(500) null,
+	RDeep int null
+)
+go
+
+create table SaRegionExtra (
+	RegionId int primary key,
+	RCoordinatex int null,
+	RCoordinatey int null
+)
+go
