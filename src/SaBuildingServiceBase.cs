@@ -434,7 +434,7 @@ namespace QuariDex.Services
 			
 			try
 			{
-				tranManager = base.ConnectionScope.ValidateOrCreateTransaction( noTranByDefault );
+				tranManager = ConnectionScope.ValidateOrCreateTransaction( noTranByDefault );
 				
 				// get a reference to the current provider specified
 				currentProvider = ConnectionScope.Current.DataProvider;
@@ -1189,7 +1189,7 @@ namespace QuariDex.Services
 				currentHasTransaction = ConnectionScope.Current.HasTransaction;
 
 				// get a reference to the current transaction and set it if it's null
-				tranManager = base.ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
+				tranManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider currentProvider = ConnectionScope.Current.DataProvider;
 
 				// save and commit transaction.

@@ -719,7 +719,7 @@ namespace QuariDex.Services
 			// the batch, and no partial insert happens at this layer.
 			if (!entityCollection.IsValid)
 			{
-				throw new EntityNotValidException(entityCollection, "Insert", entityCollection.GetErrorsFromList());
+				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList(entityCollection));
 			}
 			
 			bool originalHasTransaction = false;
@@ -808,7 +808,7 @@ namespace QuariDex.Services
 			// before a connection is used.
 			if (!entityCollection.IsValid)
 			{
-				throw new EntityNotValidException(entityCollection, "Update", entityCollection.GetErrorsFromList());
+				throw new EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList(entityCollection));
 			}
 			
 			bool originalHasTransaction = false;
@@ -891,7 +891,7 @@ namespace QuariDex.Services
 			// One invalid item rejects the whole collection before anything is written.
 			if (!entityCollection.IsValid)
 			{
-				throw new EntityNotValidException(entityCollection, "Save", entityCollection.GetErrorsFromList());
+				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList(entityCollection));
 			}
 			
 			bool originalHasTransaction = false;
@@ -980,7 +980,7 @@ namespace QuariDex.Services
 			// A single invalid item blocks deletion of the whole collection.
 			if (!entityCollection.IsValid)
 			{
-				throw new EntityNotValidException(entityCollection, "Delete", entityCollection.GetErrorsFromList());
+				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList(entityCollection));
 			}
 			
 			bool originalHasTransaction = false;

@@ -98,7 +98,7 @@ namespace QuariDex.Services
             
 			// noTranByDefault is false, so reads join an existing scope transaction or run without
 			// creating one per the scope rules.
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -134,7 +134,7 @@ namespace QuariDex.Services
 			totalCount = -1;
 			SaComplaint entity = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -164,7 +164,7 @@ namespace QuariDex.Services
 		
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -199,7 +199,7 @@ namespace QuariDex.Services
 			totalCount = -1;
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -230,7 +230,7 @@ namespace QuariDex.Services
 		
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -265,7 +265,7 @@ namespace QuariDex.Services
 			totalCount = -1;
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -296,7 +296,7 @@ namespace QuariDex.Services
 		
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -331,7 +331,7 @@ namespace QuariDex.Services
 			totalCount = -1;
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -360,7 +360,7 @@ namespace QuariDex.Services
 
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -388,7 +388,7 @@ namespace QuariDex.Services
 			totalCount = -1;
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -445,7 +445,7 @@ namespace QuariDex.Services
 			totalCount = -1;
 			TList<SaComplaint> entityList = null;	
             
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -493,7 +493,7 @@ namespace QuariDex.Services
  			
 			TList<SaComplaint> entityList = null;
 			
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -522,7 +522,7 @@ namespace QuariDex.Services
 			totalCount = -1;
 			TList<SaComplaint> entityList = null;			
 			
-			using (TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			TransactionManager transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -575,7 +575,7 @@ namespace QuariDex.Services
 			TList<SaComplaint> entityList = null;
 			TransactionManager transactionManager = null;
 			
-			using (transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.
@@ -621,7 +621,7 @@ namespace QuariDex.Services
 			TList<SaComplaint> entityList = null;
 			TransactionManager transactionManager = null;
 			
-			using (transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault))
+			transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 			{
 			
 				// Get a reference to the Provider instance.

@@ -79,3 +79,274 @@ create table SaPhone (
 	PName nvarchar(500) null
 )
 go
+
+create table HeSuanClient (
+	Id int identity(1,1) primary key,
+	ClientCode nvarchar(500) null,
+	Cname nvarchar(500) null,
+	HeSuanClass nvarchar(500) null,
+	HeSuanCode nvarchar(500) null,
+	AccountCode int null
+)
+go
+
+create table SaAfterSale (
+	AsId int identity(1,1) primary key,
+	ProjectId int null,
+	AsName nvarchar(500) null,
+	AsRemark nvarchar(500) null,
+	AsIndex int null,
+	AsParentId int null,
+	AsRelation int null,
+	AsRemindDayNum int null,
+	AsDefaultSelect int null,
+	AsMaterialInfo nvarchar(500) null,
+	AsExecuteDay int null
+)
+go
+
+create table SaAreaChange (
+	AId int identity(1,1) primary key,
+	RoomId int null,
+	AChangeUserId int null,
+	AOldBuildingArea decimal(18,4) null,
+	ANewBuildingArea decimal(18,4) null,
+	AOldInnerArea decimal(18,4) null,
+	ANewInnerArea decimal(18,4) null,
+	AOldOtherArea decimal(18,4) null,
+	ANewOtherArea decimal(18,4) null,
+	AChangeDate datetime null
+)
+go
+
+create table SaBuchaOption (
+	BoId int identity(1,1) primary key,
+	ProjectId int null,
+	BoBuchaType int null
+)
+go
+
+create table SaBuchaOptionDtl (
+	BoDetailId int identity(1,1) primary key,
+	BuchaOptionId int null,
+	BoDimType nvarchar(500) null,
+	BoOption1 decimal(18,4) null,
+	BoOption2 decimal(18,4) null,
+	BoOption3 decimal(18,4) null,
+	BoOption4 decimal(18,4) null,
+	BoOption5 decimal(18,4) null,
+	BoOption6 decimal(18,4) null,
+	BoOption7 decimal(18,4) null,
+	BoMultiplier1 decimal(18,4) null,
+	BoMultiplier2 decimal(18,4) null,
+	BoMultiplier3 decimal(18,4) null,
+	BoMultiplier4 decimal(18,4) null,
+	BoMultiplier5 decimal(18,4) null
+)
+go
+
+create table SaBuilding (
+	BId int identity(1,1) primary key,
+	RegionId int null,
+	ProjectId int null,
+	BBuildType int null,
+	BName nvarchar(500) null,
+	BFullName nvarchar(500) null,
+	BAddress nvarchar(500) null,
+	BRemark nvarchar(500) null,
+	BPlanSubmitDate datetime null
+)
+go
+
+create table SaBuildingExtra (
+	BuildingId int primary key,
+	BCoordinatex int null,
+	BCoordinatey int null
+)
+go
+
+create table SaBuildingPriceElement (
+	BpeId int identity(1,1) primary key,
+	RoomId int null,
+	BpeElementName nvarchar(500) null,
+	BpeElement decimal(18,4) null
+)
+go
+
+create table SaBuildingPriceGroup (
+	BpgId int primary key,
+	ProjectId int null,
+	BpgGroupName nvarchar(500) null
+)
+go
+
+create table SaBuildingPriceGroupDetails (
+	BpgdId int identity(1,1) primary key,
+	BuildingPriceGroupId int null,
+	RoomId int null
+)
+go
+
+create table SaCardLoss (
+	ClId int identity(1,1) primary key,
+	Clientid int null,
+	ClLossDate datetime null,
+	ClAcceptUser nvarchar(500) null,
+	ClLossCardNo nvarchar(500) null,
+	ClNewCardNo nvarchar(500) null,
+	ClLossState int null
+)
+go
+
+create table SaCarryOver (
+	CoId int identity(1,1) primary key,
+	CoUser int null,
+	CoDate datetime null,
+	CoPrice decimal(18,4) null,
+	CoJmPrice decimal(18,4) null,
+	CoOldPlanDate datetime null,
+	CoNewPlanDate datetime null,
+	CoRemark nvarchar(500) null,
+	PayplanId int null,
+	NewpayplanId int null,
+	CoFormula nvarchar(500) null
+)
+go
+
+create table SaChamber (
+	CId int identity(1,1) primary key,
+	BuildingId int null,
+	CName nvarchar(500) null,
+	CRoomNum int null,
+	CAddress nvarchar(500) null,
+	CIndex int null
+)
+go
+
+create table SaClientAnswer (
+	Caid int identity(1,1) primary key,
+	Clientid int null,
+	Projectid int null,
+	Researchid int null,
+	CaAnswerdate datetime null
+)
+go
+
+create table SaClientAnswerDtl (
+	Cadid int identity(1,1) primary key,
+	Caid int null,
+	Questionid int null,
+	Questionitemsname nvarchar(500) null,
+	CadAnswer nvarchar(500) null,
+	Cadotheroption nvarchar(500) null
+)
+go
+
+create table SaClientAnswers (
+	CqId int identity(1,1) primary key,
+	ClientId int null,
+	QuestionId int null,
+	QuestionItemsName nvarchar(500) null,
+	CqAnswer nvarchar(500) null,
+	CqOtherOption nvarchar(500) null,
+	CqAnswerDate datetime null,
+	ProjectId int null,
+	ResearchId int null
+)
+go
+
+create table SaClientContact (
+	CcId int identity(1,1) primary key,
+	ClientId int null,
+	CcVisitDate datetime null,
+	CcVisitTime nvarchar(500) null,
+	CcVisitType nvarchar(500) null,
+	CcIntention int null,
+	CcRemark nvarchar(500) null,
+	CcUser nvarchar(500) null,
+	ProjectId int null
+)
+go
+
+create table SaClientProject (
+	CpId int identity(1,1) primary key,
+	ClientId int null,
+	ProjectId int null,
+	CpUserName nvarchar(500) null,
+	CpDate datetime null,
+	CpIntention int null,
+	CpIntentionDate datetime null
+)
+go
+
+create table SaComplaint (
+	CcId int identity(1,1) primary key,
+	ClientId int null,
+	ProjectId int null,
+	RoomId int null,
+	CcType int null,
+	CcLevel int null,
+	CcSource nvarchar(500) null,
+	BillDate datetime null,
+	BillTime nvarchar(500) null,
+	CcReceptionUser nvarchar(500) null,
+	CcContent nvarchar(500) null,
+	CcRemark nvarchar(500) null,
+	CcState int null,
+	CcIsCase int null,
+	CcCaseRemark nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaComplaintFault (
+	CfrId int identity(1,1) primary key,
+	ComplaintId int null,
+	CfrFaultSite int null,
+	CfrFaultDescription nvarchar(500) null,
+	CfrFaultAgain int null
+)
+go
+
+create table SaComplaintMemo (
+	CmId int identity(1,1) primary key,
+	ComplaintId int null,
+	BillTime datetime null,
+	CmRecordUser nvarchar(500) null,
+	CmRecordContent nvarchar(500) null
+)
+go
+
+create table SaComplaintProcessing (
+	CpId int identity(1,1) primary key,
+	ComplaintId int null,
+	CpProcessingUnit nvarchar(500) null,
+	CpProcessingUser nvarchar(500) null,
+	CpLevel int null,
+	CpTimelimit nvarchar(500) null,
+	CpIntoDate datetime null,
+	CpProcessingResult int null,
+	CpProcessingInfo nvarchar(500) null
+)
+go
+
+create table SaComplaintReturnVisit (
+	CrvId int identity(1,1) primary key,
+	ComplaintId int null,
+	BillDate datetime null,
+	CrvVisitUser nvarchar(500) null,
+	CrvVisitContent nvarchar(500) null,
+	CrvSatisfaction int null,
+	CrvLastVisit int null
+)
+go
+
+create table SaComplaintWarning (
+	CwId int identity(1,1) primary key,
+	ComplaintId int null,
+	BillTime datetime null,
+	CwWarningUser nvarchar(500) null,
+	CwWarningContent nvarchar(500) null,
+	CwState int null
+)
+go
