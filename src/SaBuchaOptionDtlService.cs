@@ -26,7 +26,7 @@ namespace QuariDex.Services{
             SaBuchaOptionDtl entity = null;
             SaBuchaOptionDtlQuery query = new SaBuchaOptionDtlQuery();
             query.AppendEquals(SaBuchaOptionDtlColumn.BuchaOptionId, buchaOptionID);
-            query.AppendEquals(SaBuchaOptionDtlColumn.BodDimType, dimType);
+            query.AppendEquals(SaBuchaOptionDtlColumn.BoDimType, dimType);
 
             SaBuchaOptionDtlService ser = new SaBuchaOptionDtlService();
             TList<SaBuchaOptionDtl> lst = ser.Find(query);

@@ -57,9 +57,9 @@ namespace QuariDex.Services
         {            
             SaClientAnswerService serv = new SaClientAnswerService();
             SaClientAnswerQuery query = new SaClientAnswerQuery();
-            query.AppendEquals(SaClientAnswerColumn.ClientId, _clientId.ToString());
-            query.AppendEquals(SaClientAnswerColumn.ProjectId, _projectId.ToString());
-            query.AppendEquals(SaClientAnswerColumn.ResearchId, _researchId.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Clientid, _clientId.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Projectid, _projectId.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Researchid, _researchId.ToString());
             TList<SaClientAnswer> lst= serv.Find(query);
             if (lst.Count>0)
             {
@@ -68,18 +68,18 @@ namespace QuariDex.Services
                 // Only the first header found is searched, so if several headers match, details
                 // under the others are never seen.
                 queryDtl.AppendEquals(SaClientAnswerDtlColumn.Caid, lst[0].Caid.ToString());               
-                queryDtl.AppendEquals(SaClientAnswerDtlColumn.QuestionId, _questionId.ToString());
+                queryDtl.AppendEquals(SaClientAnswerDtlColumn.Questionid, _questionId.ToString());
 
                 // For free-text items the choice text is stored empty and the typed text lives in
                 // Caanswer1, so the match is on an empty Caanswer with a non-null Caanswer1 and
                 // _cqAnswer is ignored.
                 if (_qItemType == Convert.ToInt32(QuestionItemsSelectType.填写内容))
                 {                    
-                    queryDtl.AppendEquals(SaClientAnswerDtlColumn.Caanswer, "");
+                    queryDtl.AppendEquals(SaClientAnswerDtlColumn.CadAnswer, "");
                     queryDtl.AppendIsNotNull(SaClientAnswerDtlColumn.Caanswer1);
                 }
                 else {
-                    queryDtl.AppendEquals(SaClientAnswerDtlColumn.Caanswer, _cqAnswer);
+                    queryDtl.AppendEquals(SaClientAnswerDtlColumn.CadAnswer, _cqAnswer);
                 }
                 TList<SaClientAnswerDtl> lstDtl = servDtl.Find(queryDtl);                              
                 if (lstDtl.Count>0)
@@ -100,17 +100,17 @@ namespace QuariDex.Services
         {
             SaClientAnswerService serv = new SaClientAnswerService();
             SaClientAnswerQuery query = new SaClientAnswerQuery();
-            query.AppendEquals(SaClientAnswerColumn.ClientId, _clientId.ToString());
-            query.AppendEquals(SaClientAnswerColumn.ProjectId, _projectId.ToString());
-            query.AppendEquals(SaClientAnswerColumn.ResearchId, _researchId.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Clientid, _clientId.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Projectid, _projectId.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Researchid, _researchId.ToString());
             TList<SaClientAnswer> lst = serv.Find(query);
             if (lst.Count > 0)
             {
                 SaClientAnswerDtlService servDtl = new SaClientAnswerDtlService();
                 SaClientAnswerDtlQuery queryDtl = new SaClientAnswerDtlQuery();
                 queryDtl.AppendEquals(SaClientAnswerDtlColumn.Caid, lst[0].Caid.ToString());
-                queryDtl.AppendEquals(SaClientAnswerDtlColumn.QuestionId, _questionId.ToString());                
-                queryDtl.AppendEquals(SaClientAnswerDtlColumn.Caanswer, _cqAnswer);
+                queryDtl.AppendEquals(SaClientAnswerDtlColumn.Questionid, _questionId.ToString());                
+                queryDtl.AppendEquals(SaClientAnswerDtlColumn.CadAnswer, _cqAnswer);
                 queryDtl.AppendEquals(SaClientAnswerDtlColumn.Caanswer2, _cqAnswer2);              
                 TList<SaClientAnswerDtl> lstDtl = servDtl.Find(queryDtl);
                 if (lstDtl.Count > 0)
@@ -131,9 +131,9 @@ namespace QuariDex.Services
             TList<SaClientAnswerDtl> lstResult = new TList<SaClientAnswerDtl>();
             SaClientAnswerService serv = new SaClientAnswerService();
             SaClientAnswerQuery query = new SaClientAnswerQuery();
-            query.AppendEquals(SaClientAnswerColumn.ClientId, _clientId.ToString());
-            query.AppendEquals(SaClientAnswerColumn.ProjectId, _projectId.ToString());
-            query.AppendEquals(SaClientAnswerColumn.ResearchId, _researchID.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Clientid, _clientId.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Projectid, _projectId.ToString());
+            query.AppendEquals(SaClientAnswerColumn.Researchid, _researchID.ToString());
             TList<SaClientAnswer> lst = serv.Find(query);
             if (lst.Count > 0)
             {

@@ -238,7 +238,9 @@ create table SaClientAnswerDtl (
 	Questionid int null,
 	Questionitemsname nvarchar(500) null,
 	CadAnswer nvarchar(500) null,
-	Cadotheroption nvarchar(500) null
+	Cadotheroption nvarchar(500) null,
+	Caanswer1 nvarchar(500) null,
+	Caanswer2 nvarchar(500) null
 )
 go
 
@@ -251,7 +253,9 @@ create table SaClientAnswers (
 	CqOtherOption nvarchar(500) null,
 	CqAnswerDate datetime null,
 	ProjectId int null,
-	ResearchId int null
+	ResearchId int null,
+	CqAnswerFtf nvarchar(500) null,
+	CqAnswer2 nvarchar(500) null
 )
 go
 

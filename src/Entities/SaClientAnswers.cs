@@ -14,6 +14,8 @@ namespace QuariDex.Entities
 		public DateTime CqAnswerDate { get; set; }
 		public int ProjectId { get; set; }
 		public int ResearchId { get; set; }
+		public string CqAnswerFtf { get; set; }
+		public string CqAnswer2 { get; set; }
 	}
 
 	public class SaClientAnswersKey
@@ -24,7 +26,7 @@ namespace QuariDex.Entities
 
 	public enum SaClientAnswersColumn
 	{
-		CqId, ClientId, QuestionId, QuestionItemsName, CqAnswer, CqOtherOption, CqAnswerDate, ProjectId, ResearchId
+		CqId, ClientId, QuestionId, QuestionItemsName, CqAnswer, CqOtherOption, CqAnswerDate, ProjectId, ResearchId, CqAnswerFtf, CqAnswer2
 	}
 }
 
