@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace QuariDex.Entities
 {
@@ -14,6 +15,7 @@ namespace QuariDex.Entities
 		public string BAddress { get; set; }
 		public string BRemark { get; set; }
 		public DateTime? BPlanSubmitDate { get; set; }
+		[ForeignKey("BuildingId")] public TList<SaChamber> SaChamberCollection { get; set; } = new TList<SaChamber>();
 	}
 
 	public class SaBuildingKey

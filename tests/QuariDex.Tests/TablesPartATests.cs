@@ -14,5 +14,11 @@ namespace QuariDex.Tests
 		{
 			TableMaintenance.Check(table);
 		}
+
+		[Fact]
+		public void BuildingKeepsItsChambers()
+		{
+			TableMaintenance.CheckChildren("SaBuilding", "SaChamberCollection");
+		}
 	}
 }
