@@ -1,3 +1,5 @@
+
+
 -- QuariDex database schema (T-SQL, SQL Server). Table = entity class, column = property.
 
 create table SaClient (
@@ -151,110 +153,6 @@ create table SaMemberPoint (
 	AuditDate datetime null,
 	AuditUser nvarchar(500) null,
 	MemberActId int null,
-
-create table HeSuanClient (
-	Id int identity(1,1) primary key,
-	ClientCode nvarchar(500) null,
-	Cname nvarchar(500) null,
-	HeSuanClass nvarchar(500) null,
-	HeSuanCode nvarchar(500) null,
-	AccountCode int null
-)
-go
-
-create table SaAfterSale (
-	AsId int identity(1,1) primary key,
-	ProjectId int null,
-	AsName nvarchar(500) null,
-	AsRemark nvarchar(500) null,
-	AsIndex int null,
-	AsParentId int null,
-	AsRelation int null,
-	AsRemindDayNum int null,
-	AsDefaultSelect int null,
-	AsMaterialInfo nvarchar(500) null,
-	AsExecuteDay int null
-)
-go
-
-create table SaAreaChange (
-	AId int identity(1,1) primary key,
-	RoomId int null,
-	AChangeUserId int null,
-	AOldBuildingArea decimal(18,4) null,
-	ANewBuildingArea decimal(18,4) null,
-	AOldInnerArea decimal(18,4) null,
-	ANewInnerArea decimal(18,4) null,
-	AOldOtherArea decimal(18,4) null,
-	ANewOtherArea decimal(18,4) null,
-	AChangeDate datetime null
-)
-go
-
-create table SaBuchaOption (
-	BoId int identity(1,1) primary key,
-	ProjectId int null,
-	BoBuchaType int null
-)
-go
-
-create table SaBuchaOptionDtl (
-	BoDetailId int identity(1,1) primary key,
-	BuchaOptionId int null,
-	BoDimType nvarchar(500) null,
-	BoOption1 decimal(18,4) null,
-	BoOption2 decimal(18,4) null,
-	BoOption3 decimal(18,4) null,
-	BoOption4 decimal(18,4) null,
-	BoOption5 decimal(18,4) null,
-	BoOption6 decimal(18,4) null,
-	BoOption7 decimal(18,4) null,
-	BoMultiplier1 decimal(18,4) null,
-	BoMultiplier2 decimal(18,4) null,
-	BoMultiplier3 decimal(18,4) null,
-	BoMultiplier4 decimal(18,4) null,
-	BoMultiplier5 decimal(18,4) null
-)
-go
-
-create table SaBuilding (
-	BId int identity(1,1) primary key,
-	RegionId int null,
-	ProjectId int null,
-	BBuildType int null,
-	BName nvarchar(500) null,
-	BFullName nvarchar(500) null,
-	BAddress nvarchar(500) null,
-	BRemark nvarchar(500) null,
-	BPlanSubmitDate datetime null
-)
-go
-
-create table SaBuildingExtra (
-	BuildingId int primary key,
-	BCoordinatex int null,
-	BCoordinatey int null
-)
-go
-
-create table SaBuildingPriceElement (
-	BpeId int identity(1,1) primary key,
-	RoomId int null,
-	BpeElementName nvarchar(500) null,
-	BpeElement decimal(18,4) null
-)
-go
-
-create table SaBuildingPriceGroup (
-	BpgId int primary key,
-	ProjectId int null,
-	BpgGroupName nvarchar(500) null
-)
-go
-
-create table SaBuildingPriceGroupDetails (
-	BpgdId int identity(1,1) primary key,
-	BuildingPriceGroupId int null,
 	RoomId int null
 )
 go
@@ -501,6 +399,153 @@ create table SaReClient (
 	RcPassCause nvarchar(500) null,
 	RcCancelDate datetime null,
 	RcCancelCause nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaReSales (
+	RsId int identity(1,1) primary key,
+	ProjectId int null,
+	OrderId int null,
+	ContractId int null,
+	RsCode nvarchar(500) null,
+	State int null,
+	RsOldSalesId int null,
+	RsNewSalesId int null,
+	RsDate datetime null,
+	RsCause nvarchar(500) null,
+	RsPassDate datetime null,
+	RsPassCause nvarchar(500) null,
+	RsCancelDate datetime null,
+	RsCancelCause nvarchar(500) null,
+	TimeStamp timestamp null
+)
+go
+
+create table SaRegion (
+	RId int identity(1,1) primary key,
+	RParentId int null,
+	ProjectId int null,
+	RName nvarchar(500) null,
+	RRemark nvarchar(500) null,
+	RFullId nvarchar(500) null,
+	RDeep int null
+)
+go
+
+create table SaRegionExtra (
+	RegionId int primary key,
+	RCoordinatex int null,
+	RCoordinatey int null
+)
+go
+
+create table HeSuanClient (
+	Id int identity(1,1) primary key,
+	ClientCode nvarchar(500) null,
+	Cname nvarchar(500) null,
+	HeSuanClass nvarchar(500) null,
+	HeSuanCode nvarchar(500) null,
+	AccountCode int null
+)
+go
+
+create table SaAfterSale (
+	AsId int identity(1,1) primary key,
+	ProjectId int null,
+	AsName nvarchar(500) null,
+	AsRemark nvarchar(500) null,
+	AsIndex int null,
+	AsParentId int null,
+	AsRelation int null,
+	AsRemindDayNum int null,
+	AsDefaultSelect int null,
+	AsMaterialInfo nvarchar(500) null,
+	AsExecuteDay int null
+)
+go
+
+create table SaAreaChange (
+	AId int identity(1,1) primary key,
+	RoomId int null,
+	AChangeUserId int null,
+	AOldBuildingArea decimal(18,4) null,
+	ANewBuildingArea decimal(18,4) null,
+	AOldInnerArea decimal(18,4) null,
+	ANewInnerArea decimal(18,4) null,
+	AOldOtherArea decimal(18,4) null,
+	ANewOtherArea decimal(18,4) null,
+	AChangeDate datetime null
+)
+go
+
+create table SaBuchaOption (
+	BoId int identity(1,1) primary key,
+	ProjectId int null,
+	BoBuchaType int null
+)
+go
+
+create table SaBuchaOptionDtl (
+	BoDetailId int identity(1,1) primary key,
+	BuchaOptionId int null,
+	BoDimType nvarchar(500) null,
+	BoOption1 decimal(18,4) null,
+	BoOption2 decimal(18,4) null,
+	BoOption3 decimal(18,4) null,
+	BoOption4 decimal(18,4) null,
+	BoOption5 decimal(18,4) null,
+	BoOption6 decimal(18,4) null,
+	BoOption7 decimal(18,4) null,
+	BoMultiplier1 decimal(18,4) null,
+	BoMultiplier2 decimal(18,4) null,
+	BoMultiplier3 decimal(18,4) null,
+	BoMultiplier4 decimal(18,4) null,
+	BoMultiplier5 decimal(18,4) null
+)
+go
+
+create table SaBuilding (
+	BId int identity(1,1) primary key,
+	RegionId int null,
+	ProjectId int null,
+	BBuildType int null,
+	BName nvarchar(500) null,
+	BFullName nvarchar(500) null,
+	BAddress nvarchar(500) null,
+	BRemark nvarchar(500) null,
+	BPlanSubmitDate datetime null
+)
+go
+
+create table SaBuildingExtra (
+	BuildingId int primary key,
+	BCoordinatex int null,
+	BCoordinatey int null
+)
+go
+
+create table SaBuildingPriceElement (
+	BpeId int identity(1,1) primary key,
+	RoomId int null,
+	BpeElementName nvarchar(500) null,
+	BpeElement decimal(18,4) null
+)
+go
+
+create table SaBuildingPriceGroup (
+	BpgId int primary key,
+	ProjectId int null,
+	BpgGroupName nvarchar(500) null
+)
+go
+
+create table SaBuildingPriceGroupDetails (
+	BpgdId int identity(1,1) primary key,
+	BuildingPriceGroupId int null,
+	RoomId int null
+)
+go
 
 create table SaCardLoss (
 	ClId int identity(1,1) primary key,
@@ -617,41 +662,6 @@ create table SaComplaint (
 	TimeStamp timestamp null
 )
 go
-
-create table SaReSales (
-	RsId int identity(1,1) primary key,
-	ProjectId int null,
-	OrderId int null,
-	ContractId int null,
-	RsCode nvarchar(500) null,
-	State int null,
-	RsOldSalesId int null,
-	RsNewSalesId int null,
-	RsDate datetime null,
-	RsCause nvarchar(500) null,
-	RsPassDate datetime null,
-	RsPassCause nvarchar(500) null,
-	RsCancelDate datetime null,
-	RsCancelCause nvarchar(500) null,
-	TimeStamp timestamp null
-)
-go
-
-create table SaRegion (
-	RId int identity(1,1) primary key,
-	RParentId int null,
-	ProjectId int null,
-	RName nvarchar(500) null,
-	RRemark nvarchar(500) null,
-	RFullId nvarchar(500) null,
-	RDeep int null
-)
-go
-
-create table SaRegionExtra (
-	RegionId int primary key,
-	RCoordinatex int null,
-	RCoordinatey int null
 
 create table SaComplaintFault (
 	CfrId int identity(1,1) primary key,
