@@ -79,3 +79,12 @@ create table SaPhone (
 	PName nvarchar(500) null
 )
 go
+
+create table SaRoomExtra (
+	RoomId int primary key,
+	RColspan int null,
+	RRowspan int null,
+	RCoordinatex int null,
+	RCoordinatey int null
+)
+go
