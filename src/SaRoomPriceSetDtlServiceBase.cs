@@ -1268,7 +1268,7 @@ namespace QuariDex.Services
 		{
 			// Defaults are deep = false, Excludes and no types. Excluding nothing means no related
 			// type is skipped.
-			DeepLoad(entity, false, DeepLoadType.Excludes, System.Type.EmptyTypes);
+			DeepLoad(entity, false, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1278,7 +1278,7 @@ namespace QuariDex.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(SaRoomPriceSetDtl entity, bool deep)
 		{
-			DeepLoad(entity, deep, DeepLoadType.Excludes, System.Type.EmptyTypes);
+			DeepLoad(entity, deep, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 		
 		/// <summary>
@@ -1322,7 +1322,7 @@ namespace QuariDex.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<SaRoomPriceSetDtl> entityCollection)
 		{
-			DeepLoad(entityCollection, false, DeepLoadType.Excludes, System.Type.EmptyTypes);
+			DeepLoad(entityCollection, false, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 				
 		/// <summary>
@@ -1332,7 +1332,7 @@ namespace QuariDex.Services
 		[DataObjectMethod(DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(TList<SaRoomPriceSetDtl> entityCollection, bool deep)
 		{
-			DeepLoad(entityCollection, deep, DeepLoadType.Excludes, System.Type.EmptyTypes);
+			DeepLoad(entityCollection, deep, DeepLoadType.ExcludeChildren, System.Type.EmptyTypes);
 		}
 
 		/// <summary>

@@ -40,8 +40,8 @@ namespace QuariDex.Services
 
 
                 QuariDex.Data.SaRoomPriceSetQuery query = new QuariDex.Data.SaRoomPriceSetQuery();
-                query.AppendEquals(QuariDex.Entities.SaRoomPriceSetColumn.Status, 2.ToString());
-                query.AppendLessThanOrEqual(QuariDex.Entities.SaRoomPriceSetColumn.RpsDate, DateTime.Today.ToString());
+                query.AppendEquals(QuariDex.Entities.SaRoomPriceSetColumn.State, 2.ToString());
+                query.AppendLessThanOrEqual(QuariDex.Entities.SaRoomPriceSetColumn.RpsDoDate, DateTime.Today.ToString());
 
                 QuariDex.Entities.TList<QuariDex.Entities.SaRoomPriceSet> lstSet = svr.Find(query);
 

@@ -41,10 +41,10 @@ namespace QuariDex.Services
         {
             SaSaleReturnQuery sqQuery = new SaSaleReturnQuery();
             SaSaleReturnService sqService = new SaSaleReturnService();
-            sqQuery.AppendEquals(SaSaleReturnColumn.SRId, srId.ToString());
+            sqQuery.AppendEquals(SaSaleReturnColumn.SrId, srId.ToString());
             // Any BillType other than 3 counts as not yet approved, so the returned order is
             // always one still open to change.
-            sqQuery.AppendNotEquals(SaSaleReturnColumn.BillType, 3.ToString());
+            sqQuery.AppendNotEquals(SaSaleReturnColumn.State, 3.ToString());
             TList<SaSaleReturn> list = sqService.Find(sqQuery);
             // Only the first match is returned; a second row with the same SRId and a BillType
             // other than 3 would be silently ignored.

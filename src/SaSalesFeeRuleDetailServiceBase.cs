@@ -833,7 +833,7 @@ namespace QuariDex.Services
 		{
 			// When the key carries no entity, an empty time stamp array is passed instead of null.
 			// key itself must not be null.
-			return Delete(key.SfrdId, key.Entity != null ? ((EntityBase)key.Entity).TimeStamp : new byte[0]);
+			return Delete(key.SfrdId, key.Entity != null ? key.Entity.TimeStamp : new byte[0]);
 		}
 		
 		/// <summary>

@@ -148,7 +148,7 @@ namespace QuariDex.Services
 				//                                                          //
 				// DO NOT EDIT BETWEEN "Begin" FLAG AND "End" FLAG // 
 				///////////////////////////////////////////////////////////////
-                entity = dataRepository.SaSalesFeeProvider.GetBySfId(tm, _sfId, start, pageLength, ref totalCount);
+                entity = dataRepository.SaSalesFeeProvider.GetBySfId(tm, _sfId, start, pageLength, out totalCount);
 				
 				//
 				///////////////////////////////////////////////////////////////
@@ -221,7 +221,7 @@ if(DomainUtil.HandleException(exp, layerExceptionPolicy)) throw;
 				//                                                          //
 				// DO NOT EDIT BETWEEN "Begin" FLAG AND "End" FLAG // 
 				///////////////////////////////////////////////////////////////
-                tmpList = dataRepository.SaSalesFeeProvider.GetAll(tm, start, pageLength, ref totalCount);
+                tmpList = dataRepository.SaSalesFeeProvider.GetAll(tm, start, pageLength, out totalCount);
 				
 				//
 				///////////////////////////////////////////////////////////////
@@ -294,7 +294,7 @@ if(DomainUtil.HandleException(exp, layerExceptionPolicy)) throw;
                 //                                                          //
                 // DO NOT EDIT BETWEEN "Begin" FLAG AND "End" FLAG // 
                 ///////////////////////////////////////////////////////////////
-                tmpList = dataRepository.SaSalesFeeProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, ref totalCount);
+                tmpList = dataRepository.SaSalesFeeProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, out totalCount);
                 
                 //
                 ///////////////////////////////////////////////////////////////
@@ -393,7 +393,7 @@ if(DomainUtil.HandleException(exp, layerExceptionPolicy)) throw;
 				//                                                          //
 				// DO NOT EDIT BETWEEN "Begin" FLAG AND "End" FLAG // 
 				///////////////////////////////////////////////////////////////
-                tmpList = dataRepository.SaSalesFeeProvider.Find(tm, whereClause, start, pageLength, ref totalCount);
+                tmpList = dataRepository.SaSalesFeeProvider.Find(tm, whereClause, start, pageLength, out totalCount);
 				
 				//
 				///////////////////////////////////////////////////////////////
@@ -512,7 +512,7 @@ if(DomainUtil.HandleException(exp, layerExceptionPolicy)) throw;
 				//                                                          //
 				// DO NOT EDIT BETWEEN "Begin" FLAG AND "End" FLAG // 
 				///////////////////////////////////////////////////////////////
-				tmpList = dataRepository.SaSalesFeeProvider.Find(tm, parameters, orderBy, start, pageLength, ref count);
+				tmpList = dataRepository.SaSalesFeeProvider.Find(tm, parameters, orderBy, start, pageLength, out count);
 				
 				//
 				///////////////////////////////////////////////////////////////
