@@ -192,7 +192,7 @@ namespace QuariDex.Services
 				// totalCount is passed by ref so the provider overwrites -1 with the full row
 				// count. That count covers all matching rows, not just the page of pageLength rows
 				// that starts at start.
-				result = new TList<SaContractAttach>((IList)dataProvider.SaContractAttachProvider.GetByContractId(transactionManager, _contractId, start, pageLength, ref totalCount));
+				result = new TList<SaContractAttach>((IList)dataProvider.SaContractAttachProvider.GetByContractId(transactionManager, _contractId, start, pageLength, out totalCount));
 			}
 			catch(Exception exceptionPolicy)
 			{
@@ -307,7 +307,7 @@ namespace QuariDex.Services
             {
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				dataProvider = ConnectionScope.Current.DataProvider;
-				result = new TList<SaContractAttach>((IList)dataProvider.SaContractAttachProvider.GetByRoomId(transactionManager, _roomId, start, pageLength, ref totalCount));
+				result = new TList<SaContractAttach>((IList)dataProvider.SaContractAttachProvider.GetByRoomId(transactionManager, _roomId, start, pageLength, out totalCount));
 			}
 			catch(Exception exceptionPolicy)
 			{
@@ -441,7 +441,7 @@ namespace QuariDex.Services
 				dataProvider = ConnectionScope.Current.DataProvider;
 				// The paged overload still returns a single entity. start and pageLength are
 				// passed through unchanged, and totalCount receives the provider's count.
-				entity = dataProvider.SaContractAttachProvider.GetByContractIdRoomId(transactionManager, _contractId, _roomId, start, pageLength, ref totalCount);
+				entity = dataProvider.SaContractAttachProvider.GetByContractIdRoomId(transactionManager, _contractId, _roomId, start, pageLength, out totalCount);
 			}
 			catch(Exception exceptionPolicy)
 			{
@@ -554,7 +554,7 @@ namespace QuariDex.Services
             {
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				dataProvider = ConnectionScope.Current.DataProvider;
-				result = dataProvider.SaContractAttachProvider.GetAll(transactionManager, start, pageLength, ref totalCount);
+				result = dataProvider.SaContractAttachProvider.GetAll(transactionManager, start, pageLength, out totalCount);
 			}
 			catch(Exception exceptionPolicy)
 			{
@@ -656,7 +656,7 @@ namespace QuariDex.Services
 				// whereClause and orderBy go to the provider as raw text fragments. The WHERE
 				// keyword is left out of whereClause, and orderBy is a comma-separated column
 				// list, each column optionally followed by ASC or DESC.
-				result = dataProvider.SaContractAttachProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, ref totalCount);
+				result = dataProvider.SaContractAttachProvider.GetPaged(transactionManager, whereClause, orderBy, start, pageLength, out totalCount);
 			}
 			catch(Exception exceptionPolicy)
 			{
@@ -790,7 +790,7 @@ namespace QuariDex.Services
             {
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				dataProvider = ConnectionScope.Current.DataProvider;
-				result = dataProvider.SaContractAttachProvider.Find(transactionManager, whereClause, start, pageLength, ref totalCount);
+				result = dataProvider.SaContractAttachProvider.Find(transactionManager, whereClause, start, pageLength, out totalCount);
 			}
 			catch(Exception exceptionPolicy)
 			{
@@ -906,7 +906,7 @@ namespace QuariDex.Services
             {
 				transactionManager = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				dataProvider = ConnectionScope.Current.DataProvider;
-				result = dataProvider.SaContractAttachProvider.Find(transactionManager, parameters, orderBy, start, pageLength, ref count);
+				result = dataProvider.SaContractAttachProvider.Find(transactionManager, parameters, orderBy, start, pageLength, out count);
 			}
 			catch(Exception exceptionPolicy)
 			{

@@ -961,14 +961,14 @@ namespace QuariDex.Services
 		public virtual void DeepLoad(QuariDex.Entities.SaFitmentPackageOption entity)
 		{
 			// Shallow load with the Excludes type and no child types, so nothing is filtered out.
-			this.DeepLoad(entity, false, QuariDex.Data.DeepLoadType.Excludes);
+			this.DeepLoad(entity, false, QuariDex.Data.DeepLoadType.ExcludeChildren);
 		}
 				
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(QuariDex.Entities.SaFitmentPackageOption entity, bool deep)
 		{
 			// With Excludes and an empty type list, no child type is left out of the load.
-			this.DeepLoad(entity, deep, QuariDex.Data.DeepLoadType.Excludes);
+			this.DeepLoad(entity, deep, QuariDex.Data.DeepLoadType.ExcludeChildren);
 		}
 
 		/// <summary>
@@ -1006,13 +1006,13 @@ namespace QuariDex.Services
 		public virtual void DeepLoad(QuariDex.Entities.TList<QuariDex.Entities.SaFitmentPackageOption> entityCollection)
 		{
 			// Shallow load of every item, with no child types excluded.
-			this.DeepLoad(entityCollection, false, QuariDex.Data.DeepLoadType.Excludes);
+			this.DeepLoad(entityCollection, false, QuariDex.Data.DeepLoadType.ExcludeChildren);
 		}
 		
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]
 		public virtual void DeepLoad(QuariDex.Entities.TList<QuariDex.Entities.SaFitmentPackageOption> entityCollection, bool deep)
 		{
-			this.DeepLoad(entityCollection, deep, QuariDex.Data.DeepLoadType.Excludes);
+			this.DeepLoad(entityCollection, deep, QuariDex.Data.DeepLoadType.ExcludeChildren);
 		}
 		
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, false)]

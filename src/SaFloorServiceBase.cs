@@ -131,7 +131,7 @@ namespace QuariDex.Services
 				dataProvider = ConnectionScope.Current.DataProvider;
 				// The provider fills totalCount through ref with the number of matching rows,
 				// independent of start and pageLength.
-				results = new TList<SaFloor>(dataProvider.SaFloorProvider.GetByBuildingId(tm, _buildingId, start, pageLength, ref totalCount));
+				results = new TList<SaFloor>(dataProvider.SaFloorProvider.GetByBuildingId(tm, _buildingId, start, pageLength, out totalCount));
 			}
 			catch(Exception ex)
 			{
@@ -207,7 +207,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				
 				dataProvider = ConnectionScope.Current.DataProvider;
-				returnItem = dataProvider.SaFloorProvider.GetByFId(tm, _fId, start, pageLength, ref totalCount);
+				returnItem = dataProvider.SaFloorProvider.GetByFId(tm, _fId, start, pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -277,7 +277,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				
 				dataProvider = ConnectionScope.Current.DataProvider;
-				results = dataProvider.SaFloorProvider.GetAll(tm, start, pageLength, ref totalCount);
+				results = dataProvider.SaFloorProvider.GetAll(tm, start, pageLength, out totalCount);
 				
 			}
 			catch(Exception ex)
@@ -334,7 +334,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				
 				dataProvider = ConnectionScope.Current.DataProvider;
-				results = dataProvider.SaFloorProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, ref totalCount);
+				results = dataProvider.SaFloorProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -406,7 +406,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				
 				dataProvider = ConnectionScope.Current.DataProvider;
-				results = dataProvider.SaFloorProvider.Find(tm, whereClause, start, pageLength, ref totalCount);
+				results = dataProvider.SaFloorProvider.Find(tm, whereClause, start, pageLength, out totalCount);
 			}
 			catch(Exception ex)
 			{
@@ -497,7 +497,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				
 				dataProvider = ConnectionScope.Current.DataProvider;
-				results = dataProvider.SaFloorProvider.Find(tm, parameters, orderBy, start, pageLength, ref count);
+				results = dataProvider.SaFloorProvider.Find(tm, parameters, orderBy, start, pageLength, out count);
 			} 
 			catch (Exception ex) 
 			{

@@ -26,7 +26,7 @@ namespace QuariDex.Services
             string safeMaterialName = (mMaterialName ?? string.Empty).Replace("'", "''");
             // The subquery keeps only the MaterialFlowId of the row with the highest mid, so at
             // most one flow record matches.
-            materialFlowSql.AppendInQuery(SaMaterialFlowColumn.MaterialFlowId, @"select top 1 MaterialFlowId from SaMaterial where mMaterialName='" + safeMaterialName + "' and contractId=" + contractID+" order by mid desc");
+            materialFlowSql.AppendInQuery(SaMaterialFlowColumn.MfId, @"select top 1 MaterialFlowId from SaMaterial where mMaterialName='" + safeMaterialName + "' and contractId=" + contractID+" order by mid desc");
             materialFlow = Find(materialFlowSql);
             // With no record, the name of enum value 0 is returned instead.
             if (materialFlow.Count > 0)
