@@ -15,6 +15,7 @@ namespace QuariDex.Entities
 		public string BAddress { get; set; }
 		public string BRemark { get; set; }
 		public DateTime? BPlanSubmitDate { get; set; }
+		[ForeignKey("BuildingId")] public TList<SaFloor> SaFloorCollection { get; set; } = new TList<SaFloor>();
 		[ForeignKey("BuildingId")] public TList<SaChamber> SaChamberCollection { get; set; } = new TList<SaChamber>();
 	}
 

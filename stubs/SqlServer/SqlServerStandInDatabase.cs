@@ -29,8 +29,8 @@ end $$;";
             using (var connection = new NpgsqlConnection(builder.ConnectionString))
             {
                 connection.Open();
-                Run(connection, "drop database if exists " + database + " with (force)");
-                Run(connection, "create database " + database + " template template0 encoding 'UTF8'");
+                Run(connection, "drop database if exists \"" + database + "\" with (force)");
+                Run(connection, "create database \"" + database + "\" template template0 encoding 'UTF8'");
             }
             using (var connection = new SqlServerStandInConnection { ConnectionString = connectionString })
             {

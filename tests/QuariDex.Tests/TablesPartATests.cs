@@ -16,6 +16,12 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
+		public void BuildingKeepsItsFloors()
+		{
+			TableMaintenance.CheckChildren("SaBuilding", "SaFloorCollection");
+		}
+
+		[Fact]
 		public void BuildingKeepsItsChambers()
 		{
 			TableMaintenance.CheckChildren("SaBuilding", "SaChamberCollection");
