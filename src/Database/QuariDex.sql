@@ -1292,3 +1292,33 @@ create table SaMaterialFlow (
 	State int null
 )
 go
+
+-- The data dictionary of the platform (tblTable/tblField, see stubs/UFIDA/Platform.sql): the business
+-- references that UFIDA.DataDict.CanDelete refuses a delete for. Rows that a delete removes itself
+-- (a room's extras and price controls, a contract's plans and clients, ...) are not listed.
+insert into tblTable (TableName, TableDesc) values ('SaIntent', '排号登记');
+insert into tblTable (TableName, TableDesc) values ('SaOrders', '预订单');
+insert into tblTable (TableName, TableDesc) values ('SaContract', '合同');
+insert into tblTable (TableName, TableDesc) values ('SaPaymentDtl', '收款明细');
+insert into tblTable (TableName, TableDesc) values ('SaVoucherDtl', '凭证明细');
+insert into tblTable (TableName, TableDesc) values ('SaRoomPriceSetDtl', '调价单明细');
+insert into tblTable (TableName, TableDesc) values ('SaSalesFeeDetail', '销售费用明细');
+insert into tblTable (TableName, TableDesc) values ('SaPayPlan', '付款计划');
+insert into tblTable (TableName, TableDesc) values ('SaCarryOver', '结转清单');
+insert into tblTable (TableName, TableDesc) values ('SaRoom', '房间');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaIntent', 'RoomId', 'SaRoom');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaOrders', 'RoomId', 'SaRoom');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaContract', 'RoomsId', 'SaRoom');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPaymentDtl', 'RoomId', 'SaRoom');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaVoucherDtl', 'RoomId', 'SaRoom');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaRoomPriceSetDtl', 'BuildingId', 'SaBuilding');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPaymentDtl', 'ContractId', 'SaContract');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaSalesFeeDetail', 'ContractId', 'SaContract');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPayPlan', 'HelpPayTypeId', 'SaHelpPayType');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPaymentDtl', 'HelpPayTypeId', 'SaHelpPayType');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaRoom', 'ModelId', 'SaModel');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaContract', 'CPayModeId', 'SaPayMode');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPaymentDtl', 'PayPlanId', 'SaPayPlan');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaCarryOver', 'PayplanId', 'SaPayPlan');
+insert into tblField (TableName, FieldName, ReferenceTable) values ('SaVoucherDtl', 'PaymentDtlId', 'SaPaymentDtl');
+go
