@@ -295,8 +295,8 @@ namespace QuariDex.Services
 
                     SaContractService _cs = new SaContractService();
                     SaContractQuery _cq = new SaContractQuery();
-                    _cq.AppendEquals(SaContractColumn.ProductId, _roomId.ToString());
-                    _cq.AppendEquals(SaContractColumn.Type, Convert.ToInt32(ContractType.合同).ToString());
+                    _cq.AppendEquals(SaContractColumn.RoomsId, _roomId.ToString());
+                    _cq.AppendEquals(SaContractColumn.CContractType, Convert.ToInt32(ContractType.合同).ToString());
                     _cq.AppendNotEquals(SaContractColumn.State, Convert.ToInt32(ContractState.已退).ToString());
                     _cq.AppendNotEquals(SaContractColumn.State, Convert.ToInt32(ContractState.作废).ToString());
                     TList<SaContract> _clist = _cs.Find(_cq as IFilterParameterCollection);
@@ -314,8 +314,8 @@ namespace QuariDex.Services
                     // until one matches, so the first match wins and later queries are skipped.
                     if (_state == 0)
                     {
-                        _cq.AppendEquals(SaContractColumn.ProductId, _roomId.ToString());
-                        _cq.AppendEquals(SaContractColumn.Type, Convert.ToInt32(ContractType.认购).ToString());
+                        _cq.AppendEquals(SaContractColumn.RoomsId, _roomId.ToString());
+                        _cq.AppendEquals(SaContractColumn.CContractType, Convert.ToInt32(ContractType.认购).ToString());
                         _cq.AppendNotEquals(SaContractColumn.State, Convert.ToInt32(ContractState.已退).ToString());
                         _cq.AppendNotEquals(SaContractColumn.State, Convert.ToInt32(ContractState.作废).ToString());
                         _clist = _cs.Find(_cq as IFilterParameterCollection);
@@ -329,7 +329,7 @@ namespace QuariDex.Services
                     {
                         SaOrdersService _os = new SaOrdersService();
                         SaOrdersQuery _oq = new SaOrdersQuery();
-                        _oq.AppendEquals(SaOrdersColumn.ProductId, _roomId.ToString());
+                        _oq.AppendEquals(SaOrdersColumn.RoomId, _roomId.ToString());
                         _oq.AppendNotEquals(SaOrdersColumn.State, Convert.ToInt32(OrdersState.已退).ToString());
                         _oq.AppendNotEquals(SaOrdersColumn.State, Convert.ToInt32(OrdersState.已转).ToString());
                         _oq.AppendNotEquals(SaOrdersColumn.State, Convert.ToInt32(OrdersState.作废).ToString());
@@ -345,7 +345,7 @@ namespace QuariDex.Services
                     {
                         SaIntentService _is = new SaIntentService();
                         SaIntentQuery _iq = new SaIntentQuery();
-                        _iq.AppendEquals(SaIntentColumn.InfoId, _roomId.ToString());
+                        _iq.AppendEquals(SaIntentColumn.RoomId, _roomId.ToString());
                         _iq.AppendNotEquals(SaIntentColumn.State, Convert.ToInt32(IntentState.已退).ToString());
                         _iq.AppendNotEquals(SaIntentColumn.State, Convert.ToInt32(IntentState.作废).ToString());
                         TList<SaIntent> _ilist = _is.Find(_iq as IFilterParameterCollection);
@@ -453,8 +453,8 @@ namespace QuariDex.Services
             //条件：InfoId = roomId ; State : notIn(已退，作废）
             SaIntentQuery query = new SaIntentQuery();
             SaIntentService _saIntentService = new SaIntentService();
-            query.AppendEquals(SaIntentColumn.InfoId, _roomId.ToString());
-            query.AppendNotEquals(SaIntentColumn.Id, notIntentId.ToString());//排除当前编辑的
+            query.AppendEquals(SaIntentColumn.RoomId, _roomId.ToString());
+            query.AppendNotEquals(SaIntentColumn.IId, notIntentId.ToString());//排除当前编辑的
             query.AppendNotEquals(SaIntentColumn.State, ((int)IntentState.已退).ToString());
             query.AppendNotEquals(SaIntentColumn.State, ((int)IntentState.作废).ToString());
             _list = _saIntentService.Find(query as IFilterParameterCollection);
@@ -485,7 +485,7 @@ namespace QuariDex.Services
 
             // Only the first control row with RpcFactor 0 adjusts the list price. The first row
             // with factor 1 adjusts the base price, and any other factor values are ignored.
-            SaRoomPriceCtrl rpc = __lstRpc.Find(SaRoomPriceCtrlColumn.RpcFactor, 0);
+            SaRoomPriceCtrl rpc = __lstRpc.Find(SaRoomPriceCtrlColumn.RpcPriceType, 0);
 
             if (rpc != null)
             {
@@ -505,7 +505,7 @@ namespace QuariDex.Services
                 }
             }
 
-            rpc = __lstRpc.Find(SaRoomPriceCtrlColumn.RpcFactor, 1);
+            rpc = __lstRpc.Find(SaRoomPriceCtrlColumn.RpcPriceType, 1);
             if (rpc != null)
             {
                 if (rpc.RpcModel == 0)
