@@ -15,7 +15,7 @@ namespace QuariDex.Data.Bases
 	/// entity's public properties (table = class name, column = property name, key = the
 	/// properties of the entity's key class). A child collection is a <see cref="TList{T}"/>
 	/// property whose <see cref="ForeignKeyAttribute"/> names the child's column that holds this
-	/// entity's key.
+	/// entity's key; a single child is an entity-typed property with the same attribute.
 	/// </summary>
 	public abstract class EntityProviderBaseCore<Entity, EntityKey> : IEntityProvider, IChildProvider
 		where Entity : EntityBase, new()
@@ -34,6 +34,8 @@ namespace QuariDex.Data.Bases
 				if (!property.CanRead || !property.CanWrite) continue;
 				Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
 				if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(TList<>))
+					children.Add(property);
+				else if (typeof(EntityBase).IsAssignableFrom(type) && Attribute.IsDefined(property, typeof(ForeignKeyAttribute)))
 					children.Add(property);
 				else if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
 					|| type == typeof(DateTime) || type == typeof(byte[]) || type == typeof(Guid))
@@ -235,7 +237,7 @@ namespace QuariDex.Data.Bases
 				if (!Included(child, deepLoadType == DeepLoadType.ExcludeChildren, childTypes)) continue;
 				IChildProvider provider = ChildProvider(child);
 				IList items = provider.GetBy(transactionManager, ForeignKey(child), keys[0].GetValue(entity, null));
-				child.SetValue(entity, items, null);
+				child.SetValue(entity, IsList(child) ? items : (items.Count > 0 ? items[0] : null), null);
 				if (deep) provider.DeepLoad(transactionManager, items, deepLoadType, childTypes);
 			}
 		}
@@ -245,18 +247,20 @@ namespace QuariDex.Data.Bases
 			foreach (Entity entity in entities) DeepLoad(transactionManager, entity, deep, deepLoadType, childTypes);
 		}
 
-		/// <summary>Saves the entity, then the child collections it is asked to, setting each child's foreign key.</summary>
+		/// <summary>Saves the entity, then the child collections and single children it is asked to, setting each child's foreign key.</summary>
 		public virtual bool DeepSave(TransactionManager transactionManager, Entity entity, DeepSaveType deepSaveType, params Type[] childTypes)
 		{
 			bool saved = Save(transactionManager, entity);
 			foreach (PropertyInfo child in children)
 			{
-				IList items = (IList)child.GetValue(entity, null);
-				if (items == null || !Included(child, deepSaveType == DeepSaveType.ExcludeChildren, childTypes)) continue;
-				PropertyInfo foreignKey = child.PropertyType.GetGenericArguments()[0].GetProperty(ForeignKey(child));
+				object value = child.GetValue(entity, null);
+				if (value == null || !Included(child, deepSaveType == DeepSaveType.ExcludeChildren, childTypes)) continue;
+				IList items = IsList(child) ? (IList)value : new object[] { value };
+				PropertyInfo foreignKey = ChildType(child).GetProperty(ForeignKey(child));
 				foreach (object item in items)
 					foreignKey.SetValue(item, EntityValues.To(foreignKey.PropertyType, keys[0].GetValue(entity, null)), null);
-				ChildProvider(child).DeepSave(transactionManager, items, deepSaveType, childTypes);
+				if (IsList(child)) ChildProvider(child).DeepSave(transactionManager, items, deepSaveType, childTypes);
+				else ChildProvider(child).DeepSave(transactionManager, (EntityBase)value, deepSaveType, childTypes);
 			}
 			return saved;
 		}
@@ -299,18 +303,34 @@ namespace QuariDex.Data.Bases
 			return DeepSave(transactionManager, (TList<Entity>)entities, deepSaveType, childTypes);
 		}
 
+		bool IChildProvider.DeepSave(TransactionManager transactionManager, EntityBase entity, DeepSaveType deepSaveType, Type[] childTypes)
+		{
+			return DeepSave(transactionManager, (Entity)entity, deepSaveType, childTypes);
+		}
+
 		private static bool Included(PropertyInfo child, bool exclude, Type[] childTypes)
 		{
 			bool listed = false;
 			foreach (Type type in childTypes ?? Type.EmptyTypes)
-				listed |= type == child.PropertyType || type == child.PropertyType.GetGenericArguments()[0];
+				listed |= type == child.PropertyType || type == ChildType(child);
 			return exclude ? !listed : (listed || childTypes == null || childTypes.Length == 0);
 		}
 
 		private IChildProvider ChildProvider(PropertyInfo child)
 		{
-			string name = child.PropertyType.GetGenericArguments()[0].Name + "Provider";
+			string name = ChildType(child).Name + "Provider";
 			return (IChildProvider)DataProvider.GetType().GetProperty(name).GetValue(DataProvider, null);
+		}
+
+		private static bool IsList(PropertyInfo child)
+		{
+			return child.PropertyType.IsGenericType;
+		}
+
+		/// <summary>The child's entity type: the list's item type, or the property's own type for a single child.</summary>
+		private static Type ChildType(PropertyInfo child)
+		{
+			return IsList(child) ? child.PropertyType.GetGenericArguments()[0] : child.PropertyType;
 		}
 
 		private static string ForeignKey(PropertyInfo child)
@@ -422,5 +442,6 @@ namespace QuariDex.Data.Bases
 		IList GetBy(TransactionManager transactionManager, string column, object value);
 		void DeepLoad(TransactionManager transactionManager, IList entities, DeepLoadType deepLoadType, Type[] childTypes);
 		bool DeepSave(TransactionManager transactionManager, IList entities, DeepSaveType deepSaveType, Type[] childTypes);
+		bool DeepSave(TransactionManager transactionManager, EntityBase entity, DeepSaveType deepSaveType, Type[] childTypes);
 	}
 }

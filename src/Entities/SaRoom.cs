@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace QuariDex.Entities
 {
@@ -28,7 +29,7 @@ namespace QuariDex.Entities
 		public int FitmentPackageId { get; set; }
 
 		/// <summary>The room's drawing position on the building plan (SaRoomExtra, one per room).</summary>
-		public SaRoomExtra SaRoomExtra { get; set; }
+		[ForeignKey("RoomId")] public SaRoomExtra SaRoomExtra { get; set; }
 	}
 
 	public class SaRoomKey
