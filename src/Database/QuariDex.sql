@@ -1293,6 +1293,11 @@ create table SaMaterialFlow (
 )
 go
 
+-- The voucher made from a payment: a voucher lists the payments it was made from in PaymentIds
+-- (comma-separated ids); null when no voucher lists the payment (SaVoucherService.GetVoucherIdByPayment).
+create function GetSaVoucherIdByPayment(@paymentId int) returns int as begin return (select top 1 VId from SaVoucher where concat(',', replace(PaymentIds, ' ', ''), ',') like concat('%,', @paymentId, ',%') order by VId) end
+go
+
 -- The data dictionary of the platform (tblTable/tblField, see stubs/UFIDA/Platform.sql): the business
 -- references that UFIDA.DataDict.CanDelete refuses a delete for. Rows that a delete removes itself
 -- (a room's extras and price controls, a contract's plans and clients, ...) are not listed.
