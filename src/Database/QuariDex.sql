@@ -1295,7 +1295,7 @@ go
 
 -- The voucher made from a payment: a voucher lists the payments it was made from in PaymentIds
 -- (comma-separated ids); null when no voucher lists the payment (SaVoucherService.GetVoucherIdByPayment).
-create function GetSaVoucherIdByPayment(@paymentId int) returns int as begin return (select top 1 VId from SaVoucher where concat(',', replace(PaymentIds, ' ', ''), ',') like concat('%,', @paymentId, ',%') order by VId) end
+create function GetSaVoucherIdByPayment(@paymentId int) returns int as begin return (select top 1 VId from SaVoucher where concat(',', PaymentIds, ',') like concat('%,', @paymentId, ',%') order by VId) end
 go
 
 -- The data dictionary of the platform (tblTable/tblField, see stubs/UFIDA/Platform.sql): the business
