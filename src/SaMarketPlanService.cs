@@ -37,7 +37,7 @@ namespace QuariDex.Services
 				return "企划不存在";
 			else if( !TimeStampHelper.Check(entity) )
 				return TimeStampHelper.MsgTimeStampChanged;
-			else if( entity.MpState != QuariDex.Entities.MarketPlanStateBase.Start )
+			else if( entity.MpState != (int)MarketPlanState.待审 )
 				return "企划状态已变，不能修改";
 			else
 				return "";
@@ -51,7 +51,7 @@ namespace QuariDex.Services
 				return "企划不存在";
 			else if( !TimeStampHelper.Check(entity) )
 				return TimeStampHelper.MsgTimeStampChanged;
-			else if( !(entity.MpState == QuariDex.Entities.MarketPlanStateBase.NotAgree) )
+			else if( !(entity.MpState == (int)MarketPlanState.作废) )
 				return "企划状态已变，不能删除";
 			else
 				return "";
@@ -64,7 +64,7 @@ namespace QuariDex.Services
 		{
 			if( entity == null )
 				return "企划不存在";
-			else if( entity.MpState != QuariDex.Entities.MarketPlanStateBase.Agree)
+			else if( entity.MpState != (int)MarketPlanState.已审)
 				return "企划未审核通过，不能添加实施记录";
 			else
 				return "";
