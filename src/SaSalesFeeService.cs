@@ -49,7 +49,7 @@ namespace QuariDex.Services
             // both outcomes.
             if (!TimeStampHelper.Check(entity)) throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);
 
-            if (entity.State != SaSalesFeeState.未审核) return "申请单已变，不能修改";
+            if (entity.State != (int)SalesFeeState.待审) return "申请单已变，不能修改";
 
             return "";
         }
@@ -66,7 +66,7 @@ namespace QuariDex.Services
             if (!TimeStampHelper.Check(entity)) throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);
 
             // Deletion checks for 未执行, while modification checks for 未审核.
-            if (entity.State != SaSalesFeeState.未执行) return "申请单已变，不能删除";
+            if (entity.State != (int)SalesFeeState.待审) return "申请单已变，不能删除";
 
             return "";
         }
