@@ -76,7 +76,7 @@ namespace QuariDex.Services
                 if (_qItemType == Convert.ToInt32(QuestionItemsSelectType.填写内容))
                 {                    
                     queryDtl.AppendEquals(SaClientAnswerDtlColumn.CadAnswer, "");
-                    queryDtl.AppendIsNotNull(SaClientAnswerDtlColumn.Caanswer1);
+                    queryDtl.AppendIsNotNull(SaClientAnswerDtlColumn.Cadotheroption);
                 }
                 else {
                     queryDtl.AppendEquals(SaClientAnswerDtlColumn.CadAnswer, _cqAnswer);
@@ -111,7 +111,7 @@ namespace QuariDex.Services
                 queryDtl.AppendEquals(SaClientAnswerDtlColumn.Caid, lst[0].Caid.ToString());
                 queryDtl.AppendEquals(SaClientAnswerDtlColumn.Questionid, _questionId.ToString());                
                 queryDtl.AppendEquals(SaClientAnswerDtlColumn.CadAnswer, _cqAnswer);
-                queryDtl.AppendEquals(SaClientAnswerDtlColumn.Caanswer2, _cqAnswer2);              
+                queryDtl.AppendEquals(SaClientAnswerDtlColumn.Questionitemsname, _cqAnswer2);              
                 TList<SaClientAnswerDtl> lstDtl = servDtl.Find(queryDtl);
                 if (lstDtl.Count > 0)
                     return lstDtl[0];

@@ -41,7 +41,7 @@ namespace QuariDex.Services
             if (_qItemType == Convert.ToInt32(QuestionItemsSelectType.填写内容))
             {                
                 query.AppendEquals(SaClientAnswersColumn.CqAnswer, "");
-                query.AppendIsNotNull(SaClientAnswersColumn.CqAnswerFtf);
+                query.AppendIsNotNull(SaClientAnswersColumn.CqOtherOption);
             }
             else
             {
@@ -73,7 +73,7 @@ namespace QuariDex.Services
             query.AppendEquals(SaClientAnswersColumn.ResearchId, _researchId.ToString());
             query.AppendEquals(SaClientAnswersColumn.QuestionId, _questionId.ToString());
             query.AppendEquals(SaClientAnswersColumn.CqAnswer, _cqAnswer);
-            query.AppendEquals(SaClientAnswersColumn.CqAnswer2, _cqAnswer2);                                   
+            query.AppendEquals(SaClientAnswersColumn.QuestionItemsName, _cqAnswer2);                                   
             TList<SaClientAnswers> lst = answerService.Find(query);
             if (lst.Count > 0)
             {

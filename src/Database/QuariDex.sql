@@ -598,9 +598,7 @@ create table SaClientAnswerDtl (
 	Questionid int null,
 	Questionitemsname nvarchar(500) null,
 	CadAnswer nvarchar(500) null,
-	Cadotheroption nvarchar(500) null,
-	Caanswer1 nvarchar(500) null,
-	Caanswer2 nvarchar(500) null
+	Cadotheroption nvarchar(500) null
 )
 go
 
@@ -613,9 +611,7 @@ create table SaClientAnswers (
 	CqOtherOption nvarchar(500) null,
 	CqAnswerDate datetime null,
 	ProjectId int null,
-	ResearchId int null,
-	CqAnswerFtf nvarchar(500) null,
-	CqAnswer2 nvarchar(500) null
+	ResearchId int null
 )
 go
 

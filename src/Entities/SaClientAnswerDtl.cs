@@ -11,8 +11,6 @@ namespace QuariDex.Entities
 		public string Questionitemsname { get; set; }
 		public string CadAnswer { get; set; }
 		public string Cadotheroption { get; set; }
-		public string Caanswer1 { get; set; }
-		public string Caanswer2 { get; set; }
 	}
 
 	public class SaClientAnswerDtlKey
@@ -23,7 +21,7 @@ namespace QuariDex.Entities
 
 	public enum SaClientAnswerDtlColumn
 	{
-		Cadid, Caid, Questionid, Questionitemsname, CadAnswer, Cadotheroption, Caanswer1, Caanswer2
+		Cadid, Caid, Questionid, Questionitemsname, CadAnswer, Cadotheroption
 	}
 }
 

@@ -14,8 +14,6 @@ namespace QuariDex.Entities
 		public DateTime CqAnswerDate { get; set; }
 		public int ProjectId { get; set; }
 		public int ResearchId { get; set; }
-		public string CqAnswerFtf { get; set; }
-		public string CqAnswer2 { get; set; }
 	}
 
 	public class SaClientAnswersKey
@@ -26,7 +24,7 @@ namespace QuariDex.Entities
 
 	public enum SaClientAnswersColumn
 	{
-		CqId, ClientId, QuestionId, QuestionItemsName, CqAnswer, CqOtherOption, CqAnswerDate, ProjectId, ResearchId, CqAnswerFtf, CqAnswer2
+		CqId, ClientId, QuestionId, QuestionItemsName, CqAnswer, CqOtherOption, CqAnswerDate, ProjectId, ResearchId
 	}
 }
 
