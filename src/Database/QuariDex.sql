@@ -1293,6 +1293,31 @@ create table SaMaterialFlow (
 )
 go
 
+-- A payment detail with its payment, client name, room, contract or order code and item name (as
+-- SaPaymentService.GetPaymentDtlContractCode / GetPaymentDtlItemName and SaClientService.GetClientName
+-- give them).
+create view VSaPaymentDtl as
+select pmd.PdId, pmd.PaymentId, pmd.PdDcType, pmd.ClientId, pmd.PdMoneyType, pmd.PdExchangeRate, pmd.PdCash,
+	pmd.PdAmount, pmd.PdBalanceMode, pmd.PdClientBank, pmd.PdClientBankNo, pmd.PdBank, pmd.PdBankNo, pmd.PdCheckNo,
+	pmd.PdBillNo, pmd.PdPayType, pmd.PdItemType, pmd.RoomId, pmd.ContractId, pmd.OrdersId, pmd.PayPlanId,
+	pmd.HelpPayTypeId, pmd.TimeStamp, pmd.PdBalanceModeName, pm.ProjectId,
+	case when cp.CpClientId is not null then cp.CpClientName else cf.CfClientName end as ClientName,
+	pm.PDate, pm.PPaymentType, pm.State, r.RFullName, r.RName,
+	case when pmd.ContractId > 0 then case when c.CContractType = 1 then c.CCode else c.COrderCode end
+		when pmd.OrdersId > 0 then o.OCode end as CContractCode,
+	case when pmd.PayPlanId > 0 then pp.PpPayMode when pmd.HelpPayTypeId > 0 then hpt.HptName end as PdItemName,
+	pm.POperatorId
+from SaPaymentDtl pmd
+inner join SaPayment pm on pm.PId = pmd.PaymentId
+left join SaClientPersonal cp on cp.CpClientId = pmd.ClientId
+left join SaClientFirm cf on cf.CfClientId = pmd.ClientId
+left join SaRoom r on r.RId = pmd.RoomId
+left join SaContract c on c.CId = pmd.ContractId
+left join SaOrders o on o.OId = pmd.OrdersId
+left join SaPayPlan pp on pp.PpId = pmd.PayPlanId
+left join SaHelpPayType hpt on hpt.HptId = pmd.HelpPayTypeId
+go
+
 -- The data dictionary of the platform (tblTable/tblField, see stubs/UFIDA/Platform.sql): the business
 -- references that UFIDA.DataDict.CanDelete refuses a delete for. Rows that a delete removes itself
 -- (a room's extras and price controls, a contract's plans and clients, ...) are not listed.
