@@ -47,7 +47,7 @@ namespace QuariDex.Services
             SaPaymentDtlService dtlSer = new SaPaymentDtlService();
             TList<SaPaymentDtl> dtl = null;
             QuariDex.Data.SaPaymentDtlQuery query = new QuariDex.Data.SaPaymentDtlQuery();
-            query.AppendEquals(SaPaymentDtlColumn.PpId, KeyID.ToString());
+            query.AppendEquals(SaPaymentDtlColumn.PayPlanId, KeyID.ToString());
             dtl = dtlSer.Find(query);
 
             SaPaymentService paySer = new SaPaymentService();
@@ -109,11 +109,11 @@ namespace QuariDex.Services
 
                 SaYuqiOptionDtlService yuqiDtlSer = new SaYuqiOptionDtlService();
                 QuariDex.Data.SaYuqiOptionDtlQuery queryDtl = new QuariDex.Data.SaYuqiOptionDtlQuery();
-                queryDtl.AppendEquals(SaYuqiOptionDtlColumn.YoId, yuqiOption.YoId.ToString());
+                queryDtl.AppendEquals(SaYuqiOptionDtlColumn.YuqiOptionId, yuqiOption.YoId.ToString());
                 // Picks the tier whose day range contains yuqiDays, both ends inclusive. If no
                 // option or tier matches, no row is added.
-                queryDtl.AppendLessThanOrEqual(SaYuqiOptionDtlColumn.YodMinDate, yuqiDays.ToString());
-                queryDtl.AppendGreaterThanOrEqual(SaYuqiOptionDtlColumn.YodMaxDate, yuqiDays.ToString());
+                queryDtl.AppendLessThanOrEqual(SaYuqiOptionDtlColumn.YodBeginDays, yuqiDays.ToString());
+                queryDtl.AppendGreaterThanOrEqual(SaYuqiOptionDtlColumn.YodEndDays, yuqiDays.ToString());
                 TList<SaYuqiOptionDtl> DtlList = yuqiDtlSer.Find(queryDtl);
                               
                 if (DtlList.Count > 0)
