@@ -70,11 +70,11 @@ namespace QuariDex.Services
             // Order business filters by the plan's order, and every type above it filters by
             // contract. Any type below it leaves {0} in the text, so the query is sent with the
             // placeholder still in it.
-            if (businessType == (int)BusinessType.订货) {
+            if (businessType == (int)ClientSaleState.预约) {
                 sql = string.Format(sql, " pp.ordersid=@ordersId");
                 cmd.Parameters.Add(new SqlParameter("@ordersId", formId));
             }
-            if (businessType > (int)BusinessType.订货)
+            if (businessType > (int)ClientSaleState.预约)
             {
                 sql = string.Format(sql, " pp.contractId=@contractId"); 
                 cmd.Parameters.Add(new SqlParameter("@contractId", formId));
@@ -279,7 +279,7 @@ select sum(isnull(b.pdAmount, 0))
             // The payment may only change while it is still in its initial state and nobody else
             // has saved it since it was loaded. An empty string means the change is allowed.
             if (entity == null) return "收款不存在";
-            if (entity.State != (int)BaseBillState.Initial) return "收款状态已变，不能修改";
+            if (entity.State != (int)CheckState.待审) return "收款状态已变，不能修改";
             if (!TimeStampHelper.Check(entity)) return TimeStampHelper.MsgTimeStampChanged;
             return "";
 		}
@@ -304,7 +304,7 @@ select sum(isnull(b.pdAmount, 0))
                 if (paymentAmount > entity.PpPrice) throw new ApplicationException("收款金额不能超出计划收款金额");
                 if (paymentAmount < 0)
                 {
-                    if (pPaymentType == (int)PaymentBusinessType.退款) throw new ApplicationException("退款金额不能超出已收金额");
+                    if (pPaymentType == (int)PaymentType.退款) throw new ApplicationException("退款金额不能超出已收金额");
                     else throw new ApplicationException("已发生后续退款，收款金额不能低于已退金额");
                 }
             }
@@ -348,7 +348,7 @@ select sum(isnull(b.pdAmount, 0))
                 if (msg != "") throw new ApplicationException(msg);
             }
 
-            if (pPaymentType == (int)PaymentBusinessType.退款)
+            if (pPaymentType == (int)PaymentType.退款)
             {
                 foreach (SaPaymentDtl dtl in lstDtl)
                 {
@@ -356,22 +356,22 @@ select sum(isnull(b.pdAmount, 0))
                     // plan totals below subtract them.
                     dtl.PdCash = -Math.Abs(dtl.PdCash);
                     dtl.PdAmount = -Math.Abs(dtl.PdAmount);
-                    dtl.PdDcType = (int)DCType.Return; 
+                    dtl.PdDcType = (int)DCType.贷; 
                 }
                 entity.PCash = -Math.Abs(entity.PCash);
                 entity.PAmount = -Math.Abs(entity.PAmount);
             }
-            if (pPaymentType == (int)PaymentBusinessType.转款)
+            if (pPaymentType == (int)PaymentType.转款)
             {
                 // Only remit-type rows of a transfer move money out of a balance. Each one must
                 // fit within what is left on its source plan or receipt.
-                foreach (SaPaymentDtl dtl in lstDtl.FindAll(SaPaymentDtlColumn.PdPtype, (int)PaymentType.Remit))
+                foreach (SaPaymentDtl dtl in lstDtl.FindAll(SaPaymentDtlColumn.PdPayType, (int)PaymentType.转款))
                 {//验证转出金额是否超出余额
                     decimal remainAmount = GetZhuanRemainAmountByZhuan(dtl);
                     if (-dtl.PdAmount > remainAmount) throw new ApplicationException(string.Format("转出金额({0})不能超出余额({1})", -dtl.PdAmount, remainAmount));
                 }
             }
-            if (pPaymentType == (int)PaymentBusinessType.收款)
+            if (pPaymentType == (int)PaymentType.收款)
             {
                 foreach (SaPaymentDtl dtl in lstDtl.DeletedItems)
                 {
@@ -483,7 +483,7 @@ select sum(isnull(b.pdAmount, 0))
             if (entity == null) return "收款不存在";
             if (!TimeStampHelper.Check(entity)) return TimeStampHelper.MsgTimeStampChanged;
             // Only a cancelled payment can be deleted.
-            if (entity.State != (int)BaseBillState.Cancel) return "收款状态已变，不能删除";
+            if (entity.State != (int)CheckState.作废) return "收款状态已变，不能删除";
             return "";
 
         }
@@ -518,7 +518,7 @@ select sum(isnull(b.pdAmount, 0))
 
             // A receipt that has had money transferred out of it cannot be removed, because that
             // would leave the transfer without a source.
-            if (entity.PPaymentType == (int)PaymentBusinessType.收款)
+            if (entity.PPaymentType == (int)PaymentType.收款)
             {
                 foreach (SaPaymentDtl dtl in lstDtl)
                 {
@@ -581,7 +581,7 @@ select sum(isnull(b.pdAmount, 0))
         {
             SaPaymentDtlService dtlService = new SaPaymentDtlService();
             TList<SaPaymentDtl> lstDtl = dtlService.GetByPaymentId(entity.PId);
-            if (entity.PPaymentType == (int)PaymentBusinessType.收款)
+            if (entity.PPaymentType == (int)PaymentType.收款)
             {
                 foreach (SaPaymentDtl dtl in lstDtl)
                 {
@@ -594,7 +594,7 @@ select sum(isnull(b.pdAmount, 0))
                 }
             }
             // Every type except refund is checked for refund plans on its order or contract.
-            if (entity.PPaymentType != (int)PaymentBusinessType.退款)
+            if (entity.PPaymentType != (int)PaymentType.退款)
             {
                 if (CheckReturn(entity.PId))
                 {
