@@ -1,5 +1,3 @@
-
-
 -- QuariDex database schema (T-SQL, SQL Server). Table = entity class, column = property.
 
 create table SaClient (
@@ -598,7 +596,9 @@ create table SaClientAnswerDtl (
 	Questionid int null,
 	Questionitemsname nvarchar(500) null,
 	CadAnswer nvarchar(500) null,
-	Cadotheroption nvarchar(500) null
+	Cadotheroption nvarchar(500) null,
+	Caanswer1 nvarchar(500) null,
+	Caanswer2 nvarchar(500) null
 )
 go
 
@@ -611,7 +611,9 @@ create table SaClientAnswers (
 	CqOtherOption nvarchar(500) null,
 	CqAnswerDate datetime null,
 	ProjectId int null,
-	ResearchId int null
+	ResearchId int null,
+	CqAnswerFtf nvarchar(500) null,
+	CqAnswer2 nvarchar(500) null
 )
 go
 
@@ -1322,4 +1324,29 @@ insert into tblField (TableName, FieldName, ReferenceTable) values ('SaContract'
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPaymentDtl', 'PayPlanId', 'SaPayPlan');
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaCarryOver', 'PayplanId', 'SaPayPlan');
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaVoucherDtl', 'PaymentDtlId', 'SaPaymentDtl');
+go
+
+-- A payment detail with its payment, client name, room, contract or order code and item name (as
+-- SaPaymentService.GetPaymentDtlContractCode / GetPaymentDtlItemName and SaClientService.GetClientName
+-- give them).
+create view VSaPaymentDtl as
+select pmd.PdId, pmd.PaymentId, pmd.PdDcType, pmd.ClientId, pmd.PdMoneyType, pmd.PdExchangeRate, pmd.PdCash,
+	pmd.PdAmount, pmd.PdBalanceMode, pmd.PdClientBank, pmd.PdClientBankNo, pmd.PdBank, pmd.PdBankNo, pmd.PdCheckNo,
+	pmd.PdBillNo, pmd.PdPayType, pmd.PdItemType, pmd.RoomId, pmd.ContractId, pmd.OrdersId, pmd.PayPlanId,
+	pmd.HelpPayTypeId, pmd.TimeStamp, pmd.PdBalanceModeName, pm.ProjectId,
+	case when cp.CpClientId is not null then cp.CpClientName else cf.CfClientName end as ClientName,
+	pm.PDate, pm.PPaymentType, pm.State, r.RFullName, r.RName,
+	case when pmd.ContractId > 0 then case when c.CContractType = 1 then c.CCode else c.COrderCode end
+		when pmd.OrdersId > 0 then o.OCode end as CContractCode,
+	case when pmd.PayPlanId > 0 then pp.PpPayMode when pmd.HelpPayTypeId > 0 then hpt.HptName end as PdItemName,
+	pm.POperatorId
+from SaPaymentDtl pmd
+inner join SaPayment pm on pm.PId = pmd.PaymentId
+left join SaClientPersonal cp on cp.CpClientId = pmd.ClientId
+left join SaClientFirm cf on cf.CfClientId = pmd.ClientId
+left join SaRoom r on r.RId = pmd.RoomId
+left join SaContract c on c.CId = pmd.ContractId
+left join SaOrders o on o.OId = pmd.OrdersId
+left join SaPayPlan pp on pp.PpId = pmd.PayPlanId
+left join SaHelpPayType hpt on hpt.HptId = pmd.HelpPayTypeId
 go

@@ -8,7 +8,7 @@ using Xunit;
 namespace QuariDex.Tests
 {
 	/// <summary>
-	/// Record maintenance of one table through its service, as a caller does it: insert a filled
+	/// Record maintenance of one table through its generated service base, as a caller does it: insert a filled
 	/// entity, get it by key and through each GetBy method of the service, find it with a query and
 	/// with a paged where-text, update it, delete it.
 	/// </summary>
@@ -21,7 +21,7 @@ namespace QuariDex.Tests
 			Assembly product = typeof(EntityBase).Assembly;
 			Type entityType = product.GetType("QuariDex.Entities." + table, true);
 			Type keyType = product.GetType("QuariDex.Entities." + table + "Key", true);
-			Type serviceType = product.GetType("QuariDex.Services." + table + "Service") ?? product.GetType("QuariDex.Services." + table + "ServiceBase", true);
+			Type serviceType = ServiceType(table);
 			object service = Activator.CreateInstance(serviceType);
 			PropertyInfo[] keys = Array.FindAll(keyType.GetProperties(), p => p.Name != "Entity");
 			bool identity = keys.Length == 1 && IsIdentity(table, keys[0].Name);
@@ -83,7 +83,7 @@ namespace QuariDex.Tests
 			Assembly product = typeof(EntityBase).Assembly;
 			Type entityType = product.GetType("QuariDex.Entities." + table, true);
 			Type keyType = product.GetType("QuariDex.Entities." + table + "Key", true);
-			Type serviceType = product.GetType("QuariDex.Services." + table + "Service") ?? product.GetType("QuariDex.Services." + table + "ServiceBase", true);
+			Type serviceType = ServiceType(table);
 			object service = Activator.CreateInstance(serviceType);
 			PropertyInfo[] keys = Array.FindAll(keyType.GetProperties(), p => p.Name != "Entity");
 			PropertyInfo children = entityType.GetProperty(collection);
@@ -110,6 +110,13 @@ namespace QuariDex.Tests
 			Assert.Equal(2, ((IList)children.GetValue(loaded, null)).Count);
 		}
 
+		/// <summary>The table's generated service base, where records are maintained; its service where the base is abstract.</summary>
+		private static Type ServiceType(string table)
+		{
+			Type serviceBase = typeof(EntityBase).Assembly.GetType("QuariDex.Services." + table + "ServiceBase", true);
+			return serviceBase.IsAbstract ? typeof(EntityBase).Assembly.GetType("QuariDex.Services." + table + "Service", true) : serviceBase;
+		}
+
 		private static bool IsIdentity(string table, string key)
 		{
 			return typeof(EntityBase).Assembly.GetType("QuariDex.Entities." + table).GetProperty(key).PropertyType == typeof(int)
@@ -128,8 +135,7 @@ namespace QuariDex.Tests
 			foreach (PropertyInfo property in Columns(entity.GetType()))
 			{
 				if (property.Name == "TimeStamp" || (identity && property.Name == keys[0].Name)) continue;
-				// A caller makes a new record in its first state (0): the services refuse to change or delete others.
-				property.SetValue(entity, property.Name == "State" ? EntityValues.To(property.PropertyType, 0) : Value(property.PropertyType), null);
+				property.SetValue(entity, Value(property.PropertyType), null);
 			}
 		}
 
