@@ -108,7 +108,7 @@ namespace QuariDex.Services
 			{
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider provider = ConnectionScope.Current.DataProvider;
-				tmp = provider.VSaContractProvider.Get(tm, whereClause, orderBy, start, pageLength, ref totalCount);
+				tmp = provider.VSaContractProvider.Get(tm, whereClause, orderBy, start, pageLength, out totalCount);
 			}
 			catch(Exception exc)
 			{
@@ -152,7 +152,7 @@ namespace QuariDex.Services
 			{
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider provider = ConnectionScope.Current.DataProvider;
-				tmp = provider.VSaContractProvider.GetAll(tm, start, pageLength, ref totalCount);
+				tmp = provider.VSaContractProvider.GetAll(tm, start, pageLength, out totalCount);
 			}
 			catch(Exception exc)
 			{
@@ -197,7 +197,7 @@ namespace QuariDex.Services
 			{
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider provider = ConnectionScope.Current.DataProvider;
-				tmp = provider.VSaContractProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, ref totalCount);
+				tmp = provider.VSaContractProvider.GetPaged(tm, whereClause, orderBy, start, pageLength, out totalCount);
 			}			
 			catch(Exception exc)
 			{
@@ -257,7 +257,7 @@ namespace QuariDex.Services
 				tm = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				NetTiersProvider provider = ConnectionScope.Current.DataProvider;
 				
-				tmp = provider.VSaContractProvider.Find(tm, parameters, orderBy, start, pageLength, ref count);
+				tmp = provider.VSaContractProvider.Find(tm, parameters, orderBy, start, pageLength, out count);
 			}
 			catch(Exception exc)
 			{

@@ -1293,6 +1293,36 @@ create table SaMaterialFlow (
 )
 go
 
+-- View VSaClient: every client, personal or company (the first select names the columns, so a company's
+-- post and fax come under CpPost/CpFax), with each project it is registered in (none: project columns null).
+create view VSaClient as
+select c.CClientType, c.CId as ClientId, p.CpClientName as Name, p.CpPhone as Phone, p.CpAddress as Address,
+	p.CpCredentialsId as CardId, p.CpNationality, p.CpPost, p.CpFax, cp.ProjectId, c.CUserName as CUser, c.CDate,
+	cp.CpIntention as Intention, cp.CpIntentionDate as IntentionDate, cp.CpId
+from SaClient c
+join SaClientPersonal p on p.CpClientId = c.CId
+left join SaClientProject cp on cp.ClientId = c.CId
+union all
+select c.CClientType, c.CId, f.CfClientName, f.CfPhone, f.CfFirstAddress,
+	f.CfOrgCode, null, f.CfPost, f.CfFax, cp.ProjectId, c.CUserName, c.CDate,
+	cp.CpIntention, cp.CpIntentionDate, cp.CpId
+from SaClient c
+join SaClientFirm f on f.CfClientId = c.CId
+left join SaClientProject cp on cp.ClientId = c.CId
+go
+
+-- View VSaContract: every contract with its room and its submitted-house balance (none: balance columns null).
+create view VSaContract as
+select c.CId, c.RoomsId, c.ClientId, r.BuildingId, c.ProjectId, c.CSaleType, c.CSaleArea, c.CUnitPrice, c.CFactPrice,
+	c.State, c.COperator, c.CContractDate, c.CGiveDate, c.CRealGiveDate, c.CReturnState, c.CBuildingArea, c.CInnerArea,
+	c.CBuchaDate, c.CBuchaInnerArea, c.CBuchaBuildingArea, c.CBuchaPrice, r.RBuildingArea, r.RInnerArea, r.RSaleArea,
+	r.RState, r.RSaleType, r.RName, r.RFullName, c.CCode, c.COfficalCode, c.COrderCode, c.CContractType,
+	sb.SbBalancePrice, sb.SbId
+from SaContract c
+join SaRoom r on r.RId = c.RoomsId
+left join SaSubmitHouseBalance sb on sb.ContractId = c.CId
+go
+
 -- The data dictionary of the platform (tblTable/tblField, see stubs/UFIDA/Platform.sql): the business
 -- references that UFIDA.DataDict.CanDelete refuses a delete for. Rows that a delete removes itself
 -- (a room's extras and price controls, a contract's plans and clients, ...) are not listed.
