@@ -86,7 +86,7 @@ namespace QuariDex.Services
 
             // Ordered by CclientId so "first match" is the lowest id and stays the same between
             // calls.
-            TList<SaContractClient> collection= service.Find(query, SaContractClientColumn.CclientId.ToString());
+            TList<SaContractClient> collection= service.Find(query, SaContractClientColumn.CcId.ToString());
             if (collection.Count>0)
             {
                 return collection[0];
@@ -112,7 +112,7 @@ namespace QuariDex.Services
             query.AppendEquals(SaContractClientColumn.OrdersId, ordersID.ToString());
             query.AppendEquals(SaContractClientColumn.ClientId, clientID.ToString());
 
-            TList<SaContractClient> collection = service.Find(query, SaContractClientColumn.CclientId.ToString());
+            TList<SaContractClient> collection = service.Find(query, SaContractClientColumn.CcId.ToString());
             if (collection.Count > 0)
             {
                 return collection[0];
@@ -141,14 +141,14 @@ namespace QuariDex.Services
                 // IsPrimary is matched to "0" when isPrimary is true and to "1" when it is false,
                 // so the flag and the stored value run opposite ways; the benefit-name lookup
                 // depends on this by passing false.
-                query.AppendEquals(SaContractClientColumn.IsPrimary, "0");
+                query.AppendEquals(SaContractClientColumn.CIsPrimaryClient, "0");
             }
             else
             {
-                query.AppendEquals(SaContractClientColumn.IsPrimary, "1");
+                query.AppendEquals(SaContractClientColumn.CIsPrimaryClient, "1");
             }
 
-            return service.Find(query, SaContractClientColumn.CclientId.ToString());
+            return service.Find(query, SaContractClientColumn.CcId.ToString());
 
         }
 
@@ -169,14 +169,14 @@ namespace QuariDex.Services
             {
                 // Same inverted mapping as the contract lookup: isPrimary true matches stored "0",
                 // false matches "1".
-                query.AppendEquals(SaContractClientColumn.IsPrimary, "0");
+                query.AppendEquals(SaContractClientColumn.CIsPrimaryClient, "0");
             }
             else
             {
-                query.AppendEquals(SaContractClientColumn.IsPrimary, "1");
+                query.AppendEquals(SaContractClientColumn.CIsPrimaryClient, "1");
             }
 
-            return service.Find(query, SaContractClientColumn.CclientId.ToString());
+            return service.Find(query, SaContractClientColumn.CcId.ToString());
 
         }
 
@@ -223,7 +223,7 @@ namespace QuariDex.Services
 
             // Sorted by IsPrimary so the joined names come out grouped by that flag, "0" rows
             // before "1" rows.
-            TList<SaContractClient> collection = service.Find(query, SaContractClientColumn.IsPrimary.ToString());
+            TList<SaContractClient> collection = service.Find(query, SaContractClientColumn.CIsPrimaryClient.ToString());
             string strClientName=""; 
             foreach (SaContractClient item in collection)
             {

@@ -25,7 +25,7 @@ namespace QuariDex.Services
             // Filters on the order id; the id is passed as a string to the query builder.
             SaReSalesQuery q = new SaReSalesQuery();
             SaReSalesService s = new SaReSalesService();
-            q.AppendEquals(SaReSalesColumn.ReOrderId, orderId.ToString());
+            q.AppendEquals(SaReSalesColumn.OrderId, orderId.ToString());
             TList<SaReSales> p = s.Find(q);
             return p;
         }
@@ -37,7 +37,7 @@ namespace QuariDex.Services
         {
             SaReSalesQuery q = new SaReSalesQuery();
             SaReSalesService s = new SaReSalesService();
-            q.AppendEquals(SaReSalesColumn.ReContractId, contractId.ToString());
+            q.AppendEquals(SaReSalesColumn.ContractId, contractId.ToString());
             TList<SaReSales> p = s.Find(q);
             return p;
         } 
@@ -85,10 +85,10 @@ namespace QuariDex.Services
             {
                 // A nonzero contract id takes priority; the order branch runs only when the
                 // contract id is 0.
-                if (entity.ReContractId != 0)
+                if (entity.ContractId != 0)
                 {
                     SaContractService contractService = new SaContractService();
-                    SaContract contract = contractService.GetByCId(entity.ReContractId);
+                    SaContract contract = contractService.GetByCId(entity.ContractId);
                     // Value throws if RsNewSalesId has no value, before anything is written.
                     contract.COperator = entity.RsNewSalesId.Value;
                     contractService.Update(contract);
@@ -96,7 +96,7 @@ namespace QuariDex.Services
                 else
                 {
                     SaOrdersService ordersService = new SaOrdersService();
-                    SaOrders orders = ordersService.GetByOId(entity.ReOrderId);
+                    SaOrders orders = ordersService.GetByOId(entity.OrderId);
                     // The order stores the salesperson as a string, while the contract takes the
                     // numeric id.
                     orders.OSaleUser = entity.RsNewSalesId.ToString();
