@@ -12,6 +12,8 @@ namespace QuariDex.Services
         审核中,
         已审,
         作废,
-        已退
+        已退,
+        待签,
+        完成
     }
 }

@@ -37,7 +37,7 @@ namespace QuariDex.Services
             //检查时间戳
             if (!TimeStampHelper.Check(entity))
                 throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);	//时间戳已改变，抛出异常,告知用户重选数据
-            if (entity.State != (int)IntentState.Normal)
+            if (entity.State != (int)IntentState.待审)
                 return "排号状态已变，不能修改";	
 
             return "";
@@ -54,7 +54,7 @@ namespace QuariDex.Services
             //检查时间戳
             if (!TimeStampHelper.Check(entity))
                 throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);	//时间戳已改变，抛出异常,告知用户重选数据
-            if (entity.State != (int)IntentState.Closed && entity.State != (int)IntentState.Cancel)
+            if (entity.State != (int)IntentState.已退 && entity.State != (int)IntentState.作废)
                 return "排号状态已变，不能删除";	
 
             return "";
@@ -71,7 +71,7 @@ namespace QuariDex.Services
             //检查时间戳
             if (!TimeStampHelper.Check(entity))
                 throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);	//时间戳已改变，抛出异常,告知用户重选数据
-            if (entity.State != (int)IntentState.Converted)
+            if (entity.State != (int)IntentState.已审)
                 return "排号状态已变，不能退单";
 
             return "";
@@ -86,7 +86,7 @@ namespace QuariDex.Services
             SaIntentService service = new SaIntentService();
             SaIntentQuery query = new SaIntentQuery();
             query.AppendEquals(SaIntentColumn.RoomId, roomId.ToString());
-            query.AppendEquals(SaIntentColumn.State, ((int)IntentState.Converted).ToString());
+            query.AppendEquals(SaIntentColumn.State, ((int)IntentState.已审).ToString());
             TList<SaIntent> intentList = service.Find(query, SaIntentColumn.SysMDate.ToString());
 
             if (intentList.Count > 0)
@@ -128,7 +128,7 @@ namespace QuariDex.Services
                     TList<SaIntent> intentList = roomService.GetAvailIntent(room.RId, intentEntity.IId);
                     if (intentList.Count == 0)
                     {
-                        room.RState = (int)RoomSatus.Idle; //状态｛5=预定 3=排号 4=出租 2=空闲 1=未退房 7=已开发票=====
+                        room.RState = (int)RoomSaleState.待售; //状态｛5=预定 3=排号 4=出租 2=空闲 1=未退房 7=已开发票=====
                         DataRepository.Provider.SaRoomProvider.Save(tran, room);
                     }
                 }
@@ -138,7 +138,7 @@ namespace QuariDex.Services
 				}
 
                 //保存排号状态
-                intentEntity.State = (int)IntentState.Closed;
+                intentEntity.State = (int)IntentState.已退;
                 savedSaIntent = base.Save(intentEntity);
 
                 //除少数据
@@ -194,7 +194,7 @@ namespace QuariDex.Services
                     SaRoom room = roomService.GetByRId(intentEntity.RoomId);
                     if (room != null)
                     {
-                        room.RState = (int)RoomSatus.Intent; //状态｛5=预定 3=排号 4=出租 2=空闲 1=未退房 7=已开发票=====
+                        room.RState = (int)RoomSaleState.排号; //状态｛5=预定 3=排号 4=出租 2=空闲 1=未退房 7=已开发票=====
                         DataRepository.Provider.SaRoomProvider.Save(tran, room);
                     }
                     else
