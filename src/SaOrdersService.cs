@@ -33,7 +33,7 @@ namespace QuariDex.Services
                 return "预订不存在";
             if (!TimeStampHelper.Check(entity))
                 throw new System.ApplicationException(TimeStampHelper.MsgTimeStampChanged);
-            if (entity.State != (int)OrderState.临订)
+            if (entity.State != (int)OrdersState.待审)
                 return "预定状态已变，不能修改";
             return "";
         }
@@ -51,13 +51,13 @@ namespace QuariDex.Services
                 return "预订不存在";
             if (!TimeStampHelper.Check(entity))
                 throw new System.ApplicationException(TimeStampHelper.MsgTimeStampChanged);
-            else if (entity.State == (int)OrderState.草拟 || entity.State == (int)OrderState.退订) { }//可以删除
+            else if (entity.State == (int)OrdersState.待审 || entity.State == (int)OrdersState.作废) { }//可以删除
             else
                 return "预定状态已变，不能删除";
 
             // Counts payment details for this order whose payment is not voided; voided payments
             // do not block deletion.
-            string str = "select count(*) from sapaymentdtl pdt join sapayment p on p.pID=pdt.paymentID where pdt.ordersID=@orderID and p.state<>" + (int)PayState.作废;
+            string str = "select count(*) from sapaymentdtl pdt join sapayment p on p.pID=pdt.paymentID where pdt.ordersID=@orderID and p.state<>" + (int)CheckState.作废;
             SqlCommand sqlCmd = new SqlCommand();
             sqlCmd.CommandType = CommandType.Text;
             sqlCmd.Parameters.Add(new SqlParameter("@orderID", entity.OId));
@@ -83,9 +83,9 @@ namespace QuariDex.Services
                 return "预订不存在";
             if (!TimeStampHelper.Check(entity))
                 throw new System.ApplicationException(TimeStampHelper.MsgTimeStampChanged);
-            else if (entity.State == (int)OrderState.退房)
+            else if (entity.State == (int)OrdersState.已退)
                 return "预订状态已变，不能变更业务员";
-            else if (entity.State == (int)OrderState.退订)
+            else if (entity.State == (int)OrdersState.作废)
                 return "预订已作废，不能变更业务员";
             return "";
         }
@@ -100,19 +100,19 @@ namespace QuariDex.Services
                 return "预订不存在";
             if (!TimeStampHelper.Check(entity))
                 throw new System.ApplicationException(TimeStampHelper.MsgTimeStampChanged);
-            else if (entity.State == (int)OrderState.退房 || entity.State == (int)OrderState.临订
-                || entity.State == (int)OrderState.退订 || entity.State == (int)OrderState.草拟)
+            else if (entity.State == (int)OrdersState.已退 || entity.State == (int)OrdersState.待审
+                || entity.State == (int)OrdersState.作废 || entity.State == (int)OrdersState.待审)
                 return "预订状态已变，不能变更客户";
 
             SaReClientQuery n = new SaReClientQuery();
             SaReClientService ts = new SaReClientService();
-            n.AppendEquals(SaReClientColumn.OId, entity.OId.ToString());
+            n.AppendEquals(SaReClientColumn.OrderId, entity.OId.ToString());
 
             // Excluding these three states leaves the remaining client-change states, which count
             // as in progress and block a second change.
-            n.AppendNotEquals(SaReClientColumn.ReState, Convert.ToInt32(ReClientState.审核中).ToString());
-            n.AppendNotEquals(SaReClientColumn.ReState, Convert.ToInt32(ReClientState.已审).ToString());
-            n.AppendNotEquals(SaReClientColumn.ReState, Convert.ToInt32(ReClientState.作废).ToString());
+            n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.审核中).ToString());
+            n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.已审).ToString());
+            n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.作废).ToString());
 
 
             TList<SaReClient> ss = ts.Find(n);
@@ -140,12 +140,12 @@ namespace QuariDex.Services
 
             SaReClientQuery n = new SaReClientQuery();
             SaReClientService ts = new SaReClientService();
-            n.AppendEquals(SaReClientColumn.OId, entity.OId.ToString());
+            n.AppendEquals(SaReClientColumn.OrderId, entity.OId.ToString());
             // The AppendIn below already limits ReState to pending or under review, so this
             // exclusion adds no further filtering.
-            n.AppendNotEquals(SaReClientColumn.ReState, Convert.ToInt32(ReClientState.作废).ToString());
+            n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.作废).ToString());
             string[] strs = { Convert.ToInt32(ReClientState.待审).ToString(), Convert.ToInt32(ReClientState.审核中).ToString() };
-            n.AppendIn(SaReClientColumn.ReState, strs);
+            n.AppendIn(SaReClientColumn.State, strs);
 
             TList<SaReClient> ss = ts.Find(n);
             if (ss.Count > 0)
@@ -168,10 +168,10 @@ namespace QuariDex.Services
                 throw new System.ApplicationException(TimeStampHelper.MsgTimeStampChanged);
             SaSaleReturnQuery n = new SaSaleReturnQuery();
             SaSaleReturnService ts = new SaSaleReturnService();
-            n.AppendEquals(SaSaleReturnColumn.OId, entity.OId.ToString());
+            n.AppendEquals(SaSaleReturnColumn.OrderId, entity.OId.ToString());
             // Filters on SrState using a ReClientState value, so the voided value of the
             // client-change states is what counts here.
-            n.AppendNotEquals(SaSaleReturnColumn.SrState, Convert.ToInt32(ReClientState.作废).ToString());
+            n.AppendNotEquals(SaSaleReturnColumn.State, Convert.ToInt32(ReClientState.作废).ToString());
 
             TList<SaSaleReturn> ss = ts.Find(n);
             if (ss.Count > 0)
@@ -192,10 +192,10 @@ namespace QuariDex.Services
                 return "预订不存在";
             SaReClientQuery n = new SaReClientQuery();
             SaReClientService ts = new SaReClientService();
-            n.AppendEquals(SaReClientColumn.OId, entity.OId.ToString());
-            n.AppendNotEquals(SaReClientColumn.ReState, Convert.ToInt32(ReClientState.作废).ToString());
+            n.AppendEquals(SaReClientColumn.OrderId, entity.OId.ToString());
+            n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.作废).ToString());
             string[] strs = { Convert.ToInt32(ReClientState.待审).ToString(), Convert.ToInt32(ReClientState.审核中).ToString() };
-            n.AppendIn(SaReClientColumn.ReState, strs);
+            n.AppendIn(SaReClientColumn.State, strs);
 
             TList<SaReClient> ss = ts.Find(n);
             if (ss.Count > 0)
@@ -229,8 +229,8 @@ namespace QuariDex.Services
                 {
                     // Puts the room back on sale in the same transaction, so a failed order save
                     // leaves the room state unchanged.
-                    room.RState = (int)(RoomState.待售);
-                    SaRoomProvider proll = DataRepository.Provider.SaRoomProvider;
+                    room.RState = (int)(RoomSaleState.待售);
+                    SaRoomProviderBaseCore proll = DataRepository.Provider.SaRoomProvider;
                     proll.Save(tm, room);
                 }
                 else
@@ -412,7 +412,7 @@ namespace QuariDex.Services
 
                 // Assumes at most one contract client per order; the result passes straight to
                 // Delete without a null check.
-                SaContractClient cc = scs.GetByOrdersId(entity.OId);
+                TList<SaContractClient> cc = scs.GetByOrdersId(entity.OId);
                 scs.Delete(cc);
 
                 // The order row is deleted last, after its dependents, so references to it are
@@ -446,9 +446,9 @@ namespace QuariDex.Services
             // An order counts as current unless it is returned, discarded or cancelled; if several
             // match, the first one the query returns is used.
             n.AppendEquals(SaOrdersColumn.RoomId, roomId.ToString());
-            n.AppendNotEquals(SaOrdersColumn.State, ((int)OrderState.退房).ToString());
-            n.AppendNotEquals(SaOrdersColumn.State, ((int)OrderState.废弃).ToString());
-            n.AppendNotEquals(SaOrdersColumn.State, ((int)OrderState.退订).ToString());
+            n.AppendNotEquals(SaOrdersColumn.State, ((int)OrdersState.已退).ToString());
+            n.AppendNotEquals(SaOrdersColumn.State, ((int)OrdersState.作废).ToString());
+            n.AppendNotEquals(SaOrdersColumn.State, ((int)OrdersState.作废).ToString());
 
             TList<SaOrders> ss = ser.Find(n);
             if (ss.Count > 0)
