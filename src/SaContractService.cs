@@ -225,7 +225,7 @@ namespace QuariDex.Services
                             where pmd.contractid=@contractid and pm.state<>@paymentstate";
             cmd.CommandType = System.Data.CommandType.Text;
             cmd.Parameters.Add(new SqlParameter("@contractid", entity.CId));
-            cmd.Parameters.Add(new SqlParameter("@paymentstate", (int)PaymentState.已审));
+            cmd.Parameters.Add(new SqlParameter("@paymentstate", (int)CheckState.已审));
             cmd.CommandText = sqlCotext;
             object obj = DataRepository.Provider.ExecuteScalar(cmd);
             if (obj != null)
@@ -571,7 +571,7 @@ namespace QuariDex.Services
 
                         if (o.State == Convert.ToInt32(OrdersState.已转))
                         {
-                            o.State = (int)OrdersState.已确认;
+                            o.State = (int)OrdersState.已审;
                             orderSvc.Update(o);
                         }
                     }
@@ -586,7 +586,7 @@ namespace QuariDex.Services
                     {
                         // The privilege returns to reserved, and the contract's reference to it is
                         // cleared and saved before the contract row itself is deleted.
-                        p.State = (int)PrivilegesState.预留;
+                        p.State = (int)PrivilegesState.正常;
                         pSvc.Update(p);
                         entity.PrivilegesId = null;
                         base.Update(entity);
@@ -718,8 +718,8 @@ namespace QuariDex.Services
             query.AppendEquals(SaPayPlanColumn.ContractId, entity.CId.ToString());
             // Despite the method name, it totals payments against normal non-house-payment plan
             // items of this contract; a contract with no such plans returns 0.
-            query.AppendEquals(SaPayPlanColumn.PpDctype, ((int)DCType.正常).ToString());
-            query.AppendEquals(SaPayPlanColumn.PpItemMarker, ((int)PpItemMarker.非房款项).ToString());
+            query.AppendEquals(SaPayPlanColumn.PpDcType, ((int)DCType.借).ToString());
+            query.AppendEquals(SaPayPlanColumn.PpItemMarker, ((int)PaymentDtlItemType.其他类款).ToString());
             TList<SaPayPlan> payPlanLst = svc.Find(query);
             foreach (SaPayPlan p in payPlanLst)
             {
