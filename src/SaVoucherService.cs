@@ -283,14 +283,14 @@ namespace QuariDex.Services
             int cnt = -1;
             foreach (string item in arrCode)
             {
-                // The counter counts every code, found or not, so the separator depends on
-                // position rather than on whether an id was already added.
+                // Every code keeps its position, found or not (a code not found leaves an empty
+                // entry), so the U8 codes and periods stay matched to their vouchers.
                 cnt++;
+                vids += cnt > 0 ? "," : "";
 
                 int vid = GetVoucherIdByCode(item, projectId);
                 if (vid > 0)
                 {
-                    vids += cnt > 0 ? "," : "";
                     vids += vid.ToString();
                 }
             }
