@@ -1027,7 +1027,7 @@ namespace QuariDex.Services
                 OutputFilename.Add(url);
                 OutputMsg.Add("导出成功！");
                 // In debug mode nothing is sent and no export flags are updated.
-                SuccessVoucherIds = lstVoucherId.ToString();
+                SuccessVoucherIds = string.Join(",", lstVoucherId.ToArray());
                 return 1;
             }
             else
