@@ -238,6 +238,7 @@ namespace QuariDex.Services
                     throw new System.ApplicationException("房源不存在");
                 }
                 //订单状态修改
+                orderEntitiy.State = (int)OrdersState.已退;
                 returnorders = base.Save(orderEntitiy);
                 tm.Commit();
             }
@@ -355,10 +356,6 @@ namespace QuariDex.Services
                 {
                     throw new System.ApplicationException("房源不存在");
                 }
-                // Room state is recalculated before the order row is deleted; UpdateRoomState
-                // takes no transaction argument here.
-                SaRoomService.UpdateRoomState(entity.RoomId);
-
                 SaReClientService rcser = new SaReClientService();
                 TList<SaReClient> rcs = rcser.GetByOrderId(entity.OId);
                 rcser.Delete(rcs);
@@ -368,30 +365,29 @@ namespace QuariDex.Services
 
 
 
-                // Order matters: payment details are deleted first, but the next statement finds
-                // payments through those same details by plan id, so by then that subquery has no
-                // rows left.
+                // Order matters: the payments are found through their details by plan id, so they
+                // are deleted before those details.
                 string sql = @"
-                    delete  from SaPaymentDtl where payPlanID in(select ppID from sapayplan where ordersID=@orderID1)
+                delete from SaPayment where pID 
+                in(
+                select PaymentID from SaPaymentDtl where payPlanID in(select ppID from sapayplan where ordersID=@orderID2)
+                )
                 ";
                 SqlCommand sqlCmd = new SqlCommand();
                 sqlCmd.CommandType = CommandType.Text;
-                sqlCmd.Parameters.Add(new SqlParameter("@orderID1", entity.OId));
+                sqlCmd.Parameters.Add(new SqlParameter("@orderID2", entity.OId));
 
                 sqlCmd.CommandText = sql;
                 DataRepository.Provider.ExecuteNonQuery(tm, sqlCmd);
 
                 
                 sql = @"
-                delete from SaPayment where pID 
-                in(
-                select PaymentID from SaPaymentDtl where payPlanID in(select ppID from sapayplan where ordersID=@orderID2)
-                )
+                    delete  from SaPaymentDtl where payPlanID in(select ppID from sapayplan where ordersID=@orderID1)
                 ";
 
                  sqlCmd = new SqlCommand();
                 sqlCmd.CommandType = CommandType.Text;
-                sqlCmd.Parameters.Add(new SqlParameter("@orderID2", entity.OId));
+                sqlCmd.Parameters.Add(new SqlParameter("@orderID1", entity.OId));
                 sqlCmd.CommandText = sql;
                 DataRepository.Provider.ExecuteNonQuery(tm, sqlCmd);
 
@@ -418,6 +414,9 @@ namespace QuariDex.Services
                 // The order row is deleted last, after its dependents, so references to it are
                 // cleared first.
                 base.Delete(entity);
+
+                // Room state is recalculated once the order row is gone, so it no longer counts.
+                SaRoomService.UpdateRoomState(entity.RoomId);
 
                 tm.Commit();
             }
