@@ -1,4 +1,5 @@
 using System;
+using QuariDex.Data;
 using QuariDex.Entities;
 using QuariDex.Services;
 using Xunit;
@@ -333,6 +334,305 @@ namespace QuariDex.Tests
 			application.State = (int)CheckState.作废;
 			new SaSaleReturnService().Update(application);
 			Assert.Equal("", SaOrdersService.isShowReturn(order));
+		}
+
+		private static SaContract Contract(SaRoom room, ContractType type, params decimal[] plans)
+		{
+			SaContract contract = new SaContract { RoomsId = room.RId, ClientId = Person("签约客户"), ProjectId = project, CContractType = (int)type, CCode = "HT-" + room.RId, COrderCode = "RG-" + room.RId, State = (int)ContractState.待审, COperator = 7 };
+			TList<SaPayPlan> lines = new TList<SaPayPlan>();
+			foreach (decimal price in plans)
+				lines.Add(new SaPayPlan { PpItemName = "首付款", PpPayMode = "1", PpPrice = price });
+			new SaContractService().Save(contract, lines);
+			return contract;
+		}
+
+		private static void SetState(SaContract contract, ContractState state)
+		{
+			contract.State = (int)state;
+			new SaContractService().Update(contract);
+		}
+
+		[Fact]
+		public void SigningAContractStoresItsPlanAndClientAndMarksTheRoom()
+		{
+			SaContractService service = new SaContractService();
+			SaRoom room = Room();
+			SaContract subscription = Contract(room, ContractType.认购, 100000m, 200000m, 600000m);
+			Assert.Equal((int)RoomSaleState.认购, RoomState(room.RId));
+			TList<SaPayPlan> plans = new SaPayPlanService().GetByContractId(subscription.CId);
+			Assert.Equal(3, plans.Count);
+			Assert.Equal(900000m, plans[0].PpPrice + plans[1].PpPrice + plans[2].PpPrice);
+			Assert.Equal("签约客户", SaContractClientService.GetContractClientName(subscription.CId));
+
+			subscription.CRemark = "改";
+			service.Save(subscription, null);
+			Assert.Equal("改", service.GetByCId(subscription.CId).CRemark);
+			Assert.Equal(3, new SaPayPlanService().GetByContractId(subscription.CId).Count);
+
+			SaContract contract = Contract(room, ContractType.合同);
+			Assert.Equal((int)RoomSaleState.签约, RoomState(room.RId));
+			Assert.Empty(new SaPayPlanService().GetByContractId(contract.CId));
+		}
+
+		[Fact]
+		public void ContractsRefuseWhatTheirStateForbids()
+		{
+			SaContractService service = new SaContractService();
+			SaContract contract = Contract(Room(), ContractType.认购, 1000m);
+			SaContract stale = service.GetByCId(contract.CId);
+			service.Update(contract);
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Save(stale, null)));
+			Assert.Equal("合约不存在", Refusal(() => service.Save(null, null)));
+			Assert.Equal("合约状态已变，不能删除", Refusal(() => service.DeleteContract(contract)));
+			Assert.Equal("合约状态已变，请检查！", SaContractService.CanReturn(contract));
+			SetState(contract, ContractState.审核中);
+			Assert.Equal("合约审核中", Refusal(() => service.Save(contract, null)));
+			Assert.Equal("合约状态已变，不能变更客户", SaContractService.CanReClient(contract));
+			SetState(contract, ContractState.已审);
+			Assert.Equal("合约已审", Refusal(() => service.Save(contract, null)));
+			Assert.Equal("", SaContractService.CanReturn(contract));
+			Assert.Equal("", SaContractService.CanReClient(contract));
+			SetState(contract, ContractState.已退);
+			Assert.Equal("合约已退", Refusal(() => service.Save(contract, null)));
+			SetState(contract, ContractState.作废);
+			Assert.Equal("合约作废", Refusal(() => service.Save(contract, null)));
+			Assert.Equal("合约已作废，不能变更业务员", SaContractService.CanReSales(contract));
+			Assert.Equal("合约不存在", SaContractService.CanReSales(null));
+			Assert.Equal("合约不存在", SaContractService.CanDisabled(null));
+		}
+
+		[Fact]
+		public void ContractButtonsFollowItsChangesLinksAndPayments()
+		{
+			SaRoom room = Room();
+			SaOrders order = Order(room);
+			SaContract contract = Contract(room, ContractType.认购, 1000m);
+			SetState(contract, ContractState.已审);
+			Assert.Equal("", SaContractService.CanDisabled(contract));
+			Assert.False(SaContractService.CheckContractPayment(contract.CId));
+
+			SaReClient change = new SaReClient { ProjectId = project, ContractId = contract.CId, State = (int)ReClientState.审核中, RcDate = DateTime.Today };
+			new SaReClientService().Insert(change);
+			Assert.Equal("存在待审核或者审核中的客户变更，不能退单", SaContractService.CanReturn(contract));
+			Assert.Equal("存在待审核或者审核中的客户变更，不能作废", SaContractService.CanDisabled(contract));
+			change.State = (int)ReClientState.待审;
+			new SaReClientService().Update(change);
+			Assert.Equal("已存在进行中的客户变更！", SaContractService.CanReClient(contract));
+			new SaReClientService().Delete(change);
+
+			SaContract other = Contract(Room(), ContractType.认购);
+			contract.CLinkId = other.CId;
+			new SaContractService().Update(contract);
+			Assert.Equal("存在其他合同关联到该合同，请先取消关联。", SaContractService.CanDisabled(contract));
+			contract.CLinkId = null;
+			contract.OrdersId = order.OId;
+			new SaContractService().Update(contract);
+
+			SaPayment payment = new SaPayment { ProjectId = project, BillDate = DateTime.Today, State = (int)CheckState.待审 };
+			new SaPaymentService().Insert(payment);
+			new SaPaymentDtlService().Insert(new SaPaymentDtl { PaymentId = payment.PId, ContractId = contract.CId, PdAmount = 500m });
+			Assert.True(SaContractService.CheckContractPayment(contract.CId));
+			Assert.Equal("已收过款，不能作废", SaContractService.CanDisabled(contract));
+			payment.State = (int)CheckState.已审;
+			new SaPaymentService().Update(payment);
+			Assert.Equal("", SaContractService.CanDisabled(contract));
+
+			SaPayPlan transfer = new SaPayPlan { OrdersId = order.OId, PpItemName = "预订订金转款", PpItemMarker = (int)PaymentDtlItemType.订金, PpDcType = (int)DCType.贷, PpPrice = 20000m };
+			new SaPayPlanService().Insert(transfer);
+			new SaPaymentDtlService().Insert(new SaPaymentDtl { PaymentId = payment.PId, PayPlanId = transfer.PpId, PdItemType = (int)PaymentDtlItemType.订金, PdAmount = 20000m });
+			Assert.Equal("相关预订的转款已被启用，不能作废", SaContractService.CanDisabled(contract));
+		}
+
+		[Fact]
+		public void DeletingAContractTakesEverythingHangingOffIt()
+		{
+			SaContractService service = new SaContractService();
+			SaRoom room = Room();
+			SaRoom attached = Room();
+			SaOrders order = Order(room);
+			SetState(order, OrdersState.已转);
+			SaPrivileges privilege = new SaPrivileges { ClientId = order.ClientId, PContent = "九五折", State = (int)PrivilegesState.使用, PDate = DateTime.Today };
+			new SaPrivilegesService().Insert(privilege);
+			SaContract contract = Contract(room, ContractType.认购, 1000m, 2000m);
+			contract.OrdersId = order.OId;
+			contract.PrivilegesId = privilege.PId;
+			SaSaleReturn saleReturn = new SaSaleReturn { ContractId = contract.CId, SrReturnDate = DateTime.Today };
+			new SaSaleReturnService().Insert(saleReturn);
+			contract.SaleReturnId = saleReturn.SrId;
+			SetState(contract, ContractState.作废);
+			SaContract linked = Contract(Room(), ContractType.认购);
+			linked.CLinkId = contract.CId;
+			service.Update(linked);
+			int id = contract.CId;
+			new SaMaterialService().Insert(new SaMaterial { ContractId = id, MMaterialName = "身份证复印件" });
+			new SaMaterialFlowService().Insert(new SaMaterialFlow { ContractId = id });
+			new SaContractAfterSaleService().Insert(new SaContractAfterSale { ContractId = id, AfterSaleId = 1 });
+			new SaSubmitHouseBalanceService().Insert(new SaSubmitHouseBalance { ContractId = id, SbBalanceDate = DateTime.Today });
+			new SaReSalesService().Insert(new SaReSales { ContractId = id, RsDate = DateTime.Today });
+			new SaReClientService().Insert(new SaReClient { ContractId = id, RcDate = DateTime.Today });
+			new SaSaleReturnHelpPayService().Insert(new SaSaleReturnHelpPay { ContractId = id, HelpPayTypeId = 1 });
+			new SaPerformanceService().Insert(new SaPerformance { ContractId = id });
+			new SaContractFeeService().Insert(new SaContractFee { ContractId = id, SalesFeeRuleId = 1 });
+			new SaContractFitmentOptionService().Insert(new SaContractFitmentOption { ContractId = id, FitmentOptionId = 1 });
+			new SaContractAttachService().Insert(new SaContractAttach { ContractId = id, RoomId = attached.RId });
+
+			service.DeleteContract(contract);
+			Assert.Null(service.GetByCId(id));
+			Assert.Empty(new SaPayPlanService().GetByContractId(id));
+			Assert.Empty(new SaMaterialService().GetByContractId(id));
+			Assert.Empty(new SaMaterialFlowService().GetByContractId(id));
+			Assert.Empty(new SaContractAfterSaleService().GetByContractId(id));
+			Assert.Empty(new SaSubmitHouseBalanceService().GetByContractId(id));
+			Assert.Empty(new SaReSalesService().GetByContractId(id));
+			Assert.Empty(new SaReClientService().GetByContractd(id));
+			Assert.Empty(new SaSaleReturnHelpPayService().GetByContractId(id));
+			Assert.Empty(new SaSaleReturnService().GetByContractId(id));
+			Assert.Empty(new SaPerformanceService().GetByContractId(id));
+			Assert.Empty(new SaContractFeeService().GetByContractId(id));
+			Assert.Empty(new SaContractClientService().GetByContractId(id));
+			Assert.Empty(new SaContractFitmentOptionService().GetByContractId(id));
+			Assert.Empty(new SaContractAttachService().GetByContractId(id));
+			Assert.Null(service.GetByCId(linked.CId).CLinkId);
+			Assert.Equal((int)OrdersState.已审, new SaOrdersService().GetByOId(order.OId).State);
+			Assert.Equal((int)PrivilegesState.正常, new SaPrivilegesService().GetByPId(privilege.PId).State);
+			Assert.Equal((int)RoomSaleState.预订, RoomState(room.RId));
+			Assert.Equal((int)RoomSaleState.预订, RoomState(attached.RId));
+		}
+
+		[Fact]
+		public void AContractIsNotDeletedWhileSomethingStillNeedsIt()
+		{
+			SaContractService service = new SaContractService();
+			SaRoom room = Room();
+			SaOrders order = Order(room);
+			SaContract contract = Contract(room, ContractType.认购, 1000m);
+			SaContract other = Contract(Room(), ContractType.认购);
+			contract.CLinkId = other.CId;
+			SetState(contract, ContractState.已退);
+			Assert.Equal("存在关联合同，请取消后再尝试", Refusal(() => service.DeleteContract(contract)));
+			Assert.Equal("合约不存在", Refusal(() => service.DeleteContract(null)));
+			contract.CLinkId = null;
+			SetState(contract, ContractState.已退);
+
+			SaPayPlan plan = new SaPayPlanService().GetByContractId(contract.CId)[0];
+			SaPayment payment = new SaPayment { ProjectId = project, BillDate = DateTime.Today, State = (int)CheckState.已审 };
+			new SaPaymentService().Insert(payment);
+			SaPaymentDtl line = new SaPaymentDtl { PaymentId = payment.PId, ContractId = contract.CId, PayPlanId = plan.PpId, PdAmount = 500m };
+			new SaPaymentDtlService().Insert(line);
+			Assert.Equal("已存在收款情况，不能删除", Refusal(() => service.DeleteContract(contract)));
+			SetState(contract, ContractState.作废);
+			Assert.Equal("该记录已被收款明细引用，不允许删除！", Refusal(() => service.DeleteContract(contract)));
+			new SaPaymentDtlService().Delete(line);
+
+			SaCarryOver carryOver = new SaCarryOver { CoDate = DateTime.Today, PayplanId = plan.PpId };
+			new SaCarryOverService().Insert(carryOver);
+			Assert.Equal("存在结转记录，请先取消结转。", Refusal(() => service.DeleteContract(contract)));
+			new SaCarryOverService().Delete(carryOver);
+
+			contract.OrdersId = order.OId;
+			SetState(contract, ContractState.作废);
+			SaPayPlan transfer = new SaPayPlan { OrdersId = order.OId, PpItemName = "预订订金转款", PpItemMarker = (int)PaymentDtlItemType.订金, PpDcType = (int)DCType.贷, PpPrice = 20000m };
+			new SaPayPlanService().Insert(transfer);
+			SaPaymentDtl used = new SaPaymentDtl { PaymentId = payment.PId, PayPlanId = transfer.PpId, PdItemType = (int)PaymentDtlItemType.订金, PdAmount = 20000m };
+			new SaPaymentDtlService().Insert(used);
+			Assert.Equal("相关预订的转款已被启用，不能删除", Refusal(() => service.DeleteContract(contract)));
+			new SaPaymentDtlService().Delete(used);
+			service.DeleteContract(contract);
+			Assert.Null(service.GetByCId(contract.CId));
+		}
+
+		[Fact]
+		public void AContractKeepsItsCancelDateAndTotalsItsPayments()
+		{
+			SaContract contract = Contract(Room(), ContractType.合同, 300000m, 5000m);
+			TList<SaPayPlan> plans = new SaPayPlanService().GetByContractId(contract.CId);
+			plans[1].PpItemMarker = (int)PaymentDtlItemType.其他类款;
+			new SaPayPlanService().Update(plans[1]);
+			SaPayment paid = new SaPayment { ProjectId = project, BillDate = DateTime.Today, State = (int)CheckState.已审 };
+			SaPayment voided = new SaPayment { ProjectId = project, BillDate = DateTime.Today, State = (int)CheckState.作废 };
+			new SaPaymentService().Insert(paid);
+			new SaPaymentService().Insert(voided);
+			SaPaymentDtlService details = new SaPaymentDtlService();
+			details.Insert(new SaPaymentDtl { PaymentId = paid.PId, ContractId = contract.CId, PayPlanId = plans[0].PpId, PdItemType = (int)PaymentDtlItemType.定金, PdAmount = 10000m });
+			details.Insert(new SaPaymentDtl { PaymentId = paid.PId, ContractId = contract.CId, PayPlanId = plans[0].PpId, PdItemType = (int)PaymentDtlItemType.定金, PdAmount = 10000m });
+			details.Insert(new SaPaymentDtl { PaymentId = paid.PId, ContractId = contract.CId, PayPlanId = plans[1].PpId, PdItemType = (int)PaymentDtlItemType.其他类款, PdAmount = 3000m });
+			details.Insert(new SaPaymentDtl { PaymentId = voided.PId, ContractId = contract.CId, PayPlanId = plans[1].PpId, PdItemType = (int)PaymentDtlItemType.其他类款, PdAmount = 2000m });
+			Assert.Equal(20000m, SaContractService.GetPayedAmountByItemType(contract.CId, (int)PaymentDtlItemType.定金));
+			Assert.Equal(0m, SaContractService.GetPayedAmountByItemType(contract.CId, (int)PaymentDtlItemType.违约金));
+			Assert.Equal(3000m, SaContractService.GetPayedPaymentForHouse(contract));
+
+			TransactionManager tm = ConnectionScope.CreateTransaction();
+			SaContractService.UpdateCancelDate(tm, new DateTime(2020, 5, 3, 14, 30, 0), contract.CId);
+			tm.Commit();
+			Assert.Equal(new DateTime(2020, 5, 3), new SaContractService().GetByCId(contract.CId).CancelDate);
+			tm = ConnectionScope.CreateTransaction();
+			SaContractService.UpdateCancelDate(tm, new DateTime(2021, 1, 1), contract.CId);
+			tm.Rollback();
+			Assert.Equal(new DateTime(2020, 5, 3), new SaContractService().GetByCId(contract.CId).CancelDate);
+		}
+
+		[Fact]
+		public void ChangesOfClientAreRecordedListedAndDeletedWhileOpen()
+		{
+			SaReClientService service = new SaReClientService();
+			SaOrders order = Order(Room());
+			int contract = random.Next(1000000, 9000000);
+			SaReClient onOrder = new SaReClient { ProjectId = project, OrderId = order.OId, RcOldClientId = order.ClientId, RcNewClientId = Person("新客户"), RcDate = DateTime.Today, RcCause = "转名" };
+			SaReClient onContract = new SaReClient { ProjectId = project, ContractId = contract, RcDate = DateTime.Today };
+			service.Save(onOrder);
+			service.Save(onContract);
+			Assert.Equal(onOrder.RcId, service.GetByOrderId(order.OId)[0].RcId);
+			Assert.Equal(onContract.RcId, Assert.Single(service.GetByContractd(contract)).RcId);
+			SaReClient stale = service.GetByRcId(onOrder.RcId);
+			onOrder.RcCause = "改";
+			service.Save(onOrder);
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Save(stale)));
+			Assert.Equal("客户变更不存在", Refusal(() => service.Delete(0)));
+			Assert.Equal("客户变更不存在", SaReClientService.CanModify(null));
+
+			onOrder.State = (int)ReClientState.已审;
+			Assert.Equal("客户变更状态已变，不能修改", Refusal(() => service.Save(onOrder)));
+			service.Update(onOrder);
+			Assert.Equal("客户变更状态已变，不能删除", Refusal(() => service.Delete(onOrder)));
+			onOrder.State = (int)ReClientState.作废;
+			service.Update(onOrder);
+			Assert.True(service.Delete(onOrder.RcId));
+			Assert.True(service.Delete(onContract));
+			Assert.Empty(service.GetByOrderId(order.OId));
+			Assert.Empty(service.GetByContractd(contract));
+		}
+
+		[Fact]
+		public void ChangingTheSalespersonWritesItOnTheOrderOrContract()
+		{
+			SaReSalesService service = new SaReSalesService();
+			SaRoom room = Room();
+			SaOrders order = Order(room);
+			SaContract contract = Contract(room, ContractType.认购);
+			SaReSales onContract = new SaReSales { ProjectId = project, ContractId = contract.CId, RsOldSalesId = 7, RsNewSalesId = 21, RsDate = DateTime.Today };
+			SaReSales onOrder = new SaReSales { ProjectId = project, OrderId = order.OId, RsNewSalesId = 22, RsDate = DateTime.Today };
+			service.Save(onContract);
+			service.Save(onOrder);
+			Assert.Equal(21, new SaContractService().GetByCId(contract.CId).COperator);
+			Assert.Equal("22", new SaOrdersService().GetByOId(order.OId).OSaleUser);
+			Assert.Equal(onContract.RsId, Assert.Single(service.GetByContractId(contract.CId)).RsId);
+			Assert.Equal(onOrder.RsId, Assert.Single(service.GetByOrderId(order.OId)).RsId);
+
+			SaReSales unnamed = new SaReSales { ProjectId = project, ContractId = contract.CId, RsDate = DateTime.Today };
+			Assert.Throws<InvalidOperationException>(() => service.Save(unnamed));
+			Assert.Single(service.GetByContractId(contract.CId));
+			SaReSales stale = service.GetByRsId(onOrder.RsId);
+			service.Save(onOrder);
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Delete(stale)));
+			Assert.Equal("业务员变更不存在", Refusal(() => service.Delete(0)));
+			Assert.Equal("业务员变更不存在", SaReSalesService.CanModify(null));
+
+			onContract.State = (int)ReSalesState.审核中;
+			Assert.Equal("业务员变更状态已变，不能修改", Refusal(() => service.Save(onContract)));
+			service.Update(onContract);
+			Assert.Equal("业务员变更状态已变，不能删除", Refusal(() => service.Delete(onContract)));
+			Assert.True(service.Delete(onOrder.RsId));
+			Assert.Empty(service.GetByOrderId(order.OId));
 		}
 	}
 }
