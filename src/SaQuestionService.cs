@@ -64,7 +64,7 @@ namespace QuariDex.Services{
         }
         public override bool Delete(int _qID)
         {
-            return base.Delete(this.GetByQId(_qID));
+            return this.Delete(this.GetByQId(_qID));
         }
         public override bool Delete(SaQuestion entity)
         {
