@@ -44,7 +44,7 @@ namespace QuariDex.Services
 			}
 
 			//再将主从表进行批量提交
-			return DataRepository.Provider.SaFitmentPackageProvider.DeepSave(entity, DeepSaveType.ExcludeChildren, typeof(TList<QuariDex.Entities.SaFitmentPackageOption>));
+			return DataRepository.Provider.SaFitmentPackageProvider.DeepSave(entity, DeepSaveType.IncludeChildren, typeof(TList<QuariDex.Entities.SaFitmentPackageOption>));
 		}
 
 		/// <summary>

@@ -81,13 +81,9 @@ namespace QuariDex.Services{
 
             return "";
         }
-        /// <summary>
-        /// Calls the base Delete directly, so the CanDelete checks and child deletion in the
-        /// override below do not run.
-        /// </summary>
         public bool Delete(int _sfrId)
         {
-            return base.Delete(this.GetBySfrId(_sfrId));
+            return this.Delete(this.GetBySfrId(_sfrId));
         }
         public override bool Delete(SaSalesFeeRule entity)
         {

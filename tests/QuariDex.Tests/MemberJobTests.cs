@@ -471,5 +471,242 @@ namespace QuariDex.Tests
 		}
 
 		#endregion
+
+		#region Sales fees, commissions, fitments, marketing plans (S1-S11)
+
+		[Fact]
+		public void S1_FeeApplicationIsSubmittedWithItsLines()
+		{
+			SaSalesFeeService service = new SaSalesFeeService();
+			SaSalesFee fee = new SaSalesFee { ProjectId = NewProject(), SfName = "五月佣金", SfCode = Unique("YJ"), SfDate = day };
+			TList<SaSalesFeeDetail> lines = new TList<SaSalesFeeDetail>();
+			lines.Add(new SaSalesFeeDetail { ContractId = 1, Fdfee = 1000m, Fenzi = 1, Fenmu = 2 });
+			lines.Add(new SaSalesFeeDetail { ContractId = 2, Fdfee = 2500.5m, Fenzi = 1, Fenmu = 1 });
+			Assert.True(service.Save(fee, lines));
+			TList<SaSalesFeeDetail> stored = new SaSalesFeeDetailService().GetByFeeId(fee.SfId);
+			Assert.Equal(2, stored.Count);
+			Assert.Equal(2500.5m, stored.Find(SaSalesFeeDetailColumn.ContractId, 2).Fdfee);
+			Assert.Equal("", SaSalesFeeService.CanModify(service.GetBySfId(fee.SfId)));
+			Assert.Equal("", SaSalesFeeService.CanDelete(service.GetBySfId(fee.SfId)));
+		}
+
+		[Fact]
+		public void S1_FeeApplicationPreChecksRefuse()
+		{
+			SaSalesFeeService service = new SaSalesFeeService();
+			SaSalesFee fee = new SaSalesFee { ProjectId = NewProject(), SfCode = Unique("YJ"), SfDate = day };
+			service.Save(fee, new TList<SaSalesFeeDetail>());
+			SaSalesFee theirs = service.GetBySfId(fee.SfId);
+			theirs.State = (int)SalesFeeState.已审;
+			service.Save(theirs);
+
+			Assert.Equal("申请单已变，不能修改", SaSalesFeeService.CanModify(theirs));
+			Assert.Equal("申请单已变，不能删除", SaSalesFeeService.CanDelete(theirs));
+			Assert.Equal("申请单不存在", SaSalesFeeService.CanModify(null));
+			Assert.Equal("申请单不存在", SaSalesFeeService.CanDelete(null));
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => SaSalesFeeService.CanModify(fee)));
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => SaSalesFeeService.CanDelete(fee)));
+		}
+
+		private static SaSalesFeeRule NewRule(int project, int isDefault, int details)
+		{
+			SaSalesFeeRule rule = new SaSalesFeeRuleService().Save(new SaSalesFeeRule { ProjectId = project, SfrName = Unique("规则"), SfrIsDefault = isDefault });
+			for (int i = 0; i < details; i++)
+				new SaSalesFeeRuleDetailService().Save(new SaSalesFeeRuleDetail { SalesFeeRuleId = rule.SfrId, SfrdName = "子公式" + i, SfrdNumber = 0.01m * (i + 1) });
+			return rule;
+		}
+
+		[Fact]
+		public void S2_OneDefaultRulePerProject()
+		{
+			SaSalesFeeRuleService service = new SaSalesFeeRuleService();
+			int project = NewProject(), other = NewProject();
+			SaSalesFeeRule first = NewRule(project, 1, 0);
+			SaSalesFeeRule otherProjects = NewRule(other, 1, 0);
+			SaSalesFeeRule second = NewRule(project, 0, 0);
+			Assert.Equal(1, service.GetBySfrId(first.SfrId).SfrIsDefault);
+
+			second.SfrIsDefault = 1;
+			service.Save(second);
+			Assert.Equal(0, service.GetBySfrId(first.SfrId).SfrIsDefault);
+			Assert.Equal(1, service.GetBySfrId(second.SfrId).SfrIsDefault);
+			Assert.Equal(1, service.GetBySfrId(otherProjects.SfrId).SfrIsDefault);
+
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Save(first)));
+			Assert.Equal("佣金公式不存在", SaSalesFeeRuleService.CanModify(null));
+		}
+
+		[Fact]
+		public void S3_RuleIsDeletedWithItsSubFormulas()
+		{
+			SaSalesFeeRuleService service = new SaSalesFeeRuleService();
+			SaSalesFeeRuleDetailService details = new SaSalesFeeRuleDetailService();
+			SaSalesFeeRule rule = NewRule(NewProject(), 0, 3);
+			SaSalesFeeRule byId = NewRule(NewProject(), 0, 2);
+			Assert.Equal(3, details.GetBySalesFeeRuleId(rule.SfrId).Count);
+
+			Assert.True(service.Delete(rule));
+			Assert.Null(service.GetBySfrId(rule.SfrId));
+			Assert.Empty(details.GetBySalesFeeRuleId(rule.SfrId));
+			Assert.True(service.Delete(byId.SfrId));
+			Assert.Null(service.GetBySfrId(byId.SfrId));
+			Assert.Empty(details.GetBySalesFeeRuleId(byId.SfrId));
+
+			SaSalesFeeRule stale = NewRule(NewProject(), 0, 1);
+			service.Save(service.GetBySfrId(stale.SfrId));
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Delete(stale)));
+			Assert.Single(details.GetBySalesFeeRuleId(stale.SfrId));
+			Assert.Equal("佣金公式不存在", SaSalesFeeRuleService.CanDelete(null));
+		}
+
+		[Fact]
+		public void S4_S5_SubFormulaIsEditedAndDeleted()
+		{
+			SaSalesFeeRuleDetailService service = new SaSalesFeeRuleDetailService();
+			SaSalesFeeRule rule = NewRule(NewProject(), 0, 2);
+			TList<SaSalesFeeRuleDetail> stored = service.GetBySalesFeeRuleId(rule.SfrId);
+			SaSalesFeeRuleDetail mine = stored[0];
+			SaSalesFeeRuleDetail theirs = service.GetBySfrdId(mine.SfrdId);
+			theirs.SfrdNumber = 0.5m;
+			service.Save(theirs);
+			Assert.Equal(0.5m, service.GetBySfrdId(mine.SfrdId).SfrdNumber);
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Save(mine)));
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Delete(mine)));
+			Assert.Equal("子公式不存在", Refusal(() => service.Save((SaSalesFeeRuleDetail)null)));
+
+			Assert.True(service.Delete(theirs));
+			Assert.True(service.Delete(stored[1].SfrdId));
+			Assert.Empty(service.GetBySalesFeeRuleId(rule.SfrId));
+			Assert.Equal("子公式不存在", Refusal(() => service.Delete(stored[1].SfrdId)));
+		}
+
+		[Fact]
+		public void S6_FitmentPackageKeepsExactlyTheOptionsGiven()
+		{
+			SaFitmentPackageService service = new SaFitmentPackageService();
+			SaFitmentPackageOptionService options = new SaFitmentPackageOptionService();
+			SaFitmentPackage package = new SaFitmentPackage { ProjectId = NewProject(), FName = "精装套餐" };
+			TList<SaFitmentPackageOption> given = new TList<SaFitmentPackageOption>();
+			given.Add(new SaFitmentPackageOption { FitmentOptionId = 11 });
+			given.Add(new SaFitmentPackageOption { FitmentOptionId = 12 });
+			Assert.True(service.Save(package, given));
+			Assert.Equal("精装套餐", SaFitmentPackageService.GetFName(package.FId));
+			TList<SaFitmentPackageOption> stored = options.GetByFitmentPackageId(package.FId);
+			Assert.Equal(2, stored.Count);
+			Assert.NotNull(stored.Find(SaFitmentPackageOptionColumn.FitmentOptionId, 12));
+
+			SaFitmentPackage again = service.GetByFId(package.FId);
+			TList<SaFitmentPackageOption> replaced = new TList<SaFitmentPackageOption>();
+			replaced.Add(new SaFitmentPackageOption { FitmentOptionId = 13 });
+			Assert.True(service.Save(again, replaced));
+			stored = options.GetByFitmentPackageId(package.FId);
+			Assert.Single(stored);
+			Assert.Equal(13, stored[0].FitmentOptionId);
+		}
+
+		[Fact]
+		public void S7_PlanIsEditedOnlyBeforeReview()
+		{
+			SaMarketPlanService service = new SaMarketPlanService();
+			SaMarketPlan plan = NewPlan(MarketPlanState.待审, 0);
+			plan.MpBudgetMoney = 60000m;
+			service.Save(plan);
+			Assert.Equal(60000m, service.GetByMpId(plan.MpId).MpBudgetMoney);
+			Assert.Equal("企划未审核通过，不能添加实施记录", SaMarketPlanService.CanAddDtl(plan));
+
+			SaMarketPlan stale = service.GetByMpId(plan.MpId);
+			service.Save(plan);
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Save(stale)));
+			SaMarketPlan approved = NewPlan(MarketPlanState.已审, 0);
+			Assert.Equal("企划状态已变，不能修改", Refusal(() => service.Save(approved)));
+			Assert.Equal("", SaMarketPlanService.CanAddDtl(approved));
+			Assert.Equal("企划不存在", SaMarketPlanService.CanModify(null));
+			Assert.Equal("企划不存在", SaMarketPlanService.CanAddDtl(null));
+		}
+
+		[Fact]
+		public void S8_PlanIsSavedWithItsRecordsAndLosesTheRemovedOnes()
+		{
+			SaMarketPlanService service = new SaMarketPlanService();
+			SaMarketPlanDtlService records = new SaMarketPlanDtlService();
+			SaMarketPlan plan = NewPlan(MarketPlanState.待审, 2);
+			TList<SaMarketPlanDtl> stored = records.GetByMarketPlanId(plan.MpId);
+			Assert.Equal(2, stored.Count);
+
+			stored.RemoveAt(0);
+			stored[0].MpdContent = "改版";
+			stored.Add(new SaMarketPlanDtl { MpdMedia = "电视", MpdOperateDate = day });
+			Assert.True(service.Save(plan, stored));
+			stored = records.GetByMarketPlanId(plan.MpId);
+			Assert.Equal(2, stored.Count);
+			Assert.Null(stored.Find(SaMarketPlanDtlColumn.MpdMedia, "报纸0"));
+			Assert.Equal("改版", stored.Find(SaMarketPlanDtlColumn.MpdMedia, "报纸1").MpdContent);
+			Assert.Equal("企划状态已变，不能修改", Refusal(() => service.Save(NewPlan(MarketPlanState.已审, 0), new TList<SaMarketPlanDtl>())));
+		}
+
+		[Fact]
+		public void S9_OnlyARejectedPlanIsDeletedWithItsRecords()
+		{
+			SaMarketPlanService service = new SaMarketPlanService();
+			SaMarketPlan rejected = NewPlan(MarketPlanState.作废, 2);
+			Assert.True(service.Delete(rejected));
+			Assert.Null(service.GetByMpId(rejected.MpId));
+			Assert.Empty(new SaMarketPlanDtlService().GetByMarketPlanId(rejected.MpId));
+			SaMarketPlan byId = NewPlan(MarketPlanState.作废, 1);
+			Assert.True(service.Delete(byId.MpId));
+			Assert.Empty(new SaMarketPlanDtlService().GetByMarketPlanId(byId.MpId));
+
+			SaMarketPlan draft = NewPlan(MarketPlanState.待审, 1);
+			Assert.Equal("企划状态已变，不能删除", Refusal(() => service.Delete(draft)));
+			Assert.Equal("企划状态已变，不能删除", Refusal(() => service.Delete(NewPlan(MarketPlanState.已审, 0))));
+			Assert.Equal("企划不存在", Refusal(() => service.Delete(-1)));
+			SaMarketPlan stale = NewPlan(MarketPlanState.作废, 0);
+			service.Update(service.GetByMpId(stale.MpId));
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Delete(stale)));
+			Assert.Single(new SaMarketPlanDtlService().GetByMarketPlanId(draft.MpId));
+		}
+
+		[Fact]
+		public void S10_S11_RecordsAreKeptOnApprovedPlansOnly()
+		{
+			SaMarketPlanDtlService service = new SaMarketPlanDtlService();
+			SaMarketPlan approved = NewPlan(MarketPlanState.已审, 0);
+			SaMarketPlanDtl record = new SaMarketPlanDtl { MarketPlanId = approved.MpId, MpdMedia = "网络", MpdOperateDate = day, MpdOperateMoney = 800m };
+			service.Save(record);
+			record.MpdOperateMoney = 900m;
+			service.Save(record);
+			Assert.Equal(900m, service.GetByMpdId(record.MpdId).MpdOperateMoney);
+
+			SaMarketPlanDtl stale = service.GetByMpdId(record.MpdId);
+			service.Save(record);
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Save(stale)));
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Delete(stale)));
+			Assert.Equal("企划未审核通过，不能添加实施记录",
+				Refusal(() => service.Save(new SaMarketPlanDtl { MarketPlanId = NewPlan(MarketPlanState.待审, 0).MpId, MpdOperateDate = day })));
+			Assert.Equal("企划预算不存在", Refusal(() => service.Save(new SaMarketPlanDtl { MarketPlanId = -1, MpdOperateDate = day })));
+			Assert.Equal("实施记录不存在", SaMarketPlanDtlService.CanModify(null));
+			Assert.Equal("实施记录不存在", SaMarketPlanDtlService.CanDelete(null));
+
+			Assert.True(service.Delete(record));
+			Assert.Empty(service.GetByMarketPlanId(approved.MpId));
+		}
+
+		private static SaMarketPlan NewPlan(MarketPlanState state, int records)
+		{
+			SaMarketPlan plan = new SaMarketPlan { ProjectId = NewProject(), MpName = Unique("企划"), MpBudgetMoney = 50000m, MpPlanDate = day };
+			TList<SaMarketPlanDtl> lines = new TList<SaMarketPlanDtl>();
+			for (int i = 0; i < records; i++)
+				lines.Add(new SaMarketPlanDtl { MpdMedia = "报纸" + i, MpdOperateDate = day, MpdOperateMoney = 1000m * (i + 1) });
+			new SaMarketPlanService().Save(plan, lines);
+			if (state != MarketPlanState.待审)
+			{
+				plan = new SaMarketPlanService().GetByMpId(plan.MpId);
+				plan.MpState = (int)state;
+				new SaMarketPlanService().Update(plan); // review sets the state, as an audit does
+			}
+			return new SaMarketPlanService().GetByMpId(plan.MpId);
+		}
+
+		#endregion
 	}
 }
