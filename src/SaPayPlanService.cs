@@ -296,6 +296,7 @@ namespace QuariDex.Services
                     if ((PayPlanDtls[i].PpItemName == "1") && (PayPlanDtls[i].PpPayMode != "定金"))
                     {
                         PayPlanDtls[i].PpPrice += addPubPrice;
+                        totalPpPrice += addPubPrice;
                     }
                 }
             }
@@ -305,8 +306,7 @@ namespace QuariDex.Services
             {
                 // The balance entry absorbs whatever is left of factPrice after all other entries,
                 // so the schedule sums to the sale price. The index is shifted by insertIndex
-                // because the deposit occupies slot 0. The remainder added in the loop above is
-                // not included in totalPpPrice.
+                // because the deposit occupies slot 0.
                 PayPlanDtls[yuPos + insertIndex].PpPrice += (factPrice - totalPpPrice);
             }
 
