@@ -54,7 +54,7 @@ namespace QuariDex.Services
             }
 
 
-            return DataRepository.Provider.SaYuqiOptionProvider.DeepSave(entity,DeepSaveType.ExcludeChildren, typeof(TList<SaYuqiOptionDtl>));
+            return DataRepository.Provider.SaYuqiOptionProvider.DeepSave(entity,DeepSaveType.IncludeChildren, typeof(TList<SaYuqiOptionDtl>));
         }
 
         public static string CanDelete(SaYuqiOption entity)

@@ -213,6 +213,292 @@ namespace QuariDex.Tests
 			Assert.Equal("已发生后续转款，不能删除收款明细", Refusal(() => service.Save(receipt, lines)));
 		}
 
+
+		[Fact]
+		public void CancelledPaymentIsDeletedAndReleasesItsPlans()
+		{
+			SaContract contract = NewContract();
+			SaPayPlan plan = NewPlan(1000m, contract.CId, null);
+			SaPayPlan second = NewPlan(2000m, contract.CId, null);
+			Receive(plan, 100m);
+			SaPaymentService service = new SaPaymentService();
+			SaPayment payment = service.Save(NewPayment(PaymentType.收款), Lines(Line(plan, 300m), Line(second, 500m)));
+
+			Assert.Equal("收款不存在", Refusal(() => service.Delete((SaPayment)null)));
+			Assert.Equal("收款状态已变，不能删除", Refusal(() => service.Delete(payment)));
+			Void(payment);
+			Assert.Equal(100m, new SaPayPlanService().GetByPpId(plan.PpId).PpPayedAmount);
+			SaVoucherDtl voucherLine = new SaVoucherDtl { PaymentDtlId = new SaPaymentDtlService().GetByPaymentId(payment.PId)[0].PdId.ToString() };
+			new SaVoucherDtlService().Insert(voucherLine);
+			Assert.Equal("该记录已被凭证明细引用，不允许删除！", Refusal(() => service.Delete(service.GetByPId(payment.PId))));
+			new SaVoucherDtlService().Delete(voucherLine);
+
+			Assert.True(service.Delete(service.GetByPId(payment.PId)));
+			Assert.Null(service.GetByPId(payment.PId));
+			Assert.Empty(new SaPaymentDtlService().GetByPaymentId(payment.PId));
+			Assert.Equal(100m, new SaPayPlanService().GetByPpId(plan.PpId).PpPayedAmount);
+			Assert.Equal(0m, new SaPayPlanService().GetByPpId(second.PpId).PpPayedAmount);
+		}
+
+		[Fact]
+		public void PaymentIsVoidedInTheCallersTransaction()
+		{
+			SaContract contract = NewContract();
+			SaPayPlan plan = NewPlan(1000m, contract.CId, null);
+			SaPayment kept = Receive(plan, 100m);
+			SaPayment payment = Receive(plan, 300m);
+			SaPaymentService service = new SaPaymentService();
+
+			TransactionManager tm = ConnectionScope.CreateTransaction();
+			service.BlankOut(payment, tm);
+			tm.Rollback();
+			Assert.Equal(400m, new SaPayPlanService().GetByPpId(plan.PpId).PpPayedAmount);
+			Void(payment);
+			Assert.Equal(100m, new SaPayPlanService().GetByPpId(plan.PpId).PpPayedAmount);
+			Assert.Equal((int)CheckState.作废, service.GetByPId(payment.PId).State);
+
+			SaPaymentDtl source = new SaPaymentDtlService().GetByPaymentId(kept.PId)[0];
+			service.Save(NewPayment(PaymentType.转款), Lines(Out(source, 50m), Line(NewPlan(50m, contract.CId, null), 50m)));
+			Assert.Equal("已发生后续转款，不能作废收款", Refusal(() => Void(kept)));
+		}
+
+		[Fact]
+		public void PaymentOnATransferredOrReturnedDocumentIsNotVoided()
+		{
+			SaOrders transferred = NewOrder();
+			SaPayment onTransferred = Receive(NewPlan(1000m, null, transferred.OId), 100m);
+			Close(transferred.OId, onTransferred, (int)OrdersState.已转);
+			Assert.Equal("已发生转款计划，不能作废收款", Refusal(() => Void(onTransferred)));
+
+			SaOrders returned = NewOrder();
+			SaPayment onReturned = Receive(NewPlan(1000m, null, returned.OId), 100m);
+			Close(returned.OId, onReturned, (int)OrdersState.已退);
+			Assert.Equal("已发生退款计划，不能作废收款", Refusal(() => Void(onReturned)));
+
+			SaContract contract = NewContract();
+			SaPayment onContract = Receive(NewPlan(1000m, contract.CId, null), 100m);
+			contract = new SaContractService().GetByCId(contract.CId);
+			contract.State = (int)ContractState.已退;
+			new SaContractService().Save(contract);
+			ClosePlans(onContract);
+			Assert.True(SaPaymentService.CheckReturn(onContract.PId));
+			Assert.False(SaPaymentService.CheckZhuan(onContract.PId));
+			Assert.Equal("已发生退款计划，不能作废收款", Refusal(() => Void(onContract)));
+		}
+
+		[Fact]
+		public void PaymentWithAVoucherIsNotUnapproved()
+		{
+			SaPayment payment = Receive(NewPlan(1000m, NewContract().CId, null), 100m);
+			SaPaymentService service = new SaPaymentService();
+			service.CancelCheck(payment, null);
+			new SaVoucherService().Insert(new SaVoucher { ProjectId = project, PaymentIds = "0," + payment.PId });
+			Assert.Equal("收款已生成凭证，不能弃审", Refusal(() => service.CancelCheck(payment, null)));
+		}
+
+		[Fact]
+		public void PaidAndTransferableAmountsAreSummed()
+		{
+			SaContract contract = NewContract();
+			SaPayPlan plan = NewPlan(1000m, contract.CId, null);
+			SaPayPlan refundPlan = NewPlan(-600m, contract.CId, null);
+			SaPayment first = Receive(plan, 100m);
+			SaPayment second = Receive(plan, 300m);
+			Void(Receive(plan, 50m));
+
+			Assert.Equal(400m, SaPaymentService.GetPaymentAmountByPayPlanId(plan.PpId));
+			Assert.Equal(100m, SaPaymentService.GetPaymentAmountByPayPlanId(plan.PpId, second.PId));
+			Assert.Equal(0m, SaPaymentService.GetPaymentAmountByPayPlanId(refundPlan.PpId));
+
+			SaPaymentDtl fromPlan = new SaPaymentDtl { PayPlanId = refundPlan.PpId, ContractId = contract.CId, PdAmount = -400m, PdPayType = ((int)PaymentType.转款).ToString() };
+			Assert.Equal(600m, SaPaymentService.GetZhuanRemainAmountByZhuan(fromPlan));
+			SaPaymentService service = new SaPaymentService();
+			Assert.Equal("转出金额(700)不能超出余额(600.0000)", Refusal(() => service.Save(NewPayment(PaymentType.转款), Lines(new SaPaymentDtl { PayPlanId = refundPlan.PpId, PdAmount = -700m, PdPayType = "2" }))));
+			service.Save(NewPayment(PaymentType.转款), Lines(fromPlan, Line(NewPlan(400m, contract.CId, null), 400m)));
+			Assert.Equal(600m, SaPaymentService.GetZhuanRemainAmountByZhuan(fromPlan.PdId));
+
+			SaPaymentDtl source = new SaPaymentDtlService().GetByPaymentId(first.PId)[0];
+			SaPaymentDtl out1 = Out(source, 30m);
+			service.Save(NewPayment(PaymentType.转款), Lines(out1, Line(NewPlan(30m, contract.CId, null), 30m)));
+			Assert.Equal(70m, SaPaymentService.GetZhuanRemainAmountByShou(source.PdId));
+			Assert.Equal(100m, SaPaymentService.GetZhuanRemainAmountByShou(source.PdId, out1.PdId));
+			Assert.Equal(100m, SaPaymentService.GetZhuanRemainAmountByZhuan(out1.PdId));
+			Assert.Equal(0m, SaPaymentService.GetZhuanRemainAmountByShou(-1));
+		}
+
+		[Fact]
+		public void PaymentsOfADocumentAreListedAndDescribed()
+		{
+			SaOrders order = NewOrder();
+			SaContract contract = NewContract();
+			SaContract subscription = new SaContract { ProjectId = project, CContractType = 0, COrderCode = "RG" + random.Next() };
+			new SaContractService().Insert(subscription);
+			SaPayPlan orderPlan = NewPlan(1000m, null, order.OId);
+			SaPayPlan contractPlan = NewPlan(9000m, contract.CId, null);
+			SaHelpPayType charge = new SaHelpPayType { ProjectId = project, HptName = "契税" };
+			new SaHelpPayTypeService().Insert(charge);
+			SaPaymentService service = new SaPaymentService();
+
+			SaPaymentDtl a1 = Line(orderPlan, 100m);
+			a1.PdBillNo = "A1";
+			SaPaymentDtl b2 = Line(orderPlan, 200m);
+			b2.PdBillNo = "B2";
+			SaPayment onOrder = service.Save(NewPayment(PaymentType.收款), Lines(a1, Line(orderPlan, 50m), b2));
+			SaPayment onContract = service.Save(NewPayment(PaymentType.收款), Lines(Line(contractPlan, 1000m)));
+			SaPayment later = service.Save(NewPayment(PaymentType.收款), Lines(Line(contractPlan, 2000m)));
+
+			Assert.Equal("A1,B2", SaPaymentService.GetBillNoByPayment(onOrder.PId));
+			Assert.Equal("", SaPaymentService.GetBillNoByPayment(onContract.PId));
+			DataTable byOrder = service.GetBusinessFormPayment((int)ClientSaleState.预约, order.OId);
+			Assert.Single(byOrder.Rows);
+			Assert.Equal(onOrder.PId, Convert.ToInt32(byOrder.Rows[0]["paymentid"]));
+			Assert.Equal(350m, Convert.ToDecimal(byOrder.Rows[0]["pdamount"]));
+			DataTable byContract = service.GetBusinessFormPayment((int)ClientSaleState.签约, contract.CId);
+			Assert.Equal(2, byContract.Rows.Count);
+			Assert.Equal(3000m, Convert.ToDecimal(byContract.Rows[0]["pdamount"]) + Convert.ToDecimal(byContract.Rows[1]["pdamount"]));
+
+			Assert.Equal("首付款", SaPaymentService.GetPaymentDtlItemName(contractPlan.PpId, charge.HptId));
+			Assert.Equal("契税", SaPaymentService.GetPaymentDtlItemName(0, charge.HptId));
+			Assert.Equal("", SaPaymentService.GetPaymentDtlItemName(0, 0));
+			Assert.Equal(contract.CCode, SaPaymentService.GetPaymentDtlContractCode(contract.CId, order.OId));
+			Assert.Equal(subscription.COrderCode, SaPaymentService.GetPaymentDtlContractCode(subscription.CId, 0));
+			Assert.Equal(order.OCode, SaPaymentService.GetPaymentDtlContractCode(0, order.OId));
+			Assert.Equal("", SaPaymentService.GetPaymentDtlContractCode(0, 0));
+			SaPaymentDtl line = new SaPaymentDtlService().GetByPaymentId(later.PId)[0];
+			Assert.Equal(later.PId, service.GetPaymentByDtlId(line.PdId).PId);
+			Assert.Null(service.GetPaymentByDtlId(-1));
+		}
+
+		#endregion
+
+		#region F10-F12 overdue charges
+
+		[Fact]
+		public void OverdueChargesOfAPlanLineAreListed()
+		{
+			NewYuqiOption(DateTime.Today.AddYears(-2), 0.0001m);
+			NewYuqiOption(DateTime.Today.AddDays(-1), 0.0005m);
+			NewYuqiOption(DateTime.Today.AddDays(1), 0.0009m);
+			SaCarryOverService service = new SaCarryOverService();
+
+			SaPayPlan unpaid = NewPlan(10000m, NewContract().CId, null);
+			unpaid.PpPrompt = DateTime.Today.AddDays(-10);
+			new SaPayPlanService().Save(unpaid);
+			DataTable rows = service.getCarryOverList(unpaid.PpId, project);
+			Assert.Single(rows.Rows);
+			Assert.Equal("未付款", rows.Rows[0]["coType"]);
+			Assert.Equal("10000.0000*10*0.0005", rows.Rows[0]["formula"]);
+			Assert.Equal(50m, Convert.ToDecimal(rows.Rows[0]["coPrice"]));
+
+			SaPayPlan late = NewPlan(10000m, NewContract().CId, null);
+			late.PpPrompt = DateTime.Today.AddDays(-10);
+			new SaPayPlanService().Save(late);
+			SaPayment payment = NewPayment(PaymentType.收款);
+			payment.PDate = DateTime.Today.AddDays(-4);
+			new SaPaymentService().Save(payment, Lines(Line(late, 4000m)));
+			rows = service.getCarryOverList(late.PpId, project);
+			Assert.Equal(2, rows.Rows.Count);
+			Assert.Equal("逾期款", rows.Rows[0]["coType"]);
+			Assert.Equal(12m, Convert.ToDecimal(rows.Rows[0]["coPrice"]));
+			Assert.Equal("逾期款", rows.Rows[1]["coType"]);
+			Assert.Equal("6000.0000*10*0.0005", rows.Rows[1]["formula"]);
+
+			SaPayPlan onTime = NewPlan(10000m, NewContract().CId, null);
+			onTime.PpPrompt = DateTime.Today.AddDays(-10);
+			new SaPayPlanService().Save(onTime);
+			payment = NewPayment(PaymentType.收款);
+			payment.PDate = DateTime.Today.AddDays(-11);
+			new SaPaymentService().Save(payment, Lines(Line(onTime, 1000m)));
+			Assert.Null(service.getCarryOverList(onTime.PpId, project));
+			Assert.Null(service.getCarryOverList(NewPlan(10000m, NewContract().CId, null).PpId, project));
+			Assert.Null(service.getCarryOverList(-1, project));
+		}
+
+		[Fact]
+		public void OverdueFormulaIsSavedWithItsTiersAndDeleted()
+		{
+			SaYuqiOption option = NewYuqiOption(DateTime.Today, 0.0005m);
+			SaYuqiOptionService service = new SaYuqiOptionService();
+			TList<SaYuqiOptionDtl> tiers = new SaYuqiOptionDtlService().GetByYuqiOptionId(option.YoId);
+			Assert.Equal(2, tiers.Count);
+			Assert.Equal(0.0005m, tiers.Find(SaYuqiOptionDtlColumn.YodBeginDays, 1).YodRate);
+
+			tiers.Remove(tiers.Find(SaYuqiOptionDtlColumn.YodBeginDays, 31));
+			tiers[0].YodRate = 0.0007m;
+			tiers.Add(new SaYuqiOptionDtl { YodBeginDays = 91, YodEndDays = 365, YodRate = 0.002m });
+			service.Save(option, tiers);
+			tiers = new SaYuqiOptionDtlService().GetByYuqiOptionId(option.YoId);
+			Assert.Equal(2, tiers.Count);
+			Assert.Equal(0.0007m, tiers.Find(SaYuqiOptionDtlColumn.YodBeginDays, 1).YodRate);
+			Assert.NotNull(tiers.Find(SaYuqiOptionDtlColumn.YodBeginDays, 91));
+
+			Assert.Equal("逾期公式不存在", Refusal(() => service.Save(null, new TList<SaYuqiOptionDtl>())));
+			Assert.Equal("逾期公式不存在", Refusal(() => service.Delete((SaYuqiOption)null)));
+			Assert.True(service.Delete(option));
+			Assert.Null(service.GetByYoId(option.YoId));
+			Assert.Empty(new SaYuqiOptionDtlService().GetByYuqiOptionId(option.YoId));
+		}
+
+		#endregion
+
+		#region F13-F16 payment modes and other-charge types
+
+		[Fact]
+		public void PayModeIsSavedWithItsLinesAndDeleted()
+		{
+			SaPayMode mode = NewPayMode(
+				new SaPayModeDtl { PmdName = "首付款", PmdType = 1, PmdPayType = 1, PmdPayCount = 0.3m },
+				new SaPayModeDtl { PmdName = "按揭款", PmdType = 2, PmdPayType = 1, PmdPayCount = 0.6m },
+				new SaPayModeDtl { PmdName = "余款", PmdType = 3, PmdPayType = 3 });
+			SaPayModeService service = new SaPayModeService();
+			TList<SaPayModeDtl> lines = new SaPayModeDtlService().GetByPayModeId(mode.PmId);
+			Assert.Equal(3, lines.Count);
+
+			lines.Remove(lines.Find(SaPayModeDtlColumn.PmdName, "余款"));
+			lines[0].PmdPayCount = 0.4m;
+			service.Save(mode, lines);
+			lines = new SaPayModeDtlService().GetByPayModeId(mode.PmId);
+			Assert.Equal(2, lines.Count);
+			Assert.Equal(0.4m, lines.Find(SaPayModeDtlColumn.PmdName, "首付款").PmdPayCount);
+			Assert.Equal(mode.PmName, SaPayModeService.GetPayModeName(mode.PmId));
+
+			Assert.Equal("付款方式不存在", Refusal(() => service.Save(null, new TList<SaPayModeDtl>())));
+			Assert.Equal("付款方式不存在", Refusal(() => service.Delete((SaPayMode)null)));
+			SaContract contract = NewContract();
+			contract.CPayModeId = mode.PmId;
+			new SaContractService().Save(contract);
+			Assert.Equal("该记录已被合同引用，不允许删除！", Refusal(() => service.Delete(mode)));
+			contract.CPayModeId = null;
+			new SaContractService().Save(contract);
+			Assert.True(service.Delete(mode));
+			Assert.Null(service.GetByPmId(mode.PmId));
+			Assert.Empty(new SaPayModeDtlService().GetByPayModeId(mode.PmId));
+		}
+
+		[Fact]
+		public void OtherChargeTypeIsEditedAndDeleted()
+		{
+			SaHelpPayTypeService service = new SaHelpPayTypeService();
+			SaHelpPayType charge = service.Save(new SaHelpPayType { ProjectId = project, HptName = "契税" });
+			SaHelpPayType stale = service.GetByHptId(charge.HptId);
+			charge.HptName = "维修基金";
+			service.Save(charge);
+			Assert.Equal("维修基金", SaHelpPayTypeService.GetHelpPayTypeName(charge.HptId));
+			Assert.Equal("其他类收款不存在", Refusal(() => service.Save((SaHelpPayType)null)));
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Save(stale)));
+			Assert.Equal(TimeStampHelper.MsgTimeStampChanged, Refusal(() => service.Delete(stale)));
+			Assert.Equal("其他类收款不存在", Refusal(() => service.Delete(-1)));
+
+			SaPayPlan plan = NewPlan(100m, NewContract().CId, null);
+			plan.HelpPayTypeId = charge.HptId;
+			new SaPayPlanService().Save(plan);
+			Assert.Equal("该记录已被付款计划引用，不允许删除！", Refusal(() => service.Delete(charge.HptId)));
+			plan.HelpPayTypeId = null;
+			new SaPayPlanService().Save(plan);
+			Assert.True(service.Delete(charge.HptId));
+			Assert.Null(service.GetByHptId(charge.HptId));
+		}
+
 		#endregion
 
 		#region helpers
@@ -253,6 +539,44 @@ namespace QuariDex.Tests
 			return new TList<SaPaymentDtl>(lines);
 		}
 
+		/// <summary>Voids a payment as its caller does: BlankOut in a transaction, then the state 作废.</summary>
+		private static void Void(SaPayment payment)
+		{
+			SaPaymentService service = new SaPaymentService();
+			TransactionManager tm = ConnectionScope.CreateTransaction();
+			try
+			{
+				service.BlankOut(payment, tm);
+				SaPayment stored = service.GetByPId(payment.PId);
+				stored.State = (int)CheckState.作废;
+				service.Save(stored);
+				tm.Commit();
+			}
+			finally
+			{
+				if (tm.IsOpen) tm.Rollback();
+			}
+		}
+
+		/// <summary>The order leaves the sale (returned or transferred) and its plans are closed.</summary>
+		private static void Close(int orderId, SaPayment payment, int state)
+		{
+			SaOrders order = new SaOrdersService().GetByOId(orderId);
+			order.State = state;
+			new SaOrdersService().Update(order);
+			ClosePlans(payment);
+		}
+
+		private static void ClosePlans(SaPayment payment)
+		{
+			foreach (SaPaymentDtl line in new SaPaymentDtlService().GetByPaymentId(payment.PId))
+			{
+				SaPayPlan plan = new SaPayPlanService().GetByPpId(line.PayPlanId);
+				plan.State = 1;
+				new SaPayPlanService().Save(plan);
+			}
+		}
+
 		private static SaPaymentDtl Out(SaPaymentDtl source, decimal amount)
 		{
 			return new SaPaymentDtl { PdZhuanPaymentDtlId = source.PdId, OrdersId = source.OrdersId, PdAmount = -amount, PdCash = -amount, PdPayType = ((int)PaymentType.转款).ToString() };
@@ -271,6 +595,16 @@ namespace QuariDex.Tests
 		private SaPayment Receive(SaPayPlan plan, decimal amount)
 		{
 			return new SaPaymentService().Save(NewPayment(PaymentType.收款), Lines(Line(plan, amount)));
+		}
+
+		/// <summary>A type-0 formula of the project with tiers 1-30 days at the rate and 31-90 days at twice it.</summary>
+		private SaYuqiOption NewYuqiOption(DateTime begins, decimal rate)
+		{
+			SaYuqiOption option = new SaYuqiOption { ProjectId = project, YoType = (int)YuqiOptionType.逾期付款, YoBeginDate = begins };
+			new SaYuqiOptionService().Save(option, new TList<SaYuqiOptionDtl>(new[] {
+				new SaYuqiOptionDtl { YodBeginDays = 1, YodEndDays = 30, YodRate = rate },
+				new SaYuqiOptionDtl { YodBeginDays = 31, YodEndDays = 90, YodRate = rate * 2 } }));
+			return option;
 		}
 
 		private static SaPeriod NewPeriod(string name, int days)
