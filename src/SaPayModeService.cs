@@ -77,11 +77,11 @@ namespace QuariDex.Services{
             return "";
         }
         /// <summary>
-        /// Calls the base Delete directly, so the usage checks in the override below do not run.
+        /// Loads the pay mode by id and passes it to the override below, so its usage checks run.
         /// </summary>
         public override bool Delete(int _pmId)
         {
-            return base.Delete(this.GetByPmId(_pmId));
+            return Delete(this.GetByPmId(_pmId));
         }
         public override bool Delete(SaPayMode entity)
         {

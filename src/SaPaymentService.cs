@@ -495,7 +495,7 @@ select sum(isnull(b.pdAmount, 0))
         /// <returns></returns>
         public bool Delete(int _pId)
         {
-            return base.Delete(GetByPId(_pId));
+            return Delete(GetByPId(_pId));
         }
         /// <summary>
         /// The plan totals are computed before the delete, leaving this payment out. They are then

@@ -73,7 +73,7 @@ namespace QuariDex.Services
         /// </summary>
         public override bool Delete(int _yoId)
         {
-            return base.Delete(GetByYoId(_yoId));
+            return Delete(GetByYoId(_yoId));
         }
 		/// <summary>
 		/// Checks the formula and each of its details for dependents first. Then it deletes the

@@ -226,6 +226,7 @@ namespace QuariDex.Tests
 
 			Assert.Equal("收款不存在", Refusal(() => service.Delete((SaPayment)null)));
 			Assert.Equal("收款状态已变，不能删除", Refusal(() => service.Delete(payment)));
+			Assert.Equal("收款状态已变，不能删除", Refusal(() => service.Delete(payment.PId)));
 			Void(payment);
 			Assert.Equal(100m, new SaPayPlanService().GetByPpId(plan.PpId).PpPayedAmount);
 			SaVoucherDtl voucherLine = new SaVoucherDtl { PaymentDtlId = new SaPaymentDtlService().GetByPaymentId(payment.PId)[0].PdId.ToString() };
@@ -434,6 +435,7 @@ namespace QuariDex.Tests
 
 			Assert.Equal("逾期公式不存在", Refusal(() => service.Save(null, new TList<SaYuqiOptionDtl>())));
 			Assert.Equal("逾期公式不存在", Refusal(() => service.Delete((SaYuqiOption)null)));
+			Assert.Equal("逾期公式不存在", Refusal(() => service.Delete(-1)));
 			Assert.True(service.Delete(option));
 			Assert.Null(service.GetByYoId(option.YoId));
 			Assert.Empty(new SaYuqiOptionDtlService().GetByYuqiOptionId(option.YoId));
@@ -468,6 +470,7 @@ namespace QuariDex.Tests
 			contract.CPayModeId = mode.PmId;
 			new SaContractService().Save(contract);
 			Assert.Equal("该记录已被合同引用，不允许删除！", Refusal(() => service.Delete(mode)));
+			Assert.Equal("该记录已被合同引用，不允许删除！", Refusal(() => service.Delete(mode.PmId)));
 			contract.CPayModeId = null;
 			new SaContractService().Save(contract);
 			Assert.True(service.Delete(mode));
