@@ -39,7 +39,6 @@ namespace QuariDex.Tests
 			Assert.Equal(signed, plans[1].PpPrompt);
 		}
 
-
 		[Fact]
 		public void PayPlanLinesSumToThePriceWithEarnestAndRounding()
 		{
@@ -141,7 +140,6 @@ namespace QuariDex.Tests
 			Assert.Equal(200m, stored[0].PdAmount);
 		}
 
-
 		[Fact]
 		public void ReceiptsRefundsAndPlanLimitsAreRefused()
 		{
@@ -211,8 +209,10 @@ namespace QuariDex.Tests
 			Assert.Equal("已发生后续转款，收款金额(300)不能低于已转金额(400.0000)", Refusal(() => service.Save(receipt, lines)));
 			lines.RemoveAt(0);
 			Assert.Equal("已发生后续转款，不能删除收款明细", Refusal(() => service.Save(receipt, lines)));
+			receipt.State = (int)CheckState.作废;
+			service.Save(receipt);
+			Assert.Equal("已发生后续转款，不能删除收款", Refusal(() => service.Delete(receipt)));
 		}
-
 
 		[Fact]
 		public void CancelledPaymentIsDeletedAndReleasesItsPlans()
@@ -227,10 +227,13 @@ namespace QuariDex.Tests
 			Assert.Equal("收款不存在", Refusal(() => service.Delete((SaPayment)null)));
 			Assert.Equal("收款状态已变，不能删除", Refusal(() => service.Delete(payment)));
 			Assert.Equal("收款状态已变，不能删除", Refusal(() => service.Delete(payment.PId)));
+			TList<SaPaymentDtl> lines = new SaPaymentDtlService().GetByPaymentId(payment.PId);
+			SaVoucherDtl voucherLine = new SaVoucherDtl { PaymentDtlId = lines[0].PdId.ToString() };
+			new SaVoucherDtlService().Insert(voucherLine);
+			lines.RemoveAt(0);
+			Assert.Equal("该记录已被凭证明细引用，不允许删除！", Refusal(() => service.Save(payment, lines)));
 			Void(payment);
 			Assert.Equal(100m, new SaPayPlanService().GetByPpId(plan.PpId).PpPayedAmount);
-			SaVoucherDtl voucherLine = new SaVoucherDtl { PaymentDtlId = new SaPaymentDtlService().GetByPaymentId(payment.PId)[0].PdId.ToString() };
-			new SaVoucherDtlService().Insert(voucherLine);
 			Assert.Equal("该记录已被凭证明细引用，不允许删除！", Refusal(() => service.Delete(service.GetByPId(payment.PId))));
 			new SaVoucherDtlService().Delete(voucherLine);
 
