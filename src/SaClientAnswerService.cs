@@ -71,7 +71,7 @@ namespace QuariDex.Services
                 queryDtl.AppendEquals(SaClientAnswerDtlColumn.Questionid, _questionId.ToString());
 
                 // For free-text items the choice text is stored empty and the typed text lives in
-                // Caanswer1, so the match is on an empty Caanswer with a non-null Caanswer1 and
+                // Cadotheroption, so the match is on an empty CadAnswer with a non-null Cadotheroption and
                 // _cqAnswer is ignored.
                 if (_qItemType == Convert.ToInt32(QuestionItemsSelectType.填写内容))
                 {                    
@@ -93,7 +93,7 @@ namespace QuariDex.Services
         }
 
         /// <summary>
-        /// Variant for items whose answer has two parts: both Caanswer and Caanswer2 must match
+        /// Variant for items whose answer has two parts: both CadAnswer and Questionitemsname must match
         /// exactly.
         /// </summary>
         public static SaClientAnswerDtl GetClientAnswer(int _clientId, int _projectId, int _researchId, int _questionId, string _cqAnswer, string _cqAnswer2)

@@ -37,7 +37,7 @@ namespace QuariDex.Services
             query.AppendEquals(SaClientAnswersColumn.ResearchId, _researchId.ToString());
             query.AppendEquals(SaClientAnswersColumn.QuestionId, _questionId.ToString());
             // Same free-text rule as the detail lookup: an empty CqAnswer with a non-null
-            // CqAnswerFtf marks a filled-in text answer, and _cqAnswer is not used.
+            // CqOtherOption marks a filled-in text answer, and _cqAnswer is not used.
             if (_qItemType == Convert.ToInt32(QuestionItemsSelectType.填写内容))
             {                
                 query.AppendEquals(SaClientAnswersColumn.CqAnswer, "");

@@ -65,7 +65,7 @@ namespace QuariDex.Services
 
             if (!TimeStampHelper.Check(entity)) throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);
 
-            // Deletion checks for 未执行, while modification checks for 未审核.
+            // Deletion, like modification, needs an application not yet reviewed (待审).
             if (entity.State != (int)SalesFeeState.待审) return "申请单已变，不能删除";
 
             return "";
