@@ -420,8 +420,9 @@ create table SaReSales (
 )
 go
 
+-- Region ids start at 10000 (SaBuildingHelper.RegionBeginCode): below it an id of the tree is a building's.
 create table SaRegion (
-	RId int identity(1,1) primary key,
+	RId int identity(10000,1) primary key,
 	RParentId int null,
 	ProjectId int null,
 	RName nvarchar(500) null,
