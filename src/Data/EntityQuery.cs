@@ -91,7 +91,12 @@ namespace QuariDex.Data
 			{
 				names[i] = parameterPrefix + parameterValues.Count;
 				PropertyInfo property = values[i].Key == null ? null : entityType.GetProperty(values[i].Key);
-				parameterValues.Add(property == null ? values[i].Value : EntityValues.To(property.PropertyType, values[i].Value));
+				object value = values[i].Value;
+				Type type = property == null ? null : Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+				// SQL Server reads an empty text compared with a number as 0 (e.g. the "" that
+				// splitting "-5" gives)
+				if (type != null && "".Equals(value) && (type.IsPrimitive || type == typeof(decimal))) value = 0;
+				parameterValues.Add(property == null ? value : EntityValues.To(property.PropertyType, value));
 			}
 			return string.Format(string.Join(" ", terms.ToArray()), names);
 		}
