@@ -48,7 +48,7 @@ namespace QuariDex.Services
                 //获取已存在明细
                 rpsDtl = entity.SaRoomPriceSetDtlCollection.Find("RoomID", srpModel.rID);
                 //判断是否已经修改
-                if (!TimeStampHelper.Check(rpsDtl))
+                if (rpsDtl == null || !TimeStampHelper.Check(rpsDtl))
                     throw new ApplicationException("房间：" + srpModel.rFullName + "的价格已经被修改过或不存在，不允许修改！");                
             }
 

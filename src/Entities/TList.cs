@@ -75,9 +75,10 @@ namespace QuariDex.Entities
 			return FindAll(column.ToString(), value);
 		}
 
+		/// <summary>The items whose property holds the value; the name is matched as a column name, ignoring case.</summary>
 		public TList<T> FindAll(string propertyName, object value)
 		{
-			PropertyInfo property = typeof(T).GetProperty(propertyName);
+			PropertyInfo property = typeof(T).GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
 			TList<T> found = new TList<T>();
 			foreach (T item in this)
 			{
