@@ -1299,13 +1299,13 @@ go
 
 -- The data dictionary of the platform (tblTable/tblField, see stubs/UFIDA/Platform.sql): the business
 -- references that UFIDA.DataDict.CanDelete refuses a delete for. Rows that a delete removes itself
--- (a room's extras and price controls, a contract's plans and clients, ...) are not listed.
+-- (a room's extras and price controls, a building's rooms and their price lines, a contract's plans
+-- and clients, ...) are not listed.
 insert into tblTable (TableName, TableDesc) values ('SaIntent', '排号登记');
 insert into tblTable (TableName, TableDesc) values ('SaOrders', '预订单');
 insert into tblTable (TableName, TableDesc) values ('SaContract', '合同');
 insert into tblTable (TableName, TableDesc) values ('SaPaymentDtl', '收款明细');
 insert into tblTable (TableName, TableDesc) values ('SaVoucherDtl', '凭证明细');
-insert into tblTable (TableName, TableDesc) values ('SaRoomPriceSetDtl', '调价单明细');
 insert into tblTable (TableName, TableDesc) values ('SaSalesFeeDetail', '销售费用明细');
 insert into tblTable (TableName, TableDesc) values ('SaPayPlan', '付款计划');
 insert into tblTable (TableName, TableDesc) values ('SaCarryOver', '结转清单');
@@ -1315,7 +1315,6 @@ insert into tblField (TableName, FieldName, ReferenceTable) values ('SaOrders', 
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaContract', 'RoomsId', 'SaRoom');
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPaymentDtl', 'RoomId', 'SaRoom');
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaVoucherDtl', 'RoomId', 'SaRoom');
-insert into tblField (TableName, FieldName, ReferenceTable) values ('SaRoomPriceSetDtl', 'BuildingId', 'SaBuilding');
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPaymentDtl', 'ContractId', 'SaContract');
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaSalesFeeDetail', 'ContractId', 'SaContract');
 insert into tblField (TableName, FieldName, ReferenceTable) values ('SaPayPlan', 'HelpPayTypeId', 'SaHelpPayType');
