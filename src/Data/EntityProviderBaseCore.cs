@@ -119,6 +119,34 @@ namespace QuariDex.Data.Bases
 			return rows.Count > 0 ? rows[0] : null;
 		}
 
+		/// <summary>
+		/// A filter: the column holds one of the values that the select returns for the given value
+		/// (the select's one parameter, written {0}), as through a link table.
+		/// </summary>
+		protected static IFilterParameterCollection InSelect(string column, string select, object value)
+		{
+			return new SelectFilter(column, select, value);
+		}
+
+		private class SelectFilter : IFilterParameterCollection
+		{
+			private readonly string column, select;
+			private readonly object value;
+
+			public SelectFilter(string column, string select, object value)
+			{
+				this.column = column;
+				this.select = select;
+				this.value = value;
+			}
+
+			public string GetWhereClause(Type entityType, string parameterPrefix, List<object> parameterValues)
+			{
+				parameterValues.Add(value);
+				return column + " in (" + string.Format(select, parameterPrefix + (parameterValues.Count - 1)) + ")";
+			}
+		}
+
 		private TList<Entity> Select(TransactionManager transactionManager, string where, string orderBy, List<object> values)
 		{
 			string order = string.IsNullOrEmpty(orderBy) ? "" : " order by " + orderBy;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using QuariDex.Entities;
 
 namespace QuariDex.Data.Bases
@@ -25,24 +24,17 @@ namespace QuariDex.Data.Bases
 		public virtual TList<SaContract> GetByPrivilegesId(TransactionManager tm, int? _privilegesId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "PrivilegesId", _privilegesId); }
 		public virtual TList<SaContract> GetByProjectId(TransactionManager tm, int _projectId) { return GetBy(tm, "ProjectId", _projectId); }
 		public virtual TList<SaContract> GetByProjectId(TransactionManager tm, int _projectId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "ProjectId", _projectId); }
-		public virtual TList<SaContract> GetByRoomIdFromSaContractAttach(TransactionManager tm, int _roomId) { return Find(tm, new AttachedRoom(_roomId), null); }
-		public virtual TList<SaContract> GetByRoomIdFromSaContractAttach(TransactionManager tm, int _roomId, int start, int pageLength, out int count) { return Find(tm, new AttachedRoom(_roomId), null, start, pageLength, out count); }
+		public virtual TList<SaContract> GetByRoomIdFromSaContractAttach(TransactionManager tm, int _roomId) { return Find(tm, AttachedRoom(_roomId), null); }
+		public virtual TList<SaContract> GetByRoomIdFromSaContractAttach(TransactionManager tm, int _roomId, int start, int pageLength, out int count) { return Find(tm, AttachedRoom(_roomId), null, start, pageLength, out count); }
 		public virtual TList<SaContract> GetByRoomsId(TransactionManager tm, int _roomsId) { return GetBy(tm, "RoomsId", _roomsId); }
 		public virtual TList<SaContract> GetByRoomsId(TransactionManager tm, int _roomsId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "RoomsId", _roomsId); }
 		public virtual TList<SaContract> GetBySaleReturnId(TransactionManager tm, int? _saleReturnId) { return GetBy(tm, "SaleReturnId", _saleReturnId); }
 		public virtual TList<SaContract> GetBySaleReturnId(TransactionManager tm, int? _saleReturnId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "SaleReturnId", _saleReturnId); }
 
 		/// <summary>The contracts that SaContractAttach links to the room.</summary>
-		private class AttachedRoom : IFilterParameterCollection
+		private static IFilterParameterCollection AttachedRoom(int roomId)
 		{
-			private readonly int roomId;
-			public AttachedRoom(int roomId) { this.roomId = roomId; }
-
-			public string GetWhereClause(Type entityType, string parameterPrefix, List<object> parameterValues)
-			{
-				parameterValues.Add(roomId);
-				return "CId in (select ContractId from SaContractAttach where RoomId = " + parameterPrefix + (parameterValues.Count - 1) + ")";
-			}
+			return InSelect("CId", "select ContractId from SaContractAttach where RoomId = {0}", roomId);
 		}
 	}
 

@@ -1,7 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
 using QuariDex.Entities;
 
 namespace QuariDex.Data.Bases
@@ -12,8 +9,8 @@ namespace QuariDex.Data.Bases
 		public virtual TList<SaRoom> GetByBuildingId(TransactionManager tm, int _buildingId) { return GetBy(tm, "BuildingId", _buildingId); }
 		public virtual TList<SaRoom> GetByBuildingId(TransactionManager tm, int _buildingId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "BuildingId", _buildingId); }
 		/// <summary>The rooms that SaContractAttach links to the contract.</summary>
-		public virtual TList<SaRoom> GetByContractIdFromSaContractAttach(TransactionManager tm, int _contractId) { EntityQuery<SaRoomColumn> rooms = AttachedRooms(tm, _contractId); return rooms == null ? new TList<SaRoom>() : Find(tm, rooms, null); }
-		public virtual TList<SaRoom> GetByContractIdFromSaContractAttach(TransactionManager tm, int _contractId, int start, int pageLength, out int count) { EntityQuery<SaRoomColumn> rooms = AttachedRooms(tm, _contractId); count = 0; return rooms == null ? new TList<SaRoom>() : Find(tm, rooms, null, start, pageLength, out count); }
+		public virtual TList<SaRoom> GetByContractIdFromSaContractAttach(TransactionManager tm, int _contractId) { return Find(tm, AttachedRooms(_contractId), null); }
+		public virtual TList<SaRoom> GetByContractIdFromSaContractAttach(TransactionManager tm, int _contractId, int start, int pageLength, out int count) { return Find(tm, AttachedRooms(_contractId), null, start, pageLength, out count); }
 		public virtual TList<SaRoom> GetByModelId(TransactionManager tm, int _modelId) { return GetBy(tm, "ModelId", _modelId); }
 		public virtual TList<SaRoom> GetByModelId(TransactionManager tm, int _modelId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "ModelId", _modelId); }
 		public virtual TList<SaRoom> GetByProjectId(TransactionManager tm, int _projectId) { return GetBy(tm, "ProjectId", _projectId); }
@@ -23,16 +20,10 @@ namespace QuariDex.Data.Bases
 		public virtual SaRoom GetByRId(TransactionManager tm, int _rId) { return GetOne(tm, "RId", _rId); }
 		public virtual SaRoom GetByRId(TransactionManager tm, int _rId, int start, int pageLength, out int count) { return GetOne(tm, start, pageLength, out count, "RId", _rId); }
 
-		private EntityQuery<SaRoomColumn> AttachedRooms(TransactionManager tm, int contractId)
+		/// <summary>The rooms that SaContractAttach links to the contract.</summary>
+		private static IFilterParameterCollection AttachedRooms(int contractId)
 		{
-			SqlCommand command = new SqlCommand("select RoomId from SaContractAttach where ContractId = @p0");
-			command.Parameters.AddWithValue("@p0", contractId);
-			List<string> rooms = new List<string>();
-			foreach (DataRow row in DataProvider.ExecuteDataSet(tm, command).Tables[0].Rows) rooms.Add(row[0].ToString());
-			if (rooms.Count == 0) return null;
-			EntityQuery<SaRoomColumn> query = new EntityQuery<SaRoomColumn>();
-			query.AppendIn(SaRoomColumn.RId, rooms.ToArray());
-			return query;
+			return InSelect("RId", "select RoomId from SaContractAttach where ContractId = {0}", contractId);
 		}
 	}
 

@@ -32,22 +32,27 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void ContractsOfARoomAreFoundThroughTheirAttachments()
+		public void ContractsOfARoomAndRoomsOfAContractAreFoundThroughTheirAttachments()
 		{
 			SaContractServiceBase contracts = new SaContractServiceBase();
 			SaContract first = new SaContract { CCode = "B-1" }, second = new SaContract { CCode = "B-2" };
 			contracts.Insert(first);
 			contracts.Insert(second);
-			int room = new Random().Next(100000, 900000);
+			SaRoomServiceBase rooms = new SaRoomServiceBase();
+			SaRoom attached = new SaRoom { RName = "B-101" }, other = new SaRoom { RName = "B-102" };
+			rooms.Insert(attached);
+			rooms.Insert(other);
+			int room = attached.RId;
 			SaContractAttachService attachments = new SaContractAttachService();
 			attachments.Insert(new SaContractAttach { ContractId = first.CId, RoomId = room });
-			attachments.Insert(new SaContractAttach { ContractId = second.CId, RoomId = room + 1 });
+			attachments.Insert(new SaContractAttach { ContractId = second.CId, RoomId = other.RId });
+			Assert.Equal(room, Assert.Single(rooms.GetByContractIdFromSaContractAttach(first.CId)).RId);
 
 			TList<SaContract> found = contracts.GetByRoomIdFromSaContractAttach(room);
 			Assert.Single(found);
 			Assert.Equal(first.CId, found[0].CId);
 			int total;
-			Assert.Single(contracts.GetByRoomIdFromSaContractAttach(room + 1, 0, 10, out total));
+			Assert.Single(contracts.GetByRoomIdFromSaContractAttach(other.RId, 0, 10, out total));
 			Assert.Equal(1, total);
 		}
 
