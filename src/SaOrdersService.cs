@@ -141,7 +141,7 @@ namespace QuariDex.Services
             SaReClientQuery n = new SaReClientQuery();
             SaReClientService ts = new SaReClientService();
             n.AppendEquals(SaReClientColumn.OrderId, entity.OId.ToString());
-            // The AppendIn below already limits ReState to pending or under review, so this
+            // The AppendIn below already limits the change's State to pending or under review, so this
             // exclusion adds no further filtering.
             n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.作废).ToString());
             string[] strs = { Convert.ToInt32(ReClientState.待审).ToString(), Convert.ToInt32(ReClientState.审核中).ToString() };
@@ -169,7 +169,7 @@ namespace QuariDex.Services
             SaSaleReturnQuery n = new SaSaleReturnQuery();
             SaSaleReturnService ts = new SaSaleReturnService();
             n.AppendEquals(SaSaleReturnColumn.OrderId, entity.OId.ToString());
-            // Filters on SrState using a ReClientState value, so the voided value of the
+            // Filters the return's State using a ReClientState value, so the voided value of the
             // client-change states is what counts here.
             n.AppendNotEquals(SaSaleReturnColumn.State, Convert.ToInt32(ReClientState.作废).ToString());
 
