@@ -72,7 +72,7 @@ namespace QuariDex.Services
             //算最后一段
             yuqiPrice = pp.PpPrice - pp.PpPayedAmount;
             if (yuqiPrice <= 0)
-                return null;
+                return dt;
             yuqiDays=getYuqiDays(Convert.ToDateTime(pp.PpPrompt), System.DateTime.Today);
             if (yuqiDays <= 0)
                 return null;

@@ -406,6 +406,12 @@ namespace QuariDex.Tests
 			Assert.Equal(12m, Convert.ToDecimal(rows.Rows[0]["coPrice"]));
 			Assert.Equal("逾期款", rows.Rows[1]["coType"]);
 			Assert.Equal("6000.0000*10*0.0005", rows.Rows[1]["formula"]);
+			payment = NewPayment(PaymentType.收款);
+			payment.PDate = DateTime.Today.AddDays(-2);
+			new SaPaymentService().Save(payment, Lines(Line(late, 6000m)));
+			rows = service.getCarryOverList(late.PpId, project);
+			Assert.Equal(2, rows.Rows.Count);
+			Assert.Equal("6000.0000*8*0.0005", rows.Rows[1]["formula"]);
 
 			SaPayPlan onTime = NewPlan(10000m, NewContract().CId, null);
 			onTime.PpPrompt = DateTime.Today.AddDays(-10);
