@@ -225,7 +225,7 @@ namespace QuariDex.Services
                             where pmd.contractid=@contractid and pm.state<>@paymentstate";
             cmd.CommandType = System.Data.CommandType.Text;
             cmd.Parameters.Add(new SqlParameter("@contractid", entity.CId));
-            cmd.Parameters.Add(new SqlParameter("@paymentstate", (int)CheckState.已审));
+            cmd.Parameters.Add(new SqlParameter("@paymentstate", (int)CheckState.作废));
             cmd.CommandText = sqlCotext;
             object obj = DataRepository.Provider.ExecuteScalar(cmd);
             if (obj != null)

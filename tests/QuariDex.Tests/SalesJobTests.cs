@@ -435,6 +435,9 @@ namespace QuariDex.Tests
 			Assert.Equal("已收过款，不能作废", SaContractService.CanDisabled(contract));
 			payment.State = (int)CheckState.已审;
 			new SaPaymentService().Update(payment);
+			Assert.Equal("已收过款，不能作废", SaContractService.CanDisabled(contract));
+			payment.State = (int)CheckState.作废;
+			new SaPaymentService().Update(payment);
 			Assert.Equal("", SaContractService.CanDisabled(contract));
 
 			SaPayPlan transfer = new SaPayPlan { OrdersId = order.OId, PpItemName = "预订订金转款", PpItemMarker = (int)PaymentDtlItemType.订金, PpDcType = (int)DCType.贷, PpPrice = 20000m };
