@@ -34,6 +34,16 @@ namespace QuariDex.Services{
             if (mem == null)
                 throw new ApplicationException("该会员已经不存在！");
 
+            if (entity.MemberActId.HasValue)
+            {
+                SaMemberActService ser = new SaMemberActService();
+                SaMemberAct entityAct = ser.GetByMaId(Convert.ToInt32(entity.MemberActId));
+                if (entityAct == null)
+                    throw new ApplicationException("该积分的活动已经不存在！");
+                if (entityAct.State != 2)
+                    throw new ApplicationException("该积分的活动状态不是已审，不能添加积分！");
+            }
+
             return base.Save(entity);
         }
 

@@ -122,6 +122,7 @@ namespace QuariDex.Tests
 
 			Assert.Equal("该会员已经不存在！", Refusal(() => service.Save(new SaMemberPoint { ClientId = NewClient(), BillDate = day })));
 			Assert.Equal("积分已经不存在！", Refusal(() => service.Save(new SaMemberPoint { MpId = -1, ClientId = member, BillDate = day })));
+			Assert.Equal("该积分的活动状态不是已审，不能添加积分！", Refusal(() => service.Save(new SaMemberPoint { ClientId = member, BillDate = day, MemberActId = draft.MaId })));
 		}
 
 		[Fact]
