@@ -40,7 +40,7 @@ namespace QuariDex.Services
                     q.BeginGroup();
                     // Descendants carry this district's full id followed by "-" and its own id in
                     // RFullId; the OR term adds the district itself.
-                    q.AppendLike("", SaRegionColumn.RFullId, region.RFullId + "-" + region.RId.ToString());
+                    q.AppendLike("", SaRegionColumn.RFullId, region.RFullId + "-" + region.RId.ToString() + "%");
                     q.AppendEquals("OR", SaRegionColumn.RId, region.RId.ToString());
                     q.EndGroup();
                 }

@@ -44,7 +44,6 @@ namespace QuariDex.Data
 		/// <summary>A value without a wildcard matches the texts that start with it.</summary>
 		public void AppendLike(string junction, EntityColumn column, string value)
 		{
-			if (value.IndexOf('%') < 0 && value.IndexOf('_') < 0) value += "%";
 			values.Add(new KeyValuePair<string, object>(null, value));
 			Add(junction, string.Format("{0} like {{{1}}}", column, values.Count - 1));
 		}

@@ -214,8 +214,10 @@ namespace QuariDex.Tests
 			int project = NewProject();
 			SaRegion top = TopRegion(project);
 			SaRegion east = NewRegion(top, "East"), block = NewRegion(east, "Block A"), west = NewRegion(top, "West");
+			SaRegion wing = NewRegion(block, "Wing");
 			SaModel m0 = NewModel(project, 0), m1 = NewModel(project, 1);
 			SaBuilding a1 = NewBuilding(block, m0, m1, "A1"), e1 = NewBuilding(east, m0, m1, "E1"), w1 = NewBuilding(west, m0, m1, "W1");
+			SaBuilding b1 = NewBuilding(wing, m0, m1, "B1");
 			SaRegionService regions = new SaRegionService();
 
 			east.RName = "North";
@@ -224,6 +226,7 @@ namespace QuariDex.Tests
 			regions.Save(west);
 			SaRegionService.UpdateBuildFullName(east.RId);
 			Assert.Equal("North Block A A1", buildings.GetByBId(a1.BId).BFullName);
+			Assert.Equal("North Block A Wing B1", buildings.GetByBId(b1.BId).BFullName);
 			Assert.Equal("North E1", buildings.GetByBId(e1.BId).BFullName);
 			Assert.Equal("West W1", buildings.GetByBId(w1.BId).BFullName);
 			SaRegionService.UpdateBuildFullName(top.RId);
