@@ -27,6 +27,14 @@ namespace QuariDex.Services
             SaRoom _saroom;
             foreach (SaRoom entity in entityCollection)
             {
+                //删除
+                string msg = "";
+                // Every room passes the dictionary check before any dependent rows are removed.
+                msg = UFIDA.DataDict.CanDelete("QuariDex.dbo." + entity.TableName, entity.RId.ToString());
+                if (msg != "") throw new ApplicationException(msg);
+            }
+            foreach (SaRoom entity in entityCollection)
+            {
                 //删除时需判定房间是否存在
                 _saroom = this.GetByRId(entity.RId);
                 if (_saroom == null) throw new ApplicationException("房间已经不存在！");
@@ -52,13 +60,6 @@ namespace QuariDex.Services
                 SaRoomExtra _room_extra = _extra.GetByRoomId(entity.RId);
                 if (_room_extra != null) _extra.Delete(entity.RId);
 
-                //删除
-                 string msg = "";
-                 // In this overload the dictionary check runs only after price settings, controls
-                 // and extras were already deleted. A non-empty message then aborts with those
-                 // rows already gone.
-                 msg = UFIDA.DataDict.CanDelete("QuariDex.dbo." + entity.TableName, entity.RId.ToString());
-                if (msg != "") throw new ApplicationException(msg);
             }
 
 
@@ -72,6 +73,12 @@ namespace QuariDex.Services
             //删除时需判定房间是否存在
             SaRoom _saroom = this.GetByRId(entity.RId);
             if (_saroom == null) throw new ApplicationException("房间已经不存在！");
+
+            //删除
+             string msg = "";
+             // The dictionary check runs before any dependent rows are removed.
+             msg = UFIDA.DataDict.CanDelete("QuariDex.dbo." + entity.TableName, entity.RId.ToString());
+            if (msg != "") throw new ApplicationException(msg);
 
             //删除楼层价目设置
             SaRoomPriceSetDtlService _set = new SaRoomPriceSetDtlService();
@@ -108,13 +115,6 @@ namespace QuariDex.Services
             SaSaleControlService _salecontrol = new SaSaleControlService();
             TList<SaSaleControl> _room_salecontrol = _salecontrol.GetByRoomId(entity.RId);
             if (_room_salecontrol.Count > 0) _salecontrol.Delete(_room_salecontrol);
-
-            //删除
-             string msg = "";
-             // As in the collection delete, this check follows the dependent deletions, so a
-             // refusal leaves those rows removed.
-             msg = UFIDA.DataDict.CanDelete("QuariDex.dbo." + entity.TableName, entity.RId.ToString());
-            if (msg != "") throw new ApplicationException(msg);
 
 			return base.Delete(entity);
 		}

@@ -364,11 +364,15 @@ namespace QuariDex.Tests
 			controls.Save(new SaRoomPriceCtrl { RoomId = list[0].RId, RpcPriceType = 0, RpcModel = 1, RpcCoefficient = 5 });
 			new SaRoomOwnerService().Save(new SaRoomOwner { RoomId = list[0].RId, RoChangeTime = DateTime.Today });
 			Assert.True(new SaIntentService().Insert(new SaIntent { RoomId = list[2].RId, ProjectId = project }));
+			controls.Save(new SaRoomPriceCtrl { RoomId = list[2].RId, RpcPriceType = 0, RpcModel = 1, RpcCoefficient = 5 });
 
 			Assert.Equal("存在附属物业，请先取消附属物业设置", Refusal(() => rooms.Delete(list[0].RId)));
 			Assert.Single(controls.GetByRoomId(list[0].RId));
 			Assert.Equal("属于附属物业，不能删除", Refusal(() => rooms.Delete(list[1].RId)));
 			Assert.Equal("该记录已被排号登记引用，不允许删除！", Refusal(() => rooms.Delete(list[2].RId)));
+			Assert.Equal("该记录已被排号登记引用，不允许删除！", Refusal(() => rooms.Delete(list[2])));
+			Assert.Equal("该记录已被排号登记引用，不允许删除！", Refusal(() => rooms.Delete(new TList<SaRoom> { list[2] })));
+			Assert.Single(controls.GetByRoomId(list[2].RId));
 			Assert.Equal("房间不存在！", Refusal(() => rooms.Delete(-1)));
 
 			attach.Delete(attach.GetByMasterRoomId(list[0].RId));
