@@ -477,6 +477,10 @@ namespace QuariDex.Services
                 }
             }
             //end add
+            //判断楼栋下的房间是否被所有引用
+            string refStr = UFIDA.DataDict.CanDelete(building.TableName, _bId.ToString());
+            if (refStr != "")
+                throw new ApplicationException(refStr);
 
             //删除房间
             sqlstr = "delete from saroomextra where roomid in (select rid from saroom where buildingid="+_bId.ToString()+")";
@@ -535,10 +539,6 @@ namespace QuariDex.Services
             //删除楼栋相关的内容
             base.Delete(_bId);
 
-            //判断楼栋下的房间是否被所有引用
-            string refStr = UFIDA.DataDict.CanDelete(building.TableName, _bId.ToString());
-            if (refStr != "")
-                throw new ApplicationException(refStr);
             #endregion
 
             return true;
