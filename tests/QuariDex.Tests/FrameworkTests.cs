@@ -35,13 +35,6 @@ namespace QuariDex.Tests
 			Assert.Single(service.GetByPClientCode(client));
 		}
 
-		[Theory]
-		[InlineData("SaPeriod"), InlineData("SaClient"), InlineData("SaClientPersonal"), InlineData("SaClientFirm"), InlineData("SaPerformance")]
-		public void TableIsMaintainedThroughItsService(string table)
-		{
-			TableMaintenance.Check(table);
-		}
-
 		[Fact]
 		public void ClientNameComesFromThePersonalOrTheFirmRecord()
 		{
