@@ -9,7 +9,7 @@ using Xunit;
 namespace QuariDex.Tests
 {
 	/// <summary>
-	/// The jobs of projects, regions, buildings, rooms, floor plans and prices (X4, P1-P13, R1-R9),
+	/// The jobs of projects, regions, buildings, rooms, floor plans and prices,
 	/// run through the services on rows made here.
 	/// </summary>
 	public class BuildingJobTests : DatabaseTest

@@ -7,7 +7,7 @@ namespace QuariDex.Tests
 {
 	/// <summary>
 	/// The jobs of members, complaints and after-sale, questionnaires, sales fees, fitments and
-	/// marketing plans (M1-M4, A1-A4, Q1-Q11, S1-S11), run through the services on rows they store.
+	/// marketing plans, run through the services on rows they store.
 	/// </summary>
 	public class MemberJobTests : DatabaseTest
 	{
@@ -45,10 +45,10 @@ namespace QuariDex.Tests
 			return Assert.ThrowsAny<ApplicationException>(() => job()).Message;
 		}
 
-		#region Members and points (M1-M4)
+		#region Members and points
 
 		[Fact]
-		public void M1_CardAndFileNumberAreCheckedAgainstEveryMember()
+		public void CardAndFileNumberAreCheckedAgainstEveryMember()
 		{
 			string card = Unique("C"), fileNo = Unique("F");
 			NewMember(card, fileNo);
@@ -59,7 +59,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void M2_ActivityIsSavedAndEditedButNotOverARemovedOne()
+		public void ActivityIsSavedAndEditedButNotOverARemovedOne()
 		{
 			SaMemberActService service = new SaMemberActService();
 			SaMemberAct act = new SaMemberAct { MaName = "春季活动", MaPoint = 100, MaStartDate = day, MaEndDate = day.AddDays(30), BillDate = day };
@@ -74,7 +74,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void M3_PointsGoToMembersOnApprovedActivities()
+		public void PointsGoToMembersOnApprovedActivities()
 		{
 			SaMemberPointService service = new SaMemberPointService();
 			int member = NewMember(Unique("C"), Unique("F"));
@@ -96,7 +96,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void M3_PointsAreRefusedAndTheBatchLeftUnsaved()
+		public void PointsAreRefusedAndTheBatchLeftUnsaved()
 		{
 			SaMemberPointService service = new SaMemberPointService();
 			int member = NewMember(Unique("C"), Unique("F"));
@@ -126,7 +126,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void M4_RedemptionsAreRecordedForMembersOnly()
+		public void RedemptionsAreRecordedForMembersOnly()
 		{
 			SaMemberPointCashService service = new SaMemberPointCashService();
 			int member = NewMember(Unique("C"), Unique("F"));
@@ -147,7 +147,7 @@ namespace QuariDex.Tests
 
 		#endregion
 
-		#region Complaints and after-sale (A1-A4)
+		#region Complaints and after-sale
 
 		private static SaComplaint NewComplaint(int client, int? project, int? room)
 		{
@@ -155,7 +155,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void A1_ComplaintIsRecordedAndEdited()
+		public void ComplaintIsRecordedAndEdited()
 		{
 			SaComplaintService service = new SaComplaintService();
 			int project = NewProject();
@@ -171,7 +171,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void A1_ComplaintIsRefused()
+		public void ComplaintIsRefused()
 		{
 			SaComplaintService service = new SaComplaintService();
 			int client = NewClient();
@@ -190,7 +190,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void A2_ComplaintIsDeletedWithItsHandlingRecords()
+		public void ComplaintIsDeletedWithItsHandlingRecords()
 		{
 			SaComplaintService service = new SaComplaintService();
 			SaComplaint complaint = NewComplaint(NewClient(), null, null);
@@ -217,7 +217,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void A3_MaterialStateIsTheFlowOfTheNewestMaterialOfThatName()
+		public void MaterialStateIsTheFlowOfTheNewestMaterialOfThatName()
 		{
 			int contract = random.Next(1000000, 2000000000);
 			SaMaterialFlowService flows = new SaMaterialFlowService();
@@ -237,7 +237,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void A4_ContractReturnsAndTheOpenOne()
+		public void ContractReturnsAndTheOpenOne()
 		{
 			int contract = random.Next(1000000, 2000000000);
 			SaSaleReturnService service = new SaSaleReturnService();
@@ -253,7 +253,7 @@ namespace QuariDex.Tests
 
 		#endregion
 
-		#region Questions and questionnaires (Q1-Q11)
+		#region Questions and questionnaires
 
 		private static SaQuestion NewQuestion(params int[] sorts)
 		{
@@ -266,7 +266,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q1_QuestionIsSavedWithItsOptions()
+		public void QuestionIsSavedWithItsOptions()
 		{
 			SaQuestion question = NewQuestion(1, 2, 3);
 			Assert.NotEqual(0, question.QId);
@@ -277,7 +277,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q2_QuestionIsDeletedWithItsOptionsUnlessAQuestionnaireUsesIt()
+		public void QuestionIsDeletedWithItsOptionsUnlessAQuestionnaireUsesIt()
 		{
 			SaQuestionService service = new SaQuestionService();
 			SaQuestion free = NewQuestion(1, 2);
@@ -299,7 +299,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q3_OptionIsDeletedOnlyWhileItsQuestionExists()
+		public void OptionIsDeletedOnlyWhileItsQuestionExists()
 		{
 			SaQuestionItemsService service = new SaQuestionItemsService();
 			SaQuestion question = NewQuestion(1, 2);
@@ -315,7 +315,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q4_OptionsAreOrderedAndNumbered()
+		public void OptionsAreOrderedAndNumbered()
 		{
 			SaQuestionItemsService service = new SaQuestionItemsService();
 			SaQuestion question = NewQuestion(3, 1, 7);
@@ -336,7 +336,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q5_Q6_Q7_QuestionnaireIsSavedFoundAndDeleted()
+		public void QuestionnaireIsSavedFoundAndDeleted()
 		{
 			SaResearchService service = new SaResearchService();
 			SaResearchQuestionService slotService = new SaResearchQuestionService();
@@ -367,7 +367,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q8_InterviewAnswerIsSavedWithItsLines()
+		public void InterviewAnswerIsSavedWithItsLines()
 		{
 			SaClientAnswerService service = new SaClientAnswerService();
 			SaClientAnswerDtlService lines = new SaClientAnswerDtlService();
@@ -393,7 +393,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q9_FlatAnswersAreReplaced()
+		public void FlatAnswersAreReplaced()
 		{
 			SaClientAnswersService service = new SaClientAnswersService();
 			int client = NewClient();
@@ -413,7 +413,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q10_InterviewAnswersAreLookedUp()
+		public void InterviewAnswersAreLookedUp()
 		{
 			int client = NewClient(), project = NewProject(), research = random.Next(1000000, 2000000000);
 			Assert.Equal(DateTime.MinValue, SaClientAnswerService.GetAnswerResearchDate(client, research, project));
@@ -440,7 +440,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void Q10_Q11_FlatAnswersAreLookedUpAndCounted()
+		public void FlatAnswersAreLookedUpAndCounted()
 		{
 			int client = NewClient(), project = NewProject(), research = random.Next(1000000, 2000000000);
 			int question = random.Next(1000000, 2000000000);
@@ -473,10 +473,10 @@ namespace QuariDex.Tests
 
 		#endregion
 
-		#region Sales fees, commissions, fitments, marketing plans (S1-S11)
+		#region Sales fees, commissions, fitments, marketing plans
 
 		[Fact]
-		public void S1_FeeApplicationIsSubmittedWithItsLines()
+		public void FeeApplicationIsSubmittedWithItsLines()
 		{
 			SaSalesFeeService service = new SaSalesFeeService();
 			SaSalesFee fee = new SaSalesFee { ProjectId = NewProject(), SfName = "五月佣金", SfCode = Unique("YJ"), SfDate = day };
@@ -492,7 +492,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S1_FeeApplicationPreChecksRefuse()
+		public void FeeApplicationPreChecksRefuse()
 		{
 			SaSalesFeeService service = new SaSalesFeeService();
 			SaSalesFee fee = new SaSalesFee { ProjectId = NewProject(), SfCode = Unique("YJ"), SfDate = day };
@@ -518,7 +518,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S2_OneDefaultRulePerProject()
+		public void OneDefaultRulePerProject()
 		{
 			SaSalesFeeRuleService service = new SaSalesFeeRuleService();
 			int project = NewProject(), other = NewProject();
@@ -538,7 +538,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S3_RuleIsDeletedWithItsSubFormulas()
+		public void RuleIsDeletedWithItsSubFormulas()
 		{
 			SaSalesFeeRuleService service = new SaSalesFeeRuleService();
 			SaSalesFeeRuleDetailService details = new SaSalesFeeRuleDetailService();
@@ -561,7 +561,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S4_S5_SubFormulaIsEditedAndDeleted()
+		public void SubFormulaIsEditedAndDeleted()
 		{
 			SaSalesFeeRuleDetailService service = new SaSalesFeeRuleDetailService();
 			SaSalesFeeRule rule = NewRule(NewProject(), 0, 2);
@@ -582,7 +582,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S6_FitmentPackageKeepsExactlyTheOptionsGiven()
+		public void FitmentPackageKeepsExactlyTheOptionsGiven()
 		{
 			SaFitmentPackageService service = new SaFitmentPackageService();
 			SaFitmentPackageOptionService options = new SaFitmentPackageOptionService();
@@ -606,7 +606,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S7_PlanIsEditedOnlyBeforeReview()
+		public void PlanIsEditedOnlyBeforeReview()
 		{
 			SaMarketPlanService service = new SaMarketPlanService();
 			SaMarketPlan plan = NewPlan(MarketPlanState.待审, 0);
@@ -626,7 +626,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S8_PlanIsSavedWithItsRecordsAndLosesTheRemovedOnes()
+		public void PlanIsSavedWithItsRecordsAndLosesTheRemovedOnes()
 		{
 			SaMarketPlanService service = new SaMarketPlanService();
 			SaMarketPlanDtlService records = new SaMarketPlanDtlService();
@@ -646,7 +646,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S9_OnlyARejectedPlanIsDeletedWithItsRecords()
+		public void OnlyARejectedPlanIsDeletedWithItsRecords()
 		{
 			SaMarketPlanService service = new SaMarketPlanService();
 			SaMarketPlan rejected = NewPlan(MarketPlanState.作废, 2);
@@ -668,7 +668,7 @@ namespace QuariDex.Tests
 		}
 
 		[Fact]
-		public void S10_S11_RecordsAreKeptOnApprovedPlansOnly()
+		public void RecordsAreKeptOnApprovedPlansOnly()
 		{
 			SaMarketPlanDtlService service = new SaMarketPlanDtlService();
 			SaMarketPlan approved = NewPlan(MarketPlanState.已审, 0);

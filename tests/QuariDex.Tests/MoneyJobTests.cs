@@ -8,7 +8,7 @@ using Xunit;
 namespace QuariDex.Tests
 {
 	/// <summary>
-	/// The money jobs F1-F16: pay plans, payments, refunds, transfers, overdue charges, payment modes
+	/// The money jobs: pay plans, payments, refunds, transfers, overdue charges, payment modes
 	/// and other-charge types, run through the services on rows they store themselves.
 	/// </summary>
 	public class MoneyJobTests : DatabaseTest
@@ -16,7 +16,7 @@ namespace QuariDex.Tests
 		private static readonly Random random = new Random();
 		private readonly int project = random.Next(100000, 900000);
 
-		#region F1-F3 pay plans
+		#region Pay plans
 
 		[Fact]
 		public void PayPlanIsBuiltFromAPayMode()
@@ -116,7 +116,7 @@ namespace QuariDex.Tests
 
 		#endregion
 
-		#region F4-F9 payments
+		#region Payments
 
 		[Fact]
 		public void MoneyIsReceivedAgainstAPlan()
@@ -375,7 +375,7 @@ namespace QuariDex.Tests
 
 		#endregion
 
-		#region F10-F12 overdue charges
+		#region Overdue charges
 
 		[Fact]
 		public void OverdueChargesOfAPlanLineAreListed()
@@ -452,7 +452,7 @@ namespace QuariDex.Tests
 
 		#endregion
 
-		#region F13-F16 payment modes and other-charge types
+		#region Payment modes and other-charge types
 
 		[Fact]
 		public void PayModeIsSavedWithItsLinesAndDeleted()

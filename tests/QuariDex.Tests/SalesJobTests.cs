@@ -7,7 +7,7 @@ using Xunit;
 namespace QuariDex.Tests
 {
 	/// <summary>
-	/// Clients and sales documents (jobs C1-C5, I1-I3, O1-O5, K1-K5, CH1-CH4), run from their
+	/// Clients and sales documents, run from their
 	/// starts on rows stored through the services.
 	/// </summary>
 	public class SalesJobTests : DatabaseTest

@@ -12,7 +12,7 @@ using Xunit;
 namespace QuariDex.Tests
 {
 	/// <summary>
-	/// Vouchers and their export to U8 (jobs V1-V10), on books of their own: an account set with its U8 ledger
+	/// Vouchers and their export to U8, on books of their own: an account set with its U8 ledger
 	/// (users, subjects, the room item category 97 and its classes, a customer class), a project booking into it,
 	/// a building whose rooms are accounted under it, and clients.
 	/// </summary>
