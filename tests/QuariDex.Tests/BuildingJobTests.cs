@@ -450,14 +450,14 @@ namespace QuariDex.Tests
 			Assert.Equal(live.OId, SaOrdersService.GetCurrentOrders(room).OId);
 
 			SaContractService contracts = new SaContractService();
-			SaContract old = new SaContract { RoomsId = room, ProjectId = project, CContractType = 1, State = (int)ContractState.作废, CContractDate = DateTime.Today.AddDays(-9) };
-			SaContract signed = new SaContract { RoomsId = room, ProjectId = project, CContractType = 1, State = (int)ContractState.已审, CContractDate = DateTime.Today };
+			SaContract old = new SaContract { RoomsId = room, ProjectId = project, CContractType = (int)ContractType.合同, State = (int)ContractState.作废, CContractDate = DateTime.Today.AddDays(-9) };
+			SaContract signed = new SaContract { RoomsId = room, ProjectId = project, CContractType = (int)ContractType.合同, State = (int)ContractState.已审, CContractDate = DateTime.Today };
 			Assert.True(contracts.Insert(old) && contracts.Insert(signed));
-			Assert.Equal(signed.CId, SaContractService.GetCurrentContract(room, 1).CId);
-			Assert.Null(SaContractService.GetCurrentContract(room, 0));
-			TList<SaContract> byType = contracts.GetContractByType(room, 1);
+			Assert.Equal(signed.CId, SaContractService.GetCurrentContract(room, (int)ContractType.合同).CId);
+			Assert.Null(SaContractService.GetCurrentContract(room, (int)ContractType.认购));
+			TList<SaContract> byType = contracts.GetContractByType(room, (int)ContractType.合同);
 			Assert.Equal(new[] { signed.CId, old.CId }, new[] { byType[0].CId, byType[1].CId });
-			Assert.NotNull(contracts.GetContractByType(1).Find(SaContractColumn.CId, old.CId));
+			Assert.NotNull(contracts.GetContractByType((int)ContractType.合同).Find(SaContractColumn.CId, old.CId));
 
 			Assert.False(SaRoomOwnerService.HasOwnerChangeRecord(room));
 			new SaRoomOwnerService().Save(new SaRoomOwner { RoomId = room, RoChangeTime = DateTime.Today });

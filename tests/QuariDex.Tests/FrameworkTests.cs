@@ -39,8 +39,8 @@ namespace QuariDex.Tests
 		public void ClientNameComesFromThePersonalOrTheFirmRecord()
 		{
 			SaClientService clients = new SaClientService();
-			SaClient person = SaClientServiceBase.CreateSaClient(0, "u", DateTime.Now);
-			SaClient firm = SaClientServiceBase.CreateSaClient(1, "u", DateTime.Now);
+			SaClient person = SaClientServiceBase.CreateSaClient((int)ClientType.个人客户, "u", DateTime.Now);
+			SaClient firm = SaClientServiceBase.CreateSaClient((int)ClientType.单位客户, "u", DateTime.Now);
 			clients.Insert(person);
 			clients.Insert(firm);
 			SaClientPersonal personal = new SaClientPersonal { CpClientId = person.CId, CpClientName = "张三" };

@@ -16,7 +16,7 @@ namespace QuariDex.Tests
 
 		private static int NewClient()
 		{
-			SaClient client = new SaClient { CClientType = 0, CUserName = "u", CDate = day };
+			SaClient client = new SaClient { CClientType = (int)ClientType.个人客户, CUserName = "u", CDate = day };
 			new SaClientService().Insert(client);
 			return client.CId;
 		}
@@ -78,7 +78,7 @@ namespace QuariDex.Tests
 		{
 			SaMemberPointService service = new SaMemberPointService();
 			int member = NewMember(Unique("C"), Unique("F"));
-			SaMemberAct approved = new SaMemberAct { MaName = "已审活动", MaStartDate = day, MaEndDate = day, BillDate = day, State = 2 };
+			SaMemberAct approved = new SaMemberAct { MaName = "已审活动", MaStartDate = day, MaEndDate = day, BillDate = day, State = (int)MemberActState.已审 };
 			new SaMemberActService().Save(approved);
 
 			TList<SaMemberPoint> batch = new TList<SaMemberPoint>();
@@ -100,7 +100,7 @@ namespace QuariDex.Tests
 		{
 			SaMemberPointService service = new SaMemberPointService();
 			int member = NewMember(Unique("C"), Unique("F"));
-			SaMemberAct draft = new SaMemberAct { MaName = "待审活动", MaStartDate = day, MaEndDate = day, BillDate = day, State = 0 };
+			SaMemberAct draft = new SaMemberAct { MaName = "待审活动", MaStartDate = day, MaEndDate = day, BillDate = day, State = (int)MemberActState.待审 };
 			new SaMemberActService().Save(draft);
 
 			Func<SaMemberPoint, TList<SaMemberPoint>> batchWith = delegate(SaMemberPoint bad)
@@ -341,7 +341,7 @@ namespace QuariDex.Tests
 			SaResearchService service = new SaResearchService();
 			SaResearchQuestionService slotService = new SaResearchQuestionService();
 			int project = NewProject();
-			SaResearch research = new SaResearch { ProjectId = project, RName = "客户信息问卷", RResearchType = 1 };
+			SaResearch research = new SaResearch { ProjectId = project, RName = "客户信息问卷", RResearchType = (int)ResearchResearchType.客户基本信息 };
 			TList<SaResearchQuestion> slots = new TList<SaResearchQuestion>();
 			int[] questions = new int[5];
 			for (int i = 0; i < 5; i++)
@@ -353,8 +353,8 @@ namespace QuariDex.Tests
 			Assert.Equal(5, slotService.GetByResearchId(research.RId).Count);
 			Assert.Equal("问卷不存在", Refusal(() => service.Save(null, slots)));
 
-			Assert.Equal(research.RId, SaResearchService.GetResearchByType(1, project));
-			Assert.Equal(0, SaResearchService.GetResearchByType(2, project));
+			Assert.Equal(research.RId, SaResearchService.GetResearchByType((int)ResearchResearchType.客户基本信息, project));
+			Assert.Equal(0, SaResearchService.GetResearchByType((int)ResearchResearchType.会员基本信息, project));
 			Assert.Equal(7, slotService.GetByResearchIdQuestionId(research.RId, questions[3]).RqSortId);
 			Assert.Null(slotService.GetByResearchIdQuestionId(research.RId, -1));
 			Assert.Equal(10, slotService.GetResearchQuestionMaxSortID(research.RId));

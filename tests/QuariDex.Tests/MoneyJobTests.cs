@@ -317,7 +317,7 @@ namespace QuariDex.Tests
 			SaPaymentDtl fromPlan = new SaPaymentDtl { PayPlanId = refundPlan.PpId, ContractId = contract.CId, PdAmount = -400m, PdPayType = ((int)PaymentType.转款).ToString() };
 			Assert.Equal(600m, SaPaymentService.GetZhuanRemainAmountByZhuan(fromPlan));
 			SaPaymentService service = new SaPaymentService();
-			Assert.Equal("转出金额(700)不能超出余额(600.0000)", Refusal(() => service.Save(NewPayment(PaymentType.转款), Lines(new SaPaymentDtl { PayPlanId = refundPlan.PpId, PdAmount = -700m, PdPayType = "2" }))));
+			Assert.Equal("转出金额(700)不能超出余额(600.0000)", Refusal(() => service.Save(NewPayment(PaymentType.转款), Lines(new SaPaymentDtl { PayPlanId = refundPlan.PpId, PdAmount = -700m, PdPayType = ((int)PaymentType.转款).ToString() }))));
 			service.Save(NewPayment(PaymentType.转款), Lines(fromPlan, Line(NewPlan(400m, contract.CId, null), 400m)));
 			Assert.Equal(600m, SaPaymentService.GetZhuanRemainAmountByZhuan(fromPlan.PdId));
 
@@ -335,7 +335,7 @@ namespace QuariDex.Tests
 		{
 			SaOrders order = NewOrder();
 			SaContract contract = NewContract();
-			SaContract subscription = new SaContract { ProjectId = project, CContractType = 0, COrderCode = "RG" + random.Next() };
+			SaContract subscription = new SaContract { ProjectId = project, CContractType = (int)ContractType.认购, COrderCode = "RG" + random.Next() };
 			new SaContractService().Insert(subscription);
 			SaPayPlan orderPlan = NewPlan(1000m, null, order.OId);
 			SaPayPlan contractPlan = NewPlan(9000m, contract.CId, null);
@@ -458,9 +458,9 @@ namespace QuariDex.Tests
 		public void PayModeIsSavedWithItsLinesAndDeleted()
 		{
 			SaPayMode mode = NewPayMode(
-				new SaPayModeDtl { PmdName = "首付款", PmdType = 1, PmdPayType = 1, PmdPayCount = 0.3m },
-				new SaPayModeDtl { PmdName = "按揭款", PmdType = 2, PmdPayType = 1, PmdPayCount = 0.6m },
-				new SaPayModeDtl { PmdName = "余款", PmdType = 3, PmdPayType = 3 });
+				new SaPayModeDtl { PmdName = "首付款", PmdType = (int)PayModeType.首付款, PmdPayType = (int)PayModePayType.房款乘以, PmdPayCount = 0.3m },
+				new SaPayModeDtl { PmdName = "按揭款", PmdType = (int)PayModeType.按揭款, PmdPayType = (int)PayModePayType.房款乘以, PmdPayCount = 0.6m },
+				new SaPayModeDtl { PmdName = "余款", PmdType = (int)PayModeType.分期款, PmdPayType = (int)PayModePayType.余款 });
 			SaPayModeService service = new SaPayModeService();
 			TList<SaPayModeDtl> lines = new SaPayModeDtlService().GetByPayModeId(mode.PmId);
 			Assert.Equal(3, lines.Count);
@@ -517,7 +517,7 @@ namespace QuariDex.Tests
 
 		private SaContract NewContract()
 		{
-			SaContract contract = new SaContract { ProjectId = project, CContractType = 1, CCode = "HT" + random.Next() };
+			SaContract contract = new SaContract { ProjectId = project, CContractType = (int)ContractType.合同, CCode = "HT" + random.Next() };
 			new SaContractService().Insert(contract);
 			return contract;
 		}

@@ -18,8 +18,8 @@ namespace QuariDex.Tests
 			int project = new Random().Next(100000, 900000);
 			DateTime paid = new DateTime(2024, 3, 1, 10, 30, 0);
 
-			SaClient person = new SaClient { CClientType = 0, CUserName = "u", CDate = DateTime.Now };
-			SaClient company = new SaClient { CClientType = 1, CUserName = "u", CDate = DateTime.Now };
+			SaClient person = new SaClient { CClientType = (int)ClientType.个人客户, CUserName = "u", CDate = DateTime.Now };
+			SaClient company = new SaClient { CClientType = (int)ClientType.单位客户, CUserName = "u", CDate = DateTime.Now };
 			new SaClientService().Insert(person);
 			new SaClientService().Insert(company);
 			new SaClientPersonalService().Insert(new SaClientPersonal { CpClientId = person.CId, CpClientName = "李四" });
@@ -27,8 +27,8 @@ namespace QuariDex.Tests
 
 			SaRoom room = new SaRoom { ProjectId = project, RFullName = "1号楼-101", RName = "101" };
 			new SaRoomService().Insert(room);
-			SaContract contract = new SaContract { ProjectId = project, RoomsId = room.RId, ClientId = person.CId, CContractType = 1, CCode = "HT-001", COrderCode = "RG-001" };
-			SaContract subscription = new SaContract { ProjectId = project, RoomsId = room.RId, ClientId = person.CId, CContractType = 0, CCode = "", COrderCode = "RG-002" };
+			SaContract contract = new SaContract { ProjectId = project, RoomsId = room.RId, ClientId = person.CId, CContractType = (int)ContractType.合同, CCode = "HT-001", COrderCode = "RG-001" };
+			SaContract subscription = new SaContract { ProjectId = project, RoomsId = room.RId, ClientId = person.CId, CContractType = (int)ContractType.认购, CCode = "", COrderCode = "RG-002" };
 			new SaContractService().Insert(contract);
 			new SaContractService().Insert(subscription);
 			SaOrders order = new SaOrders { ProjectId = project, RoomId = room.RId, ClientId = company.CId, OCode = "YD-001" };

@@ -74,7 +74,7 @@ namespace QuariDex.Tests
 			int contract = random.Next(1000000, 9000000);
 			SaContractClient second = service.GetContractClientInfo(li);
 			row.ContractId = second.ContractId = contract;
-			second.CIsPrimaryClient = 1;
+			second.CIsPrimaryClient = (int)ContractClientIsPrimary.权益人;
 			company.OrdersId = contract;
 			service.Save(new TList<SaContractClient> { second, row, company });
 
@@ -288,9 +288,9 @@ namespace QuariDex.Tests
 			SaContractClient client = clients.GetContractClientInfo(order.ClientId);
 			client.OrdersId = order.OId;
 			clients.Save(client);
-			SaReClient change = new SaReClient { ProjectId = project, OrderId = order.OId, State = 0, RcDate = DateTime.Today };
+			SaReClient change = new SaReClient { ProjectId = project, OrderId = order.OId, State = (int)ReClientState.待审, RcDate = DateTime.Today };
 			new SaReClientService().Insert(change);
-			SaReSales resales = new SaReSales { ProjectId = project, OrderId = order.OId, State = 0, RsDate = DateTime.Today };
+			SaReSales resales = new SaReSales { ProjectId = project, OrderId = order.OId, State = (int)ReSalesState.待审, RsDate = DateTime.Today };
 			new SaReSalesService().Insert(resales);
 
 			Assert.Equal("存在下游收款单据，请检查！", Refusal(() => service.Delete(order)));

@@ -262,7 +262,7 @@ namespace QuariDex.Tests
 			Assert.Equal("科目“1122 应收账款”为客户核算，但凭证明细未录入客户",
 				ExportMessage(Voucher(b, 2, Line("1002", 10m, 0m), Line("1122", 0m, 10m)).VId + ""));
 			var clients = new SaClientService();
-			var nobody = new SaClient { CClientType = 1, CUserName = "t", CDate = DateTime.Today };
+			var nobody = new SaClient { CClientType = (int)ClientType.个人客户, CUserName = "t", CDate = DateTime.Today };
 			clients.Insert(nobody);
 			Assert.Equal("客户不存在", ExportMessage(Voucher(b, 2, Line("1002", 10m, 0m), Line("1122", 0m, 10m, client: nobody.CId)).VId + ""));
 
@@ -425,8 +425,8 @@ namespace QuariDex.Tests
 			Hesuan(b.Account, b.Room1 + "", "H" + b.Room1, "房" + b.Room1, "0101", "97");
 
 			var clients = new SaClientService();
-			var person = new SaClient { CClientType = 1, CUserName = "t", CDate = DateTime.Today };
-			var firm = new SaClient { CClientType = 2, CUserName = "t", CDate = DateTime.Today };
+			var person = new SaClient { CClientType = (int)ClientType.个人客户, CUserName = "t", CDate = DateTime.Today };
+			var firm = new SaClient { CClientType = (int)ClientType.单位客户, CUserName = "t", CDate = DateTime.Today };
 			clients.Insert(person);
 			clients.Insert(firm);
 			b.Client1 = person.CId;
