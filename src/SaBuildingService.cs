@@ -334,7 +334,7 @@ namespace QuariDex.Services
                                         throw new ApplicationException("房间：" + room.RFullName + " 不允许修改，请重新打开修改页面，" + refStr1);
                                     }
                                     //end add
-                                    if (room.RState >= 2)
+                                    if (room.RState >= (int)RoomSaleState.待售)
                                         throw new ApplicationException("房间：" + room.RFullName + " 未处于销控状态，不允许修改，请重新打开修改页面！");
                                 }
 
@@ -349,7 +349,7 @@ namespace QuariDex.Services
                         if (iFoundRoom == 0)
                         {
                             //没找到的，删除
-                            if (room.RState >= 2)
+                            if (room.RState >= (int)RoomSaleState.待售)
                                 throw new ApplicationException("房间：" + room.RFullName + " 未处于销控状态，不允许修改，请重新打开修改页面！");
 
                             //20100602 add 删除，判断引用的是否销控为未售后，未售后且未被引用才可删除

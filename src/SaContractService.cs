@@ -438,7 +438,7 @@ namespace QuariDex.Services
             query.AppendEquals(SaContractColumn.CContractType, _contractType.ToString());
             // Type 1 is sorted by contract date and other types by order date, newest first, with
             // cid breaking ties.
-            if (_contractType == 1)
+            if (_contractType == Convert.ToInt32(ContractType.合同))
                 sortField = @"ccontractDate desc,cid desc";
             else
                 sortField = "corderDate desc,cid desc";

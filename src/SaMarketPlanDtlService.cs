@@ -24,7 +24,7 @@ namespace QuariDex.Services
             if (plan == null)
                 throw new ApplicationException("企划预算不存在");
             // Only plan state 2 allows new or changed records.
-            if (plan.MpState !=2)
+            if (plan.MpState != (int)MarketPlanState.已审)
                 return "企划未审核通过，不能添加实施记录";
             // A changed timestamp means someone else edited the record after it was loaded.
             return TimeStampHelper.Check(entity) ? "" : TimeStampHelper.MsgTimeStampChanged;

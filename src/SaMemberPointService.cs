@@ -40,7 +40,7 @@ namespace QuariDex.Services{
                 SaMemberAct entityAct = ser.GetByMaId(Convert.ToInt32(entity.MemberActId));
                 if (entityAct == null)
                     throw new ApplicationException("该积分的活动已经不存在！");
-                if (entityAct.State != 2)
+                if (entityAct.State != (int)MemberActState.已审)
                     throw new ApplicationException("该积分的活动状态不是已审，不能添加积分！");
             }
 
@@ -78,7 +78,7 @@ namespace QuariDex.Services{
                     SaMemberAct entityAct = ser.GetByMaId(Convert.ToInt32(entity.MemberActId));
                     if (entityAct == null)
                         throw new ApplicationException("该积分的活动已经不存在！");
-                    if (entityAct.State != 2)
+                    if (entityAct.State != (int)MemberActState.已审)
                         throw new ApplicationException("该积分的活动状态不是已审，不能添加积分！");
                 }
             }

@@ -135,7 +135,7 @@ namespace QuariDex.Services
                 return "预订不存在，请检查！";
             if (!TimeStampHelper.Check(entity))
                 throw new System.ApplicationException(TimeStampHelper.MsgTimeStampChanged);
-            else if (entity.State != 2)
+            else if (entity.State != (int)OrdersState.已审)
                 return "订单状态已变，请检查！";
 
             SaReClientQuery n = new SaReClientQuery();

@@ -281,7 +281,7 @@ namespace QuariDex.Services
                 totalPpPrice += entity.PpPrice;
 
                 //余款分录
-                if (3 == dtlentity.PmdPayType)
+                if (Convert.ToInt16(PayModePayType.余款) == dtlentity.PmdPayType)
                 {
                     yuPos = i;
                 }

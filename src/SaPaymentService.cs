@@ -147,7 +147,7 @@ select sum(isnull(b.pdAmount, 0))
                 {
                     // Type 1 is a sales contract and shows its own code. Any other type shows the
                     // order code held on the contract.
-                    if (entity.CContractType == 1)//1销售合同
+                    if (entity.CContractType == (int)ContractType.合同)//1销售合同
                     {
                         return entity.CCode;
                     }

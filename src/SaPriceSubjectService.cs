@@ -39,9 +39,9 @@ namespace QuariDex.Services
            foreach (int psPriceType in Enum.GetValues(typeof(PaymentDtlItemType)))
            {
                //这些类型不需要初始化
-               if (psPriceType == 3
-                   || psPriceType == 4
-                   || psPriceType == 1)
+               if (psPriceType == (int)PaymentDtlItemType.其他类款
+                   || psPriceType == (int)PaymentDtlItemType.客户收款
+                   || psPriceType == (int)PaymentDtlItemType.定金)
                {
                    continue;
                }
@@ -71,7 +71,7 @@ namespace QuariDex.Services
                    obj.ProjectId = projectId;
                    obj.SystemId = 1;
                    obj.HelpPayTypeId = oHpt.HptId;
-                   obj.PsPriceType = 3;
+                   obj.PsPriceType = (int)PaymentDtlItemType.其他类款;
                    lstPriceSubject.Add(obj);
                }
            }

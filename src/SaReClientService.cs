@@ -63,7 +63,7 @@ namespace QuariDex.Services
             // for an empty string never see it as an ordinary refusal.
             if (!TimeStampHelper.Check(entity))
                 throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);
-            if (entity.State != 0)
+            if (entity.State != (int)ReClientState.待审)
                 return "客户变更状态已变，不能修改";
             return "";
         }
@@ -81,7 +81,7 @@ namespace QuariDex.Services
                 throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);
             // Deletion is allowed in state 0 or 3, while modification (see CanModify) is allowed
             // only in state 0.
-            if (entity.State != 0 && entity.State != 3)
+            if (entity.State != (int)ReClientState.待审 && entity.State != (int)ReClientState.作废)
                 return "客户变更状态已变，不能删除";
             return "";
         }

@@ -57,7 +57,7 @@ namespace QuariDex.Services
             if (!TimeStampHelper.Check(entity)) 
                 throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);
             // Only state 0 records may be edited.
-            if (entity.State != 0) return "业务员变更状态已变，不能修改";
+            if (entity.State != (int)ReSalesState.待审) return "业务员变更状态已变，不能修改";
             return "";
         }
         /// <summary>
@@ -69,7 +69,7 @@ namespace QuariDex.Services
             if (!TimeStampHelper.Check(entity))
                 throw new ApplicationException(TimeStampHelper.MsgTimeStampChanged);
             // Only state 0 records may be deleted.
-            if (entity.State != 0) return "业务员变更状态已变，不能删除";
+            if (entity.State != (int)ReSalesState.待审) return "业务员变更状态已变，不能删除";
             return "";
         }
         #endregion

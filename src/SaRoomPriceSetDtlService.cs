@@ -33,7 +33,7 @@ namespace QuariDex.Services
             SaRoomPriceSet rps=serv.GetByRpsId(rpsID);
             if (rps == null)
                 throw new ApplicationException("调价单已经不存在！");
-            if (rps.State != 0)
+            if (rps.State != (int)RoomPriceSetState.待审)
                 throw new ApplicationException("调价单状态已经改变！");
             //判断修改的是否是最新的，以免被覆盖
             if (!TimeStampHelper.Check(entity))

@@ -40,7 +40,7 @@ namespace QuariDex.Services
 
 
                 QuariDex.Data.SaRoomPriceSetQuery query = new QuariDex.Data.SaRoomPriceSetQuery();
-                query.AppendEquals(QuariDex.Entities.SaRoomPriceSetColumn.State, 2.ToString());
+                query.AppendEquals(QuariDex.Entities.SaRoomPriceSetColumn.State, ((int)RoomPriceSetState.已审).ToString());
                 query.AppendLessThanOrEqual(QuariDex.Entities.SaRoomPriceSetColumn.RpsDoDate, DateTime.Today.ToString());
 
                 QuariDex.Entities.TList<QuariDex.Entities.SaRoomPriceSet> lstSet = svr.Find(query);
@@ -74,7 +74,7 @@ namespace QuariDex.Services
 
                     DataRepository.Provider.ExecuteNonQuery(ts, cmd);
 
-                    set.State = 4;
+                    set.State = (int)RoomPriceSetState.生效;
                 }
 
 

@@ -65,7 +65,7 @@ namespace QuariDex.Services
             {
                 // An approved voucher (state 2) that has been exported is reported as state 4,
                 // giving four states to callers; a null entity reports 0.
-                if (entity.State == 2 && entity.VIsExport == 1) return 4;
+                if (entity.State == (int)VoucherState.已审 && entity.VIsExport == (int)VoucherExportState.已导出) return (int)VoucherState.已导出;
                 else return entity.State;
             }
             else return 0;
@@ -104,7 +104,7 @@ namespace QuariDex.Services
         {
             if (entityPayment == null)
                 return "收款不存在，不能生成凭证";
-            else if (entityPayment.State != 2)
+            else if (entityPayment.State != (int)CheckState.已审)
                 return "收款状态已变，不能生成凭证";
             else if (GetVoucherIdByPayment(entityPayment.PId) != 0)
                 return "收款已生成凭证，不能再次生成凭证";
@@ -119,7 +119,7 @@ namespace QuariDex.Services
         {
             if (entity == null)
                 return "凭证不存在";
-            else if(entity.State != 0)
+            else if(entity.State != (int)VoucherState.待审)
                 return "凭证状态已变，不能修改";
             else if (!TimeStampHelper.Check(entity))
                 return TimeStampHelper.MsgTimeStampChanged;
@@ -184,7 +184,7 @@ namespace QuariDex.Services
                 return "凭证不存在";
             else if (!TimeStampHelper.Check(entity))
                 return TimeStampHelper.MsgTimeStampChanged;
-            else if (entity.State != 0 && entity.State != 3)
+            else if (entity.State != (int)VoucherState.待审 && entity.State != (int)VoucherState.作废)
                 return "凭证状态已变，不能删除";
 
             return "";
@@ -211,7 +211,7 @@ namespace QuariDex.Services
             if (res != "") throw new ApplicationException(res);
 
             //检验款数据是否已导出到U8，如果存在，则不能删除
-            if (entity.State == 3)
+            if (entity.State == (int)VoucherState.作废)
             {
                 if (SaVoucherService.CheckVoucherExistsU8(entity.VId))
                     throw new ApplicationException("凭证已导出到U8，不能删除，请先删除U8的凭证");
@@ -328,7 +328,7 @@ namespace QuariDex.Services
                         SaVoucher entity = srvSaVoucher.GetByVId(int.Parse(str));
                         if (entity != null)
                         {
-                            entity.VIsExport = 1;
+                            entity.VIsExport = (int)VoucherExportState.已导出;
                             entity.VExportDate = System.DateTime.Today;
                             if (arr2.Length > i)
                                 entity.Vu8VoucherCode = arr2[i];
@@ -367,7 +367,7 @@ namespace QuariDex.Services
         {
             if (entity == null)
                 return "凭证不存在";
-            else if (entity.State != 2)
+            else if (entity.State != (int)VoucherState.已审)
                 return "凭证状态不是已审，不能导出";
             else if (CheckVoucherExistsU8(entity.VId))
                 return "凭证在U8中已存在，不能导出";
@@ -417,7 +417,7 @@ namespace QuariDex.Services
             {
                 // U8 is queried only for vouchers flagged as exported; unflagged or missing
                 // vouchers count as not in U8.
-                if (entityVoucher.VIsExport == 1)
+                if (entityVoucher.VIsExport == (int)VoucherExportState.已导出)
                 {
                     int ver = UFIDA.VoucherU8.CheckVoucherExists(entityVoucher.AccountId.ToString(),
                         entityVoucher.VId.ToString(), UFIDA.VoucherU8.ExportSystem.ERP);
