@@ -45,8 +45,7 @@ namespace QuariDex.Services{
             SaBuchaOptionDtlQuery optionDtlQuery = new SaBuchaOptionDtlQuery();
             optionDtlQuery.AppendEquals(SaBuchaOptionDtlColumn.BuchaOptionId, buchaOptionId.ToString());
 
-            TList<SaBuchaOptionDtl> lstDtl = optionDtlSer.Find(optionDtlQuery);
-            return lstDtl;
+            return optionDtlSer.Find(optionDtlQuery);
         }
         #endregion
     }

@@ -120,7 +120,7 @@ namespace QuariDex.Services
                 {
                     // Charge = amount × days × rate; for example 1000 × 10 × 0.0005 = 5. The
                     // formula column shows the same three factors.
-                    dt.Rows.Add(System.DateTime.Today.ToShortDateString(), coType, string.Format("{0}——{1}", Convert.ToDateTime(PpPrompt).ToShortDateString(), endDate.ToShortDateString()), string.Format("{0}*{1}*{2}", yuqiPrice, yuqiDays, DtlList[0].YodRate), yuqiPrice * yuqiDays * DtlList[0].YodRate);           
+                    dt.Rows.Add(System.DateTime.Today.ToShortDateString(), coType, string.Format("{0}——{1}", PpPrompt.ToShortDateString(), endDate.ToShortDateString()), string.Format("{0}*{1}*{2}", yuqiPrice, yuqiDays, DtlList[0].YodRate), yuqiPrice * yuqiDays * DtlList[0].YodRate);           
                 }
             }
 

@@ -61,8 +61,7 @@ namespace QuariDex.Services
         {
 			// An unknown id yields null, which CanDelete rejects, so this throws rather than
 			// returning false.
-			bool isDelete= Delete(this.GetByHptId(_hptId));
-			return isDelete;
+			return Delete(this.GetByHptId(_hptId));
         }
         public override bool Delete(Entities.SaHelpPayType entity)
         {

@@ -82,14 +82,12 @@ namespace QuariDex.Services
 				throw new System.ApplicationException(strMsg);
 			foreach (QuariDex.Entities.SaMarketPlanDtl o in lstDtl)
 			{
-				QuariDex.Entities.SaMarketPlanDtl o1 = o;
-				entity.SaMarketPlanDtlCollection.Add(o1);
+				entity.SaMarketPlanDtlCollection.Add(o);
 			}
 			// delete
 			foreach (QuariDex.Entities.SaMarketPlanDtl o in lstDtl.DeletedItems)
 			{
-				QuariDex.Entities.SaMarketPlanDtl o1 = o;
-				entity.SaMarketPlanDtlCollection.Add(o1);
+				entity.SaMarketPlanDtlCollection.Add(o);
 			}
 			return QuariDex.Data.DataRepository.Provider.SaMarketPlanProvider.DeepSave(entity, QuariDex.Data.DeepSaveType.IncludeChildren, typeof(QuariDex.Entities.TList<QuariDex.Entities.SaMarketPlanDtl>));
 		}

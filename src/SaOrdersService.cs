@@ -301,8 +301,8 @@ namespace QuariDex.Services
                     {
                         // Any intent for this room that is not already awaiting signature or
                         // completed is moved to awaiting signature.
-                        if (intent.State != (int)IntentState.待签.GetHashCode()
-                            && intent.State != (int)IntentState.完成.GetHashCode())
+                        if (intent.State != IntentState.待签.GetHashCode()
+                            && intent.State != IntentState.完成.GetHashCode())
                         {
                             intent.State = (int)IntentState.待签;
                         }

@@ -56,15 +56,13 @@ namespace QuariDex.Services{
             
             foreach (SaPayModeDtl dtl in lstDtl)
             {
-                SaPayModeDtl newDtl = dtl;
-                entity.SaPayModeDtlCollection.Add(newDtl);
+                entity.SaPayModeDtlCollection.Add(dtl);
             }
             // Removed items are added back as well so DeepSave sees and deletes them along with
             // saving the current ones.
             foreach (SaPayModeDtl dtl in lstDtl.DeletedItems)
             {
-                SaPayModeDtl newDtl = dtl;
-                entity.SaPayModeDtlCollection.Add(newDtl);
+                entity.SaPayModeDtlCollection.Add(dtl);
             }
             return DataRepository.Provider.SaPayModeProvider.DeepSave(entity, DeepSaveType.IncludeChildren, new System.Type[] { typeof(TList<SaPayModeDtl>) });
         }

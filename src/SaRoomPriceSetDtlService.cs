@@ -41,9 +41,8 @@ namespace QuariDex.Services
 
             // Every room being repriced must already have a detail on the sheet whose timestamp
             // still matches; a room absent from the sheet fails this check and stops the save.
-            foreach (SingleRoomPriceModel rpM in rpModels)
+            foreach (SingleRoomPriceModel srpModel in rpModels)
             {
-                SingleRoomPriceModel srpModel = rpM;
                 SaRoomPriceSetDtl rpsDtl = new SaRoomPriceSetDtl();
                 //获取已存在明细
                 rpsDtl = entity.SaRoomPriceSetDtlCollection.Find("RoomID", srpModel.rID);
@@ -71,9 +70,8 @@ namespace QuariDex.Services
                 SrpsDtlCollection.Clear();
 
                 //保存明细
-                foreach (SingleRoomPriceModel rpM in rpModels)
+                foreach (SingleRoomPriceModel srpModel in rpModels)
                 {
-                    SingleRoomPriceModel srpModel = rpM;
                     SaRoomPriceSetDtl rpsDtl = new SaRoomPriceSetDtl();
                     
                     // The sheet id comes from rpsID, not entity, so the two must refer to the same

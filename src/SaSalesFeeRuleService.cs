@@ -99,7 +99,7 @@ namespace QuariDex.Services{
                 // Detail rows are removed before the rule inside the transaction, so a failure
                 // leaves both in place.
                 TList<SaSalesFeeRuleDetail> lstChild = serChild.GetBySalesFeeRuleId(entity.SfrId);
-                ((SaSalesFeeRuleDetailServiceBase)serChild).Delete(lstChild);
+                serChild.Delete(lstChild);
 
                 base.Delete(entity);
 

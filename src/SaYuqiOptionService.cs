@@ -44,13 +44,11 @@ namespace QuariDex.Services
             // receives all of them.
             foreach (SaYuqiOptionDtl link in lstDtl)
             {
-                SaYuqiOptionDtl model = link;
-                entity.SaYuqiOptionDtlCollection.Add(model);
+                entity.SaYuqiOptionDtlCollection.Add(link);
             }
             foreach (SaYuqiOptionDtl link in lstDtl.DeletedItems)
             {
-                SaYuqiOptionDtl model = link;
-                entity.SaYuqiOptionDtlCollection.Add(model);
+                entity.SaYuqiOptionDtlCollection.Add(link);
             }
 
 
