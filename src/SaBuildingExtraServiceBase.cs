@@ -501,14 +501,14 @@ namespace QuariDex.Services
 			}
 			
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
 				// HasTransaction must be read before ValidateOrCreateTransaction. After that call
 				// a transaction always exists, and the method could no longer tell whether it owns
 				// it.
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(SaBuildingExtraServiceBase.noTranByDefault);
 				NetTiersProvider provider = ConnectionScope.Current.DataProvider;
 				// The entity's key fields are set by the provider during the insert, so the
@@ -516,7 +516,7 @@ namespace QuariDex.Services
 				retval = provider.SaBuildingExtraProvider.Insert(transaction, entity);
 				// The method commits only when it created the transaction itself. Inside an
 				// enclosing transaction, the commit is left to the owner of that transaction.
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -547,20 +547,20 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entityCollection, "Insert", DomainUtil.GetErrorsFromList(entityCollection));
 			}
 			
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			NetTiersProvider provider = null;
 			try
 			{
 				// The same ownership rule as in single-entity Insert applies: commit only if no
 				// transaction existed on entry.
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(SaBuildingExtraServiceBase.noTranByDefault);
 				provider = ConnectionScope.Current.DataProvider;
 				// Every entity in the list goes through one transaction, so a failure partway
 				// through rolls back the rows already inserted.
 				provider.SaBuildingExtraProvider.Insert(transaction, entityCollection);
-				if(!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if(!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -604,11 +604,11 @@ namespace QuariDex.Services
 			}
 			
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(SaBuildingExtraServiceBase.noTranByDefault);
 				NetTiersProvider provider = ConnectionScope.Current.DataProvider;
 				// The update is keyed by BuildingId, so changing that value on the entity targets
@@ -616,7 +616,7 @@ namespace QuariDex.Services
 				retval = provider.SaBuildingExtraProvider.Update(transaction, entity);
 				// The commit applies only to a transaction this call created. Note that the
 				// statement following the if has no braces.
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) 
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) 
 				transaction.Commit();
 			}
 			catch(Exception ex)
@@ -652,18 +652,18 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entityCollection, "Update", DomainUtil.GetErrorsFromList(entityCollection));
 			}
 			
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			NetTiersProvider provider = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(SaBuildingExtraServiceBase.noTranByDefault);
 				provider = ConnectionScope.Current.DataProvider;
 				// All updates share one transaction and commit or roll back together when this
 				// method owns it.
 				provider.SaBuildingExtraProvider.Update(transaction, entityCollection);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -704,17 +704,17 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entity, "Save", entity.Error);
 			}
 			
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(SaBuildingExtraServiceBase.noTranByDefault);
 				NetTiersProvider provider = ConnectionScope.Current.DataProvider;
 				// The provider decides per entity whether to insert or update, so the result
 				// depends on the entity's state, not on this method.
 				provider.SaBuildingExtraProvider.Save(transaction, entity);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -750,17 +750,17 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entityCollection, "Save", DomainUtil.GetErrorsFromList(entityCollection));
 			}
 			
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			NetTiersProvider provider = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(SaBuildingExtraServiceBase.noTranByDefault);
 				provider = ConnectionScope.Current.DataProvider;
 				// Mixed inserts and updates in the list run inside one transaction.
 				provider.SaBuildingExtraProvider.Save(transaction, entityCollection);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -803,17 +803,17 @@ namespace QuariDex.Services
 			}
 			
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(SaBuildingExtraServiceBase.noTranByDefault);
 				NetTiersProvider provider = ConnectionScope.Current.DataProvider;
 				// The row is matched by primary key. Other field values on the entity do not
 				// affect which row is deleted.
 				retval = provider.SaBuildingExtraProvider.Delete(transaction, entity);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -851,17 +851,17 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entityCollection, "Delete", DomainUtil.GetErrorsFromList(entityCollection));
 			}
 			
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			NetTiersProvider provider = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(SaBuildingExtraServiceBase.noTranByDefault);
 				provider = ConnectionScope.Current.DataProvider;
 				// All deletes share one transaction, so they are undone together on failure.
 				provider.SaBuildingExtraProvider.Delete(transaction, entityCollection);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -913,11 +913,11 @@ namespace QuariDex.Services
 			// is involved.
 			SecurityContext.IsAuthorized("Delete");
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				// This call passes no noTranByDefault argument, unlike most methods in this class,
 				// so the transaction is obtained through the overload without parameters.
 				transaction = ConnectionScope.ValidateOrCreateTransaction();
@@ -925,7 +925,7 @@ namespace QuariDex.Services
 				// A false result means the provider reported that nothing was deleted, for example
 				// when no row has this key.
 				retval = provider.SaBuildingExtraProvider.Delete(transaction,_buildingId);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -955,7 +955,7 @@ namespace QuariDex.Services
 			// and "DeepLoad" inside the calls that follow.
 			SecurityContext.IsAuthorized("DeepLoadByBuildingId");
  			
-			bool hasIdentity = ConnectionScope.Current.HasTransaction;
+			bool hasTransaction = ConnectionScope.Current.HasTransaction;
 			// The lookup runs in its own try and catch, so a swallowed failure here also ends as a
 			// null return.
 			SaBuildingExtra retval = GetByBuildingId(_buildingId);
@@ -1094,12 +1094,12 @@ namespace QuariDex.Services
 			}
 			
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			NetTiersProvider provider = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				// This uses the transaction overload without the noTranByDefault argument. The
 				// call saves the entity and its children as one unit.
 				transaction = ConnectionScope.ValidateOrCreateTransaction();
@@ -1109,7 +1109,7 @@ namespace QuariDex.Services
 				retval = provider.SaBuildingExtraProvider.DeepSave(transaction, entity, deepSaveType, childTypes);
 				// The commit happens only when this method opened the transaction. Inside an
 				// enclosing transaction, the graph stays uncommitted until the owner commits.
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -1148,18 +1148,18 @@ namespace QuariDex.Services
 			}
 
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			NetTiersProvider provider = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction();
 				provider = ConnectionScope.Current.DataProvider;
 				// Every graph in the list is saved under the same transaction and rolls back
 				// together.
 				retval = provider.SaBuildingExtraProvider.DeepSave(transaction, entityCollection, deepSaveType, childTypes);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{

@@ -553,13 +553,13 @@ namespace QuariDex.Services
         private static string ComRFullName(BuildingModel b, RoomModel r)
         {
 
-            string BuingdingName = "";
+            string RoomFullName = "";
             //房间
             ChamberModel c = b.GetChamberByIndexX(r.rCoordinateX);       
             // GetChamberByIndexX must return a chamber for the room's X coordinate, otherwise
             // reading cName throws. Example: chamber "2" and room "301" give "2 301".
-            BuingdingName += c.cName + " " + r.rName;
-            return BuingdingName;
+            RoomFullName += c.cName + " " + r.rName;
+            return RoomFullName;
         }
 
         /// <summary>

@@ -221,9 +221,9 @@ namespace QuariDex.Services
         /// Looks the intent up by id; an unknown id reaches CanDelete as null and fails with its
         /// message.
         /// </summary>
-        public bool Delete(int _mpId)
+        public bool Delete(int _iId)
         {
-            return Delete(GetByIId(_mpId));
+            return Delete(GetByIId(_iId));
         }
 
         /// <summary>

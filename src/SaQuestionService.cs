@@ -54,8 +54,8 @@ namespace QuariDex.Services{
                 return "问题不存在";
 
             SaResearchQuestionService serQues = new SaResearchQuestionService();
-            TList<SaResearchQuestion> lstRoomType = serQues.GetByQuestionId(entity.QId);
-            if (lstRoomType.Count > 0)
+            TList<SaResearchQuestion> lstResearchQuestion = serQues.GetByQuestionId(entity.QId);
+            if (lstResearchQuestion.Count > 0)
             {
                 return "问题已被在问卷中使用过了，不能删除";
             }

@@ -117,14 +117,14 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entity, "Insert", entity.Error);
 			}
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				retval = ConnectionScope.Current.DataProvider.SaRoomExtraProvider.Insert(transaction, entity);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -143,14 +143,14 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entity, "Update", entity.Error);
 			}
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				retval = ConnectionScope.Current.DataProvider.SaRoomExtraProvider.Update(transaction, entity);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -168,14 +168,14 @@ namespace QuariDex.Services
 			{
 				throw new EntityNotValidException(entity, "Save", entity.Error);
 			}
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				ConnectionScope.Current.DataProvider.SaRoomExtraProvider.Save(transaction, entity);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -194,14 +194,14 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entity, "Delete", entity.Error);
 			}
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction(noTranByDefault);
 				retval = ConnectionScope.Current.DataProvider.SaRoomExtraProvider.Delete(transaction, entity);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -216,14 +216,14 @@ namespace QuariDex.Services
 		{
 			SecurityContext.IsAuthorized("Delete");
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction();
 				retval = ConnectionScope.Current.DataProvider.SaRoomExtraProvider.Delete(transaction, _roomId);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -248,14 +248,14 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entity, "DeepSave");
 			}
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction();
 				retval = ConnectionScope.Current.DataProvider.SaRoomExtraProvider.DeepSave(transaction, entity, deepSaveType, childTypes);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{
@@ -274,14 +274,14 @@ namespace QuariDex.Services
 				throw new EntityNotValidException(entityCollection, "DeepSave");
 			}
 			bool retval = false;
-			bool hasIdentity = false;
+			bool hasTransaction = false;
 			TransactionManager transaction = null;
 			try
 			{
-				hasIdentity = ConnectionScope.Current.HasTransaction;
+				hasTransaction = ConnectionScope.Current.HasTransaction;
 				transaction = ConnectionScope.ValidateOrCreateTransaction();
 				retval = ConnectionScope.Current.DataProvider.SaRoomExtraProvider.DeepSave(transaction, entityCollection, deepSaveType, childTypes);
-				if (!hasIdentity && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
+				if (!hasTransaction && (transaction != null) && (transaction.IsOpen)) { transaction.Commit(); }
 			}
 			catch(Exception ex)
 			{

@@ -193,9 +193,9 @@ namespace QuariDex.Services
         /// <summary>
         /// 删除指定查询原型
         /// </summary>
-        public bool Delete(int _pId)
+        public bool Delete(int _vId)
         {
-            return Delete(GetByVId(_pId));
+            return Delete(GetByVId(_vId));
         }
 
         /// <summary>

@@ -24,15 +24,15 @@ namespace QuariDex.Data.Bases
 		public virtual TList<SaContract> GetByPrivilegesId(TransactionManager tm, int? _privilegesId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "PrivilegesId", _privilegesId); }
 		public virtual TList<SaContract> GetByProjectId(TransactionManager tm, int _projectId) { return GetBy(tm, "ProjectId", _projectId); }
 		public virtual TList<SaContract> GetByProjectId(TransactionManager tm, int _projectId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "ProjectId", _projectId); }
-		public virtual TList<SaContract> GetByRoomIdFromSaContractAttach(TransactionManager tm, int _roomId) { return Find(tm, AttachedRoom(_roomId), null); }
-		public virtual TList<SaContract> GetByRoomIdFromSaContractAttach(TransactionManager tm, int _roomId, int start, int pageLength, out int count) { return Find(tm, AttachedRoom(_roomId), null, start, pageLength, out count); }
+		public virtual TList<SaContract> GetByRoomIdFromSaContractAttach(TransactionManager tm, int _roomId) { return Find(tm, AttachedContracts(_roomId), null); }
+		public virtual TList<SaContract> GetByRoomIdFromSaContractAttach(TransactionManager tm, int _roomId, int start, int pageLength, out int count) { return Find(tm, AttachedContracts(_roomId), null, start, pageLength, out count); }
 		public virtual TList<SaContract> GetByRoomsId(TransactionManager tm, int _roomsId) { return GetBy(tm, "RoomsId", _roomsId); }
 		public virtual TList<SaContract> GetByRoomsId(TransactionManager tm, int _roomsId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "RoomsId", _roomsId); }
 		public virtual TList<SaContract> GetBySaleReturnId(TransactionManager tm, int? _saleReturnId) { return GetBy(tm, "SaleReturnId", _saleReturnId); }
 		public virtual TList<SaContract> GetBySaleReturnId(TransactionManager tm, int? _saleReturnId, int start, int pageLength, out int count) { return GetBy(tm, start, pageLength, out count, "SaleReturnId", _saleReturnId); }
 
 		/// <summary>The contracts that SaContractAttach links to the room.</summary>
-		private static IFilterParameterCollection AttachedRoom(int roomId)
+		private static IFilterParameterCollection AttachedContracts(int roomId)
 		{
 			return InSelect("CId", "select ContractId from SaContractAttach where RoomId = {0}", roomId);
 		}
