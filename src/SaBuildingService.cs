@@ -477,10 +477,12 @@ namespace QuariDex.Services
                 }
             }
             //end add
+            #region 当删除楼栋时，判断楼栋下的房间是否被所有引用。
             //判断楼栋下的房间是否被所有引用
             string refStr = UFIDA.DataDict.CanDelete(building.TableName, _bId.ToString());
             if (refStr != "")
                 throw new ApplicationException(refStr);
+            #endregion
 
             //删除房间
             sqlstr = "delete from saroomextra where roomid in (select rid from saroom where buildingid="+_bId.ToString()+")";
@@ -535,11 +537,8 @@ namespace QuariDex.Services
                 ExtraSvc.Delete(_bId);
             
 
-            #region 当删除楼栋时，判断楼栋下的房间是否被所有引用。
             //删除楼栋相关的内容
             base.Delete(_bId);
-
-            #endregion
 
             return true;
         }
