@@ -84,7 +84,7 @@ namespace QuariDex.Services
             query.AppendEquals(SaContractClientColumn.ContractId, contractID.ToString());
             query.AppendEquals(SaContractClientColumn.ClientId, clientID.ToString());
 
-            // Ordered by CclientId so "first match" is the lowest id and stays the same between
+            // Ordered by CcId so "first match" is the lowest id and stays the same between
             // calls.
             TList<SaContractClient> collection= service.Find(query, SaContractClientColumn.CcId.ToString());
             if (collection.Count>0)
@@ -138,7 +138,7 @@ namespace QuariDex.Services
             query.AppendEquals(SaContractClientColumn.ContractId, contractID.ToString());
             if (isPrimary)
             {
-                // IsPrimary is matched to "0" when isPrimary is true and to "1" when it is false,
+                // CIsPrimaryClient is matched to "0" when isPrimary is true and to "1" when it is false,
                 // so the flag and the stored value run opposite ways; the benefit-name lookup
                 // depends on this by passing false.
                 query.AppendEquals(SaContractClientColumn.CIsPrimaryClient, "0");
@@ -188,7 +188,7 @@ namespace QuariDex.Services
         /// <returns></returns>
         public static string GetConBenfitClientName(int contractID)
         {
-            // Passing false selects rows whose IsPrimary is "1", which this method treats as the
+            // Passing false selects rows whose CIsPrimaryClient is "1", which this method treats as the
             // benefit clients.
             TList<SaContractClient> collection = GetContractClient(contractID, false);
             string strClientName = "";
@@ -221,7 +221,7 @@ namespace QuariDex.Services
 
             query.AppendEquals(SaContractClientColumn.ContractId, contractID.ToString());
 
-            // Sorted by IsPrimary so the joined names come out grouped by that flag, "0" rows
+            // Sorted by CIsPrimaryClient so the joined names come out grouped by that flag, "0" rows
             // before "1" rows.
             TList<SaContractClient> collection = service.Find(query, SaContractClientColumn.CIsPrimaryClient.ToString());
             string strClientName=""; 

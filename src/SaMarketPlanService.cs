@@ -29,7 +29,7 @@ namespace QuariDex.Services
 		/// <summary>
 		/// Returns an empty string when the plan can be changed, or otherwise the message to show.
 		/// A plan can be changed only while it exists, its time stamp still matches, and its state
-		/// is Start.
+		/// is 待审.
 		/// </summary>
 		public static string CanModify(QuariDex.Entities.SaMarketPlan entity)
 		{
@@ -43,7 +43,7 @@ namespace QuariDex.Services
 				return "";
 		}
 		/// <summary>
-		/// A plan can be deleted only once its state is NotAgree.
+		/// A plan can be deleted only once its state is 作废.
 		/// </summary>
 		public static string CanDelete(QuariDex.Entities.SaMarketPlan entity)
 		{
@@ -73,7 +73,7 @@ namespace QuariDex.Services
 		#region 重载
 		/// <summary>
 		/// Saves the plan and its detail rows together through DeepSave with children included. The
-		/// plan must pass CanModify, so it must still be in the Start state.
+		/// plan must pass CanModify, so it must still be in the 待审 state.
 		/// </summary>
 		public bool Save(QuariDex.Entities.SaMarketPlan entity, QuariDex.Entities.TList<QuariDex.Entities.SaMarketPlanDtl> lstDtl)
 		{

@@ -45,7 +45,7 @@ namespace QuariDex.Services
             // exist, so saving a layout deleted elsewhere fails instead of recreating it.
             if (entity.MId != 0)
             {
-                //oId==0代表insert
+                //mId==0代表insert
                 SaModel m = this.GetByMId(entity.MId);
                 if (m == null)
                     throw new System.ApplicationException("户型已经不存在！");

@@ -406,8 +406,7 @@ namespace QuariDex.Services
 
                 SaContractClientService scs = new SaContractClientService();
 
-                // Assumes at most one contract client per order; the result passes straight to
-                // Delete without a null check.
+                // Every contract client of the order is deleted.
                 TList<SaContractClient> cc = scs.GetByOrdersId(entity.OId);
                 scs.Delete(cc);
 

@@ -1157,10 +1157,10 @@ namespace QuariDex.Services
 		/// <param name="deepSaveType"> The <see cref="DeepSaveType"/> to apply. </param>
 		/// <param name="childTypes"> An array of <see cref="System.Type">Types</see> to include or exclude. </param>
 		/// <returns> Returns true if successful. </returns>
-		/// <example> DeepSave(entity, DeepSaveType.Excludes, typeof(Employee), typeof(Order), typeof(OrderDetail));
+		/// <example> DeepSave(entity, DeepSaveType.ExcludeChildren, typeof(Employee), typeof(Order), typeof(OrderDetail));
 		///  This examples excludes the Employee, Order, and OrderDetail child collections from the operation.
 		///  Only collections of other child types will be deep saved. </example>
-		/// <example> DeepSave(entity, DeepSaveType.Includes, typeof(Employee), typeof(Order), typeof(OrderDetail));
+		/// <example> DeepSave(entity, DeepSaveType.IncludeChildren, typeof(Employee), typeof(Order), typeof(OrderDetail));
 		///  This example only saves the Employee, Order, and OrderDetail child collections, but no other child collections. 
 		///  It must save the entire tree of child types in a specific order, so that objects with relationships are saved in an orderly fashion, e.g. saving an Employee requires also saving their Order, which requires also saving the OrderDetail. </example>
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Update, false)]

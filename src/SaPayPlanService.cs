@@ -235,10 +235,10 @@ namespace QuariDex.Services
                 entity.PpPrompt = GetPayPlanPrompt(contractDate, Convert.ToInt32(dtlentity.PmdPeriod), DateTime.MinValue);
 
                 decimal tempPpPrice = 0;
-                //如果是首付款，则处理余款
+                //如果是按揭款，则处理余款
                 if (entity.PpItemName == "2")
                 {
-                    // First-payment entries are rounded down to a whole multiple of 10000; e.g. a
+                    // Mortgage (按揭) entries are rounded down to a whole multiple of 10000; e.g. a
                     // computed 123456.78 becomes 120000.00, and the 3456.78 left over is kept in
                     // addPubPrice.
                     tempPpPrice = Math.Round(Math.Floor((GetPayPlanPrice(
@@ -286,9 +286,9 @@ namespace QuariDex.Services
                     yuPos = i;
                 }
             }
-            // The rounding remainder from first-payment entries is added to every entry whose item
-            // name is "1" other than the deposit, so no amount is lost by rounding down.
-            // addPubPrice holds only the last first-payment entry's remainder.
+            // The rounding remainder from mortgage entries is added to every entry whose item
+            // name is "1" (首付) other than the deposit, so no amount is lost by rounding down.
+            // addPubPrice holds only the last mortgage entry's remainder.
             if (addPubPrice > 0)
             {
                 for (int i = 0; i < PayPlanDtls.Count; i++)

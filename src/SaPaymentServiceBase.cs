@@ -1390,7 +1390,7 @@ namespace QuariDex.Services
 		/// property collections only N Levels Deep based on the <see cref="DeepSaveType"/>. 
 		/// Use this method to save the child data associated with this object.
 		/// </summary>
-		/// <remarks>The <see cref="DeepSaveType.Includes"/> enumeration is the default value.</remarks>
+		/// <remarks>The <see cref="DeepSaveType.IncludeChildren"/> enumeration is the default value.</remarks>
 		/// <param name="entity"><see cref="SaPayment"/> instance</param>
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Update)]		
 		public override bool DeepSave(SaPayment entity)
@@ -1459,7 +1459,7 @@ namespace QuariDex.Services
 		/// <summary>
 		/// Deep Save Method
 		/// </summary>
-		/// <remarks>The <see cref="DeepSaveType.Includes"/> enumeration is the default value.</remarks>
+		/// <remarks>The <see cref="DeepSaveType.IncludeChildren"/> enumeration is the default value.</remarks>
 		/// <param name="entityCollection"><see cref="TList%lt;SaPayment%gt;"/> collection instance</param>		
 		[System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Update)]
 		public virtual bool DeepSave(TList<SaPayment> entityCollection)

@@ -825,7 +825,7 @@ namespace QuariDex.Services
 		/// type , it will not effected by the PropertyCollection.
 		/// b:DeepLoadType.ExcludeChildren, load the only object, and exclude all child
 		/// object, but if the PropertyCollection contains the child type ,it will not excluded.
-		/// c;DeepLoadType.Excludes, do not load the specified child type ,  </param>
+		/// c;DeepLoadType.ExcludeChildren, do not load the specified child type ,  </param>
 		/// <returns>Returns a SaQuestion object.</returns>
 		/// <remarks>Gets a record from the data source by primary key</remarks>
 		[DataObjectMethod(DataObjectMethodType.Select)]
@@ -888,7 +888,7 @@ namespace QuariDex.Services
 		/// type , it will not effected by the PropertyCollection.
 		/// b:DeepLoadType.ExcludeChildren, load the only object, and exclude all child
 		/// object, but if the PropertyCollection contains the child type ,it will not excluded.
-		/// c;DeepLoadType.Excludes, do not load the specified child type. </param>
+		/// c;DeepLoadType.ExcludeChildren, do not load the specified child type. </param>
 		/// <returns>Returns a SaQuestion object.</returns>
 		/// <remarks>Gets a record from the data source by primary key</remarks>
 		[DataObjectMethod(DataObjectMethodType.Select)]
@@ -959,7 +959,7 @@ namespace QuariDex.Services
 		/// type , it will not effected by the PropertyCollection.
 		/// b:DeepLoadType.ExcludeChildren, load the only object, and exclude all child
 		/// object, but if the PropertyCollection contains the child type ,it will not excluded.
-		/// c;DeepLoadType.Excludes, do not load the specified child type .</param>
+		/// c;DeepLoadType.ExcludeChildren, do not load the specified child type .</param>
 		/// <returns>Returns a TList instance.</returns>
 		/// <remarks>Deep Load Method that will load the Foreign Key entities and child collections 
 		/// based on the type and properties specified in the childTypes and InstanceProperties.

@@ -450,7 +450,7 @@ namespace QuariDex.Services
         public TList<SaIntent> GetAvailIntent(int _roomId,int notIntentId)
         {
             TList<SaIntent> _list = null;
-            //条件：InfoId = roomId ; State : notIn(已退，作废）
+            //条件：RoomId = roomId ; State : notIn(已退，作废）
             SaIntentQuery query = new SaIntentQuery();
             SaIntentService _saIntentService = new SaIntentService();
             query.AppendEquals(SaIntentColumn.RoomId, _roomId.ToString());
@@ -483,8 +483,8 @@ namespace QuariDex.Services
             if (__lstRpc.Count == 0)
                 return listPrice > basePrice ? listPrice : basePrice;
 
-            // Only the first control row with RpcFactor 0 adjusts the list price. The first row
-            // with factor 1 adjusts the base price, and any other factor values are ignored.
+            // Only the first control row with RpcPriceType 0 adjusts the list price. The first row
+            // with price type 1 adjusts the base price, and any other price type values are ignored.
             SaRoomPriceCtrl rpc = __lstRpc.Find(SaRoomPriceCtrlColumn.RpcPriceType, 0);
 
             if (rpc != null)

@@ -42,11 +42,11 @@ namespace QuariDex.Services
             SaSaleReturnQuery sqQuery = new SaSaleReturnQuery();
             SaSaleReturnService sqService = new SaSaleReturnService();
             sqQuery.AppendEquals(SaSaleReturnColumn.SrId, srId.ToString());
-            // Any BillType other than 3 counts as not yet approved, so the returned order is
+            // Any State other than 3 counts as not yet approved, so the returned order is
             // always one still open to change.
             sqQuery.AppendNotEquals(SaSaleReturnColumn.State, 3.ToString());
             TList<SaSaleReturn> list = sqService.Find(sqQuery);
-            // Only the first match is returned; a second row with the same SRId and a BillType
+            // Only the first match is returned; a second row with the same SrId and a State
             // other than 3 would be silently ignored.
             if (list.Count > 0)
             {

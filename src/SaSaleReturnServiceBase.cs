@@ -1164,7 +1164,7 @@ namespace QuariDex.Services
 		/// property collections only N Levels Deep based on DeepSaveType.
 		/// </summary>
 		/// <remarks>
-		/// Uses the default DeepSaveType.Includes setting.
+		/// Uses the default DeepSaveType.IncludeChildren setting.
 		/// Includes all SqlDataProvider.SqlDeepSaveIncludeLevel child Property Collections.
 		/// </remarks>
 		/// <returns>Returns true if deep save succeeded, false otherwise.</returns>
@@ -1242,7 +1242,7 @@ namespace QuariDex.Services
 		/// property collections only N Levels Deep based on DeepSaveType.
 		/// </summary>
 		/// <remarks>
-		/// Uses the default DeepSaveType.Includes setting.
+		/// Uses the default DeepSaveType.IncludeChildren setting.
 		/// Includes all SqlDataProvider.SqlDeepSaveIncludeLevel child Property Collections.
 		/// </remarks>
 		/// <returns>Returns true if deep save succeeded, false otherwise.</returns>
