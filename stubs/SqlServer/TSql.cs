@@ -9,22 +9,22 @@ namespace SqlServerStandIn
 {
     public static class TSql
     {
-        const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        const RegexOptions AnyCase = RegexOptions.IgnoreCase | RegexOptions.Singleline;
         static readonly Regex Brackets = new Regex(@"\[(\w+)\]");
-        static readonly Regex Dbo = new Regex(@"\bdbo\.", I);
-        static readonly Regex IsNull = new Regex(@"\bisnull\s*\(", I);
-        static readonly Regex Like = new Regex(@"\b(not\s+)?like\b", I);
-        static readonly Regex Count = new Regex(@"\bcount\s*\(", I);
-        static readonly Regex Top = new Regex(@"\bselect\s+(distinct\s+)?top(?:\s*\(([^()]+)\)|\s+(\d+|@\w+))\s*", I);
-        static readonly Regex Output = new Regex(@"\boutput\s+(inserted\.(?:\w+|\*)(?:\s*,\s*inserted\.\w+)*)\s*", I);
-        static readonly Regex Update = new Regex(@"^\s*update\s+(\w+)\s+set\b", I);
-        static readonly Regex FromItem = new Regex(@"^\s*(\w+)(?:\s+(?:as\s+)?(?!on\b)(\w+))?\s*(?:\bon\b(.*))?$", I);
-        static readonly Regex CreateTable = new Regex(@"\bcreate\s+table\s+(\w+)\s*\(", I);
-        static readonly Regex Column = new Regex(@"^\s*(\w+)\s+(\w+)(\s*\([^)]*\))?(.*)$", I);
-        static readonly Regex Identity = new Regex(@"\bidentity\b(?:\s*\(\s*(\d+)\s*,\s*(\d+)\s*\))?", I);
-        static readonly Regex CreateFunction = new Regex(@"^\s*create\s+function\s+(\w+)\s*\(", I);
-        static readonly Regex FunctionBody = new Regex(@"^\s*returns\s+(\w+)(\s*\([^)]*\))?\s+as\s+begin\s+return\s+(.*?)\s*;?\s*end\s*;?\s*$", I);
-        static readonly Regex Hex = new Regex(@"\b0x([0-9a-f]*)\b", I);
+        static readonly Regex Dbo = new Regex(@"\bdbo\.", AnyCase);
+        static readonly Regex IsNull = new Regex(@"\bisnull\s*\(", AnyCase);
+        static readonly Regex Like = new Regex(@"\b(not\s+)?like\b", AnyCase);
+        static readonly Regex Count = new Regex(@"\bcount\s*\(", AnyCase);
+        static readonly Regex Top = new Regex(@"\bselect\s+(distinct\s+)?top(?:\s*\(([^()]+)\)|\s+(\d+|@\w+))\s*", AnyCase);
+        static readonly Regex Output = new Regex(@"\boutput\s+(inserted\.(?:\w+|\*)(?:\s*,\s*inserted\.\w+)*)\s*", AnyCase);
+        static readonly Regex Update = new Regex(@"^\s*update\s+(\w+)\s+set\b", AnyCase);
+        static readonly Regex FromItem = new Regex(@"^\s*(\w+)(?:\s+(?:as\s+)?(?!on\b)(\w+))?\s*(?:\bon\b(.*))?$", AnyCase);
+        static readonly Regex CreateTable = new Regex(@"\bcreate\s+table\s+(\w+)\s*\(", AnyCase);
+        static readonly Regex Column = new Regex(@"^\s*(\w+)\s+(\w+)(\s*\([^)]*\))?(.*)$", AnyCase);
+        static readonly Regex Identity = new Regex(@"\bidentity\b(?:\s*\(\s*(\d+)\s*,\s*(\d+)\s*\))?", AnyCase);
+        static readonly Regex CreateFunction = new Regex(@"^\s*create\s+function\s+(\w+)\s*\(", AnyCase);
+        static readonly Regex FunctionBody = new Regex(@"^\s*returns\s+(\w+)(\s*\([^)]*\))?\s+as\s+begin\s+return\s+(.*?)\s*;?\s*end\s*;?\s*$", AnyCase);
+        static readonly Regex Hex = new Regex(@"\b0x([0-9a-f]*)\b", AnyCase);
 
         /// <summary>Rewrites one T-SQL command text (one batch) into PostgreSQL.</summary>
         public static string ToPostgres(string sql)
@@ -119,7 +119,7 @@ namespace SqlServerStandIn
                 return s;
             s = s.Remove(m.Index, m.Length);
             int end = StatementEnd(s, m.Index);
-            return s.Substring(0, end).TrimEnd() + " returning " + Regex.Replace(m.Groups[1].Value, @"inserted\.", "", I) + s.Substring(end);
+            return s.Substring(0, end).TrimEnd() + " returning " + Regex.Replace(m.Groups[1].Value, @"inserted\.", "", AnyCase) + s.Substring(end);
         }
 
         // update t set .. from a x join t y on c1 [join b z on c2] where w
@@ -137,7 +137,7 @@ namespace SqlServerStandIn
             var tables = new List<string>();
             var conditions = new List<string>();
             string list = s.Substring(from + 4, (where < 0 ? s.Length : where) - from - 4);
-            foreach (string item in Regex.Split(list, @"\b(?:inner\s+)?join\b", I))
+            foreach (string item in Regex.Split(list, @"\b(?:inner\s+)?join\b", AnyCase))
             {
                 var im = FromItem.Match(item);
                 if (!im.Success)
@@ -240,7 +240,7 @@ namespace SqlServerStandIn
                 if (!p.Success)
                     continue;
                 types.Add(PgType(p.Groups[2].Value, p.Groups[3].Value.Trim(), false));
-                expression = Regex.Replace(expression, "@" + p.Groups[1].Value + @"\b", "$$" + types.Count, I);
+                expression = Regex.Replace(expression, "@" + p.Groups[1].Value + @"\b", "$$" + types.Count, AnyCase);
             }
             return "create function " + m.Groups[1].Value + "(" + string.Join(", ", types) + ") returns "
                 + PgType(body.Groups[1].Value, body.Groups[2].Value.Trim(), false) + " language sql as $$ select " + expression + " $$";
@@ -282,7 +282,7 @@ namespace SqlServerStandIn
         // index of the keyword at the same parenthesis depth as start, or -1
         static int Keyword(string s, string word, int start)
         {
-            foreach (Match m in new Regex(@"\b" + word + @"\b", I).Matches(s, start))
+            foreach (Match m in new Regex(@"\b" + word + @"\b", AnyCase).Matches(s, start))
             {
                 int depth = 0;
                 for (int i = start; i < m.Index; i++)
