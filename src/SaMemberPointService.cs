@@ -34,15 +34,7 @@ namespace QuariDex.Services{
             if (mem == null)
                 throw new ApplicationException("该会员已经不存在！");
 
-            if (entity.MemberActId.HasValue)
-            {
-                SaMemberActService ser = new SaMemberActService();
-                SaMemberAct entityAct = ser.GetByMaId(Convert.ToInt32(entity.MemberActId));
-                if (entityAct == null)
-                    throw new ApplicationException("该积分的活动已经不存在！");
-                if (entityAct.State != (int)MemberActState.已审)
-                    throw new ApplicationException("该积分的活动状态不是已审，不能添加积分！");
-            }
+            CheckActivity(entity);
 
             return base.Save(entity);
         }
@@ -70,22 +62,28 @@ namespace QuariDex.Services{
                 if (mem == null)
                     throw new ApplicationException("该会员已经不存在！");
 
-                // Points linked to an activity require the activity to exist and to have State 2,
-                // which the message calls approved.
-                if (entity.MemberActId.HasValue)
-                {
-                    SaMemberActService ser = new SaMemberActService();
-                    SaMemberAct entityAct = ser.GetByMaId(Convert.ToInt32(entity.MemberActId));
-                    if (entityAct == null)
-                        throw new ApplicationException("该积分的活动已经不存在！");
-                    if (entityAct.State != (int)MemberActState.已审)
-                        throw new ApplicationException("该积分的活动状态不是已审，不能添加积分！");
-                }
+                CheckActivity(entity);
             }
 
             return base.Save(entityCollection);
 
 
+        }
+
+        /// <summary>
+        /// Points linked to an activity require the activity to exist and to be approved (已审).
+        /// </summary>
+        private static void CheckActivity(SaMemberPoint entity)
+        {
+            if (entity.MemberActId.HasValue)
+            {
+                SaMemberActService ser = new SaMemberActService();
+                SaMemberAct entityAct = ser.GetByMaId(Convert.ToInt32(entity.MemberActId));
+                if (entityAct == null)
+                    throw new ApplicationException("该积分的活动已经不存在！");
+                if (entityAct.State != (int)MemberActState.已审)
+                    throw new ApplicationException("该积分的活动状态不是已审，不能添加积分！");
+            }
         }
         #endregion
     }
