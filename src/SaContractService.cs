@@ -279,9 +279,8 @@ namespace QuariDex.Services
             SaReClientQuery query = new SaReClientQuery();
             SaReClientService svc= new SaReClientService();
             query.AppendEquals(SaReClientColumn.ContractId, entity.CId.ToString());
-            // Any client change for this contract that is not under review, audited or voided
-            // counts as in progress and blocks a new one.
-            query.AppendNotEquals(SaReClientColumn.State,Convert.ToInt32( ReClientState.审核中).ToString());
+            // Any client change for this contract that is not audited or voided counts as in
+            // progress and blocks a new one.
             query.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.已审).ToString());
             query.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.作废).ToString());
             TList<SaReClient> entitylist=svc.Find(query);

@@ -108,9 +108,8 @@ namespace QuariDex.Services
             SaReClientService ts = new SaReClientService();
             n.AppendEquals(SaReClientColumn.OrderId, entity.OId.ToString());
 
-            // Excluding these three states leaves the remaining client-change states, which count
-            // as in progress and block a second change.
-            n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.审核中).ToString());
+            // Excluding these two states leaves the pending and under-review client changes, which
+            // count as in progress and block a second change.
             n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.已审).ToString());
             n.AppendNotEquals(SaReClientColumn.State, Convert.ToInt32(ReClientState.作废).ToString());
 

@@ -328,6 +328,9 @@ namespace QuariDex.Tests
 			SaReClient change = new SaReClient { ProjectId = project, OrderId = order.OId, State = (int)ReClientState.待审, RcDate = DateTime.Today };
 			new SaReClientService().Insert(change);
 			Assert.Equal("已存在进行中的客户变更！", SaOrdersService.CanReClient(order));
+			change.State = (int)ReClientState.审核中;
+			new SaReClientService().Update(change);
+			Assert.Equal("已存在进行中的客户变更！", SaOrdersService.CanReClient(order));
 			SaSaleReturn application = new SaSaleReturn { OrderId = order.OId, SrReturnDate = DateTime.Today, State = (int)CheckState.待审 };
 			new SaSaleReturnService().Insert(application);
 			Assert.Equal("该单据已申请退房！", SaOrdersService.isShowReturn(order));
@@ -415,6 +418,7 @@ namespace QuariDex.Tests
 			new SaReClientService().Insert(change);
 			Assert.Equal("存在待审核或者审核中的客户变更，不能退单", SaContractService.CanReturn(contract));
 			Assert.Equal("存在待审核或者审核中的客户变更，不能作废", SaContractService.CanDisabled(contract));
+			Assert.Equal("已存在进行中的客户变更！", SaContractService.CanReClient(contract));
 			change.State = (int)ReClientState.待审;
 			new SaReClientService().Update(change);
 			Assert.Equal("已存在进行中的客户变更！", SaContractService.CanReClient(contract));
